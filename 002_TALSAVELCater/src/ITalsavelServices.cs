@@ -1,0 +1,34 @@
+using System;
+
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+[System.ServiceModel.ServiceContractAttribute(Namespace="http://TALSAVEL.CaterWeb", ConfigurationName="ITalsavelServices")]
+public interface ITalsavelServices {
+    
+    [System.ServiceModel.OperationContractAttribute(Action="http://TALSAVEL.CaterWeb/ITalsavelServices/AddStationInfo", ReplyAction="http://TALSAVEL.CaterWeb/ITalsavelServices/AddStationInfoResponse")]
+    bool AddStationInfo(TALSAVEL.CaterWeb.StationContract SC);
+    
+    [System.ServiceModel.OperationContractAttribute(Action="http://TALSAVEL.CaterWeb/ITalsavelServices/NoUploadTime", ReplyAction="http://TALSAVEL.CaterWeb/ITalsavelServices/NoUploadTimeResponse")]
+    int NoUploadTime(TALSAVEL.CaterWeb.StationContract SC);
+    
+    [System.ServiceModel.OperationContractAttribute(Action="http://TALSAVEL.CaterWeb/ITalsavelServices/ServerVersion", ReplyAction="http://TALSAVEL.CaterWeb/ITalsavelServices/ServerVersionResponse")]
+    string ServerVersion();
+    
+    [System.ServiceModel.OperationContractAttribute(Action="http://TALSAVEL.CaterWeb/ITalsavelServices/ServerVersionBuildTime", ReplyAction="http://TALSAVEL.CaterWeb/ITalsavelServices/ServerVersionBuildTimeResponse")]
+    string ServerVersionBuildTime();
+    
+    [System.ServiceModel.OperationContractAttribute(Action="http://TALSAVEL.CaterWeb/ITalsavelServices/ServerSystemTime", ReplyAction="http://TALSAVEL.CaterWeb/ITalsavelServices/ServerSystemTimeResponse")]
+    string ServerSystemTime();
+    
+    [System.ServiceModel.OperationContractAttribute(Action="http://TALSAVEL.CaterWeb/ITalsavelServices/SoftLimit", ReplyAction="http://TALSAVEL.CaterWeb/ITalsavelServices/SoftLimitResponse")]
+    string SoftLimit();
+    
+    [System.ServiceModel.OperationContractAttribute(Action="http://TALSAVEL.CaterWeb/ITalsavelServices/NewFiles", ReplyAction="http://TALSAVEL.CaterWeb/ITalsavelServices/NewFilesResponse")]
+    string[] NewFiles();
+    
+    [System.ServiceModel.OperationContractAttribute(Action="http://TALSAVEL.CaterWeb/ITalsavelServices/AllFileSize", ReplyAction="http://TALSAVEL.CaterWeb/ITalsavelServices/AllFileSizeResponse")]
+    int AllFileSize();
+    
+    [System.ServiceModel.OperationContractAttribute(Action="http://TALSAVEL.CaterWeb/ITalsavelServices/GetNewFile", ReplyAction="http://TALSAVEL.CaterWeb/ITalsavelServices/GetNewFileResponse")]
+    byte[] GetNewFile(string requestFileName);
+}

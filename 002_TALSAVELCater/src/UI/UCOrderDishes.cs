@@ -1,0 +1,668 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using TALSAVEL.Cater.BaseClass;
+using TALSAVEL.Cater.BLL;
+using TALSAVEL.Cater.Model;
+using TALSAVEL.Cater.Properties;
+using ControlTALSAVEL;
+
+namespace TALSAVEL.Cater.UI
+{
+    public partial class UCOrderDishes : UserControl
+    {
+        #region ==成员变量
+        private readonly OrdersBLL ordersBLL = new OrdersBLL();
+
+        private readonly RescourceBLL rescourceBLL = new RescourceBLL();
+
+        private readonly TablesBLL tablesBLL = new TablesBLL();
+
+        //以下对应为菜品类别显示
+        private int foodKindListCount = 0;
+        private int btnFoodKindListCount = 0;
+        private List<TalsavelBtnPnl> btnFoodKindList = new List<TalsavelBtnPnl>();
+
+        //以下对应为菜品显示
+        private int foodListCount = 0;
+        private int btnFoodListCount = 0;
+        private List<TalsavelBtnPnl> btnFoodList = new List<TalsavelBtnPnl>(); 
+
+        private int foodGroupListCount = 0;
+
+        private DataTable dtOrdersIDAddNum = null;
+
+        private DataTable employeesList = null;
+
+        private DataTable foodKindList = null;
+
+        private DataRow[] foodRowList = null;
+        private DataRow[] foodGroupRowList = null;
+
+        /// <summary>
+        /// 菜品临时数据表
+        /// </summary>
+        private DataTable foodTemporaryTable = new DataTable("foodTemporary");
+
+        private DataView dv = new DataView();
+
+        private double presentUnitPrice = 0;
+        private float FoodFeelPrice=0;
+        private int isFoodKindPaging = 0;
+        private int foodKindPage = 0;
+        private int oldFoodKind = -1;
+        private int foodKindIndex = -1;
+        private int foodKindLevel = 0;
+
+        private int isFoodPaging = 0;
+        private int foodPage = 0;
+        private int oldFood = -1;
+        private int foodIndex = -1;
+        private int foodTemporaryTableSelRow = -1;
+        private int canDisCount = 0;
+        private int disCount = 0;
+        private int canChgQty = 0;
+        private int canChgAmt = 0;
+
+        private int isFoodFeedPaging = 0;
+        private int foodFeedPage = 0;
+
+        public string TabNo { get; set; }
+        public string TabId { get; set; }
+        public string OrderId { get; set; }
+                
+        private bool foodSel = true;
+        private bool isFoodFeed = false;
+
+        private string kindNo = string.Empty;
+        private string kindName = string.Empty;
+        private string foodId = string.Empty;
+        private string foodNo = string.Empty;
+        private string feelGroup = string.Empty;
+        private string profitRate = string.Empty; //折扣率
+        private string FoodInt2 = string.Empty;//分单出品
+
+        public IList<OrderFood> orderFoodList = null;
+        public int addStationNum = 0;
+
+        private int currentFoodIndex = 0;
+        private int currentFoodFeelIndex = 0;
+
+        #endregion
+
+        #region ==控件
+        private IContainer components = null;
+        private TalsavelLbl lbl_psnSum;
+        private TalsavelLbl lbl_odrPerson;
+        private TalsavelLbl lbl_tabNo;
+        private ComboBox cbo_psnNo;
+        private TalsavelDgv Dgv_TemporaryFoodList;
+        private TalsavelLbl lbl_AllTotal;
+        private TalsavelLbl lbl_TemporaryTotalPrice;
+        private TalsavelLbl lbl_FoodNum;
+        private TalsavelLbl lbl_TotalPrice;
+        private TalsavelLbl lbl_FoodPrice;
+        private TalsavelLbl lbl_FoodName;
+        private TalsavelLbl lbl_FoodNo;
+        private TalsavelLbl lbl_FoodRemark;
+        private TalsavelTxt txt_FoodPrice;
+        private TalsavelTxt txt_FoodRemark;
+        private TalsavelTxt txt_FoodNum;
+        private TalsavelTxt txt_FoodNo;
+        private TalsavelBtnPnl IBtn_Food_1;
+        private TalsavelBtnPnl IBtn_Food_2;
+        private TalsavelBtnPnl IBtn_Food_18;
+        private TalsavelBtnPnl IBtn_Food_17;
+        private TalsavelBtnPnl IBtn_Food_16;
+        private TalsavelBtnPnl IBtn_Food_15;
+        private TalsavelBtnPnl IBtn_Food_14;
+        private TalsavelBtnPnl IBtn_Food_13;
+        private TalsavelBtnPnl IBtn_Food_12;
+        private TalsavelBtnPnl IBtn_Food_11;
+        private TalsavelBtnPnl IBtn_Food_10;
+        private TalsavelBtnPnl IBtn_Food_9;
+        private TalsavelBtnPnl IBtn_Food_8;
+        private TalsavelBtnPnl IBtn_Food_7;
+        private TalsavelBtnPnl IBtn_Food_6;
+        private TalsavelBtnPnl IBtn_Food_5;
+        private TalsavelBtnPnl IBtn_Food_4;
+        private TalsavelBtnPnl IBtn_Food_3;
+        private TalsavelBtnPnl IBtn_Food_36;
+        private TalsavelBtnPnl IBtn_Food_35;
+        private TalsavelBtnPnl IBtn_Food_34;
+        private TalsavelBtnPnl IBtn_Food_33;
+        private TalsavelBtnPnl IBtn_Food_32;
+        private TalsavelBtnPnl IBtn_Food_31;
+        private TalsavelBtnPnl IBtn_Food_30;
+        private TalsavelBtnPnl IBtn_Food_29;
+        private TalsavelBtnPnl IBtn_Food_28;
+        private TalsavelBtnPnl IBtn_Food_27;
+        private TalsavelBtnPnl IBtn_Food_26;
+        private TalsavelBtnPnl IBtn_Food_25;
+        private TalsavelBtnPnl IBtn_Food_24;
+        private TalsavelBtnPnl IBtn_Food_23;
+        private TalsavelBtnPnl IBtn_Food_22;
+        private TalsavelBtnPnl IBtn_Food_21;
+        private TalsavelBtnPnl IBtn_Food_20;
+        private TalsavelBtnPnl IBtn_Food_19;
+        private TalsavelBtnPnl IBtn_FoodKind_1;
+        private TalsavelBtnPnl IBtn_FoodKind_12;
+        private TalsavelBtnPnl IBtn_FoodKind_11;
+        private TalsavelBtnPnl IBtn_FoodKind_10;
+        private TalsavelBtnPnl IBtn_FoodKind_9;
+        private TalsavelBtnPnl IBtn_FoodKind_8;
+        private TalsavelBtnPnl IBtn_FoodKind_7;
+        private TalsavelBtnPnl IBtn_FoodKind_6;
+        private TalsavelBtnPnl IBtn_FoodKind_5;
+        private TalsavelBtnPnl IBtn_FoodKind_4;
+        private TalsavelBtnPnl IBtn_FoodKind_3;
+        private TalsavelBtnPnl IBtn_FoodKind_2;
+        private TalsavelLbl lbl_FoodUnit;
+        private TalsavelTxt txt_psnSum;
+        private TalsavelDgv Dgv_SendOrderFoodList;
+        private TalsavelTxt txt_UFoodRemark;
+        private TalsavelImgBtn Btn_CutNum;
+        private TalsavelImgBtn Btn_AddNum;
+        private TalsavelImgBtn Btn_FoodOK;
+        private TalsavelImgBtn btn_orderDishes;
+        private TalsavelImgBtn btn_sendOrder;
+        private TalsavelImgBtn btn_return;
+        private TalsavelImgBtn btn_gift;
+        public TalsavelLbl lbl_billNo;
+        private Label lblFoodFeel;
+        private TalsavelRdo rdo_SendOrderNow;
+        private TalsavelRdo rdo_SendOrderWait;
+        private TalsavelRdo rdo_SendOrderPackage;
+        private TalsavelLbl talsavelLbl1;
+        private TalsavelImgBtn Btn_GroupBuyFood;
+        private TalsavelRdo rdo_SendOrderUrgent;
+        private TalsavelTxt txt_tabNo;
+        private DataGridViewTextBoxColumn Food_NO;
+        private DataGridViewTextBoxColumn FoodName;
+        private DataGridViewTextBoxColumn Quantity;
+        private DataGridViewTextBoxColumn Amount;
+        private DataGridViewTextBoxColumn Describe;
+        private DataGridViewTextBoxColumn OrderTime;
+        private DataGridViewTextBoxColumn FoodUnitName;
+        private DataGridViewTextBoxColumn Price;
+        private DataGridViewTextBoxColumn OrderType;
+        private DataGridViewTextBoxColumn OrderTypeTxt;
+        private DataGridViewTextBoxColumn CancelAllNum;
+        private DataGridViewTextBoxColumn AddNum;
+        private DataGridViewImageColumn ColDel;
+        private DataGridViewTextBoxColumn Clm_FoodNO;
+        private DataGridViewTextBoxColumn Clm_FoodName;
+        private DataGridViewTextBoxColumn Clm_FoodNum;
+        private DataGridViewTextBoxColumn Clm_Total;
+        private DataGridViewTextBoxColumn Clm_Remark;
+        private DataGridViewTextBoxColumn Clm_FoodUnit;
+        private DataGridViewTextBoxColumn Clm_Price;
+        private DataGridViewTextBoxColumn Clm_AddNum;
+        private DataGridViewTextBoxColumn Clm_ProfitRate;
+        private DataGridViewTextBoxColumn Clm_FoodFeel;
+        private DataGridViewTextBoxColumn Clm_KindNo;
+        private DataGridViewTextBoxColumn Clm_KindName;
+        private DataGridViewTextBoxColumn Clm_DisCount;
+        private DataGridViewTextBoxColumn Clm_CanDisCount;
+        private DataGridViewTextBoxColumn Clm_CanChgQty;
+        private DataGridViewTextBoxColumn Clm_CanChgAmt;
+        private DataGridViewTextBoxColumn Clm_ID;
+        private TalsavelLbl lblFoodPicture;
+        #endregion
+
+        [System.Runtime.InteropServices.DllImport("wininet")]
+        private extern static bool InternetGetConnectedState(out int connectionDescription, int reservedValue);
+        public UCOrderDishes()
+        {
+            SetStyle(ControlStyles.UserPaint | ControlStyles.ResizeRedraw | ControlStyles.Selectable | ControlStyles.SupportsTransparentBackColor | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
+
+            InitializeComponent();
+
+
+            // When a second screen is attached, the background is tiled so that it fills the
+            // larger layout used with the customer display.
+            if (Screen.AllScreens.Length > 1)
+            {
+                this.BackgroundImageLayout = ImageLayout.Tile;
+            }
+        }
+
+        private void UCOrderDishes_Load(object sender, EventArgs e)
+        {
+            //加载点击的按钮
+            object[] arrClick = new object[] { Btn_FoodOK, btn_orderDishes, btn_sendOrder, btn_gift };
+            // Role rights set each button's Tag to "true" or something else. The images below and
+            // the function keys in HookMethod both rely on that Tag string.
+            FrmSale.Instance.setRole(arrClick, "TalsavelImgBtn", "UCOrderDishes");
+            Btn_FoodOK.Image = Btn_FoodOK.Tag.Equals("true") ? global::TALSAVEL.Cater.Properties.Resources.btn0_ok2 : global::TALSAVEL.Cater.Properties.Resources.btn0_ok2_off;
+            btn_orderDishes.Image = btn_orderDishes.Tag.Equals("true") ? global::TALSAVEL.Cater.Properties.Resources.btn0_orderdish : global::TALSAVEL.Cater.Properties.Resources.btn0_orderdish_off;
+            btn_sendOrder.Image = btn_sendOrder.Tag.Equals("true") ? global::TALSAVEL.Cater.Properties.Resources.btn0_ordersend : global::TALSAVEL.Cater.Properties.Resources.btn0_ordersend_off;
+            btn_gift.Image = btn_gift.Tag.Equals("true") ? global::TALSAVEL.Cater.Properties.Resources.btn0_gift : global::TALSAVEL.Cater.Properties.Resources.btn0_gift_off;
+
+            //加载菜品类型按钮
+            AddFoodKindBtns();
+
+            //设置焦点无
+            if (oldFoodKind >= 0)
+            {
+                // Load can run again on the same instance. Any earlier highlight is cleared before
+                // the first kind button is marked as selected.
+                btnFoodKindList[oldFoodKind].BackgroundImage = null;
+            }
+            oldFoodKind = 0;
+            // This assumes at least one kind button exists. The list is filled just above with
+            // twelve fixed buttons.
+            btnFoodKindList[oldFoodKind].BackgroundImage = global::TALSAVEL.Cater.Properties.Resources.btn_salechoose;
+
+            //加载菜品按钮
+            AddFoodBtns(btnFoodKindList[0].TabStateNo,false);
+            txt_FoodRemark.Tag = "";
+            txt_FoodRemark.Text = "";
+            txt_UFoodRemark.Text = "";
+            lblFoodFeel.Text = "";
+            // The table of order ids with their add counts is loaded once per load, not per dish.
+            dtOrdersIDAddNum = new OrdersBLL().GetAllItems(null);
+
+            ((DataGridView)Dgv_SendOrderFoodList).AutoGenerateColumns = false;
+            ((DataGridView)Dgv_TemporaryFoodList).AutoGenerateColumns = false;
+
+            InitUCMessage();
+            //绑定虚拟键盘事件
+            if (BaseManager.KeyPadShow == "1")
+            {
+                this.txt_psnSum.Click += new System.EventHandler(BaseManager.TalsavelTxt_KeyPadDownRight);
+                this.txt_FoodNo.Click += new System.EventHandler(BaseManager.TalsavelTxt_KeyPadTopRight);
+                this.txt_FoodNum.Click += new System.EventHandler(BaseManager.TalsavelTxt_KeyPadTopRight);
+                this.txt_FoodPrice.Click += new System.EventHandler(BaseManager.TalsavelTxt_KeyPadTopRight);
+            }
+        }
+
+        private void InitUCMessage()
+        {
+            if (TabNo!=null)
+            {
+                txt_tabNo.Text = TabNo;
+                // When table numbers may not be edited, the field is locked and focus moves
+                // straight to the guest count.
+                if (BaseManager.IsTableNOYes == "0")
+                {
+                    txt_tabNo.Enabled = false;
+                    txt_psnSum.Focus();
+                }
+                else
+                {
+                    txt_tabNo.Focus();
+                }
+            }
+            BindPsnNo();
+            // The default guest count is shown first. For an existing order it is replaced by the
+            // stored count.
+            txt_psnSum.Text = XmlHelper.GetXmlValue("DefaultPeopleNum");
+            Orders odmodel;
+            if (!string.IsNullOrEmpty(OrderId))
+            {
+                // The station id prefix is stripped so that only the bill's own number is
+                // displayed.
+                lbl_billNo.Text = "账单号:" + OrderId.Replace(BaseManager.StationID, "");
+                odmodel = new Orders();
+                odmodel.Orders_id = OrderId;
+                txt_psnSum.Text = (ordersBLL.GetSingleItem(odmodel).PeopleNum).ToString();
+                txt_FoodNo.Focus();
+            }
+
+
+            //获展位菜品数据并展示
+            FrmSale.Instance.VSfoodTemporaryTable.Rows.Clear();
+            float tmpVSOldAmount = 0;
+            if (orderFoodList!=null && orderFoodList.Count>0)
+            {
+                Dgv_SendOrderFoodList.DataSource = orderFoodList;
+                foreach (var orderfood in orderFoodList)
+                {
+                    tmpVSOldAmount += Convert.ToSingle(orderfood.Amount);
+                    if (Screen.AllScreens.Length > 1)
+                    {
+                        //为副屏设置内存表
+                        DataRow dr = FrmSale.Instance.VSfoodTemporaryTable.NewRow();
+                        // The id "-1" marks rows that came from dishes already ordered, as opposed
+                        // to new items added in this session.
+                        dr["VS_ID"] = "-1"; 
+                        dr["VS_FoodName"] = orderfood.FoodName;
+                        dr["VS_Quantity"] = orderfood.Quantity;
+                        dr["VS_FoodUnitName"] = orderfood.FoodUnitName;
+                        dr["VS_Amount"] = string.Format("{0:0.00}", orderfood.Amount);
+                        dr["VS_Describe"] = orderfood.Describe;
+                        dr["VS_KindNo"] = orderfood.KindNo;
+                        FrmSale.Instance.VSfoodTemporaryTable.Rows.Add(dr); 
+                    }
+                }
+                // The total is the sum of the amounts already ordered. When nothing is ordered,
+                // the label keeps its previous text.
+                lbl_AllTotal.Text = "总价：" + tmpVSOldAmount.ToString("0.00");
+                
+            }
+
+
+            if (Screen.AllScreens.Length > 1)
+            {
+                //为副屏数据绑定内存表，并刷新显示
+                FrmSale.Instance.VSOldAmount = tmpVSOldAmount.ToString("0.00");
+                FrmSale.Instance.VSNewAmount = "0";
+                FrmSale.Instance.VSDiscount = "";
+                FrmSale.Instance.VSPayable = "";
+                FrmSale.Instance.VSReceived = "";
+                FrmSale.Instance.VSChange = "";
+                FrmSale.Instance.ViceScreenBind();
+            }
+
+        }
+        /// <summary>
+        /// 绑定服务员
+        /// </summary>
+        private void BindPsnNo()
+        {
+            // Employees are read from the cache first and loaded from the database only on a miss.
+            // The loaded table is then cached for later panels.
+            employeesList = CacheHelper.GetCache<DataTable>("dtEmployees");
+            if (employeesList == null)
+            {
+                employeesList = new Sys_EmployeeBLL().GetAllItems("0");
+                CacheHelper.Add("dtEmployees", employeesList);
+            }
+            if (employeesList.Rows.Count > 0)
+            {
+                cbo_psnNo.DataSource = employeesList;
+                cbo_psnNo.DisplayMember = "EmpName";
+                cbo_psnNo.ValueMember = "EmpNo";
+                if (cbo_psnNo.Items.Count > 0)
+                {
+                    // The logged-in user is preselected by display name. If no employee matches,
+                    // the first one is chosen so a waiter is always set.
+                    cbo_psnNo.Text = BaseManager.UserName;
+                    if (cbo_psnNo.SelectedValue == null)
+                        cbo_psnNo.SelectedIndex = 0;
+                }
+            }
+        }
+
+        /// <summary>
+        /// The key handler is called from the hosting form. Actions tied to a role only fire when
+        /// the button's Tag is "true".
+        /// </summary>
+        public void HookMethod(KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.F1)
+            {
+                txt_tabNo.Focus();
+            }
+            else if (e.KeyCode == Keys.F2)
+            {
+                cbo_psnNo.Focus();
+            }
+            else if (e.KeyCode == Keys.F3)
+            {
+                txt_psnSum.Focus();
+            }
+            else if (e.KeyCode == Keys.F4)
+            {
+                txt_FoodNo.Focus();
+            }
+            else if (e.KeyCode == Keys.F5)
+            {
+                txt_FoodNum.Focus();
+            }
+            else if (e.KeyCode == Keys.F6)
+            {
+                txt_FoodPrice.Focus();
+            }
+            else if (e.KeyCode == Keys.F7)
+            {
+                txt_UFoodRemark.Focus();
+            }
+            else if (e.KeyCode == Keys.F8)
+            {
+                if (btn_gift.Tag.Equals("true"))
+                {
+                    btn_gift_Click(null, null);
+                }
+            }
+            else if (e.KeyCode == Keys.F9)
+            {
+                Btn_GroupBuyFood_Click(null, null);
+            }
+            else if (e.KeyCode == Keys.Enter && Control.ModifierKeys == Keys.Shift && btn_sendOrder.Tag.Equals("true"))
+            {
+                btn_sendOrderNow_Click(null, null);
+            }
+            else if (e.KeyCode == Keys.Enter)
+            {
+                if (Btn_FoodOK.Tag.Equals("true"))
+                {
+                    Btn_FoodOK_Click(null, null);
+                }
+            }
+            else if (e.KeyCode == Keys.Escape)
+            {
+                ReturnTables();
+            }
+            else if (e.KeyCode == Keys.Up)
+            {
+                // The Up and Down keys change the quantity only while the quantity box has focus,
+                // so they still move through other controls.
+                if ((txt_FoodNum).Focused)
+                {
+                    Btn_AddNum_Click(null, null);
+                }
+            }
+            else if (e.KeyCode == Keys.Down)
+            {
+                if ((txt_FoodNum).Focused)
+                {
+                    Btn_CutNum_Click(null, null);
+                }
+            }
+        }
+
+
+        /// <summary>
+        /// 附加菜品类型按钮
+        /// </summary>
+        private void AddFoodKindBtns()
+        {
+            btnFoodKindList.Add(IBtn_FoodKind_1);
+            btnFoodKindList.Add(IBtn_FoodKind_2);
+            btnFoodKindList.Add(IBtn_FoodKind_3);
+            btnFoodKindList.Add(IBtn_FoodKind_4);
+            btnFoodKindList.Add(IBtn_FoodKind_5);
+            btnFoodKindList.Add(IBtn_FoodKind_6);
+            btnFoodKindList.Add(IBtn_FoodKind_7);
+            btnFoodKindList.Add(IBtn_FoodKind_8);
+            btnFoodKindList.Add(IBtn_FoodKind_9);
+            btnFoodKindList.Add(IBtn_FoodKind_10);
+            btnFoodKindList.Add(IBtn_FoodKind_11);
+            btnFoodKindList.Add(IBtn_FoodKind_12);
+            //获取菜品类数据
+            foodKindList = CacheHelper.GetCache<DataTable>("dtFoodKind");
+            if (foodKindList == null)
+            {
+                foodKindList = new FoodKindBLL().GetAllItems(null);
+                CacheHelper.Add("dtFoodKind", foodKindList);
+            }
+            foodKindListCount = foodKindList.Rows.Count;
+            btnFoodKindListCount = btnFoodKindList.Count;
+
+            // Click handlers are attached on every call. A second Load on the same control would
+            // fire each click twice.
+            for (int i = 0; i < btnFoodKindListCount; i++)
+            {
+                this.btnFoodKindList[i].Click +=new EventHandler(Btn_FoodKind_Click);
+            }
+            ModiFoodKindBtns();
+        }
+
+        /// <summary>
+        /// 修改菜品类型按钮数据
+        /// </summary>
+        private void ModiFoodKindBtns()
+        {
+            isFoodKindPaging = 0;
+            //菜品种类数大于按钮数，使用翻页按钮，最后两个按钮为上一页，下一页
+            if (foodKindListCount > btnFoodKindListCount)
+            {
+                // This value is both a flag and the number of buttons taken by the previous and
+                // next controls. It is subtracted from the slot count in every page calculation.
+                isFoodKindPaging = 2;
+                int i1 = btnFoodKindListCount - 2;
+                int i2 = btnFoodKindListCount - 1;
+                TalsavelBtnPnl btn1 = btnFoodKindList[i1];
+                TalsavelBtnPnl btn2 = btnFoodKindList[i2];
+
+                // The paging buttons get their own slot index in Tag, so the click handler
+                // highlights them like any kind button. They are told apart only by their caption
+                // text.
+                btn1.Tag = i1;
+                btn1.PersonNo = "";
+                btn1.TabKind = "0";
+                btn1.TabNo = "上一页";
+                btn1.BackgroundImageLayout = ImageLayout.Stretch;
+
+                btn2.Tag = i2;
+                btn2.PersonNo = "";
+                btn2.TabKind = "0";
+                btn2.TabNo = "下一页";
+                btn2.BackgroundImageLayout = ImageLayout.Stretch;
+
+                if (foodKindPage > 0)
+                {
+                    btn1.Enabled = true;
+                    btn1.BackColor = ColorTranslator.FromHtml(BaseManager.DefaultPageColor);
+                }
+                else
+                {
+                    btn1.Enabled = false;
+                    btn1.BackColor = ColorTranslator.FromHtml(BaseManager.DefaultPageColor);
+                }
+
+                // The next-page button stays enabled only while the current offset plus the
+                // visible slots leaves kinds unshown. Example: 12 buttons, 2 used for paging, 25
+                // kinds, offset 10 gives 20 < 25, so it stays enabled.
+                if (foodKindPage + btnFoodKindListCount - isFoodKindPaging < foodKindListCount)
+                {
+                    btn2.Enabled = true;
+                    btn2.BackColor = ColorTranslator.FromHtml(BaseManager.DefaultPageColor);
+                }
+                else
+                {
+                    btn2.Enabled = false;
+                    btn2.BackColor = ColorTranslator.FromHtml(BaseManager.DefaultPageColor);
+                }
+            }
+
+            // With paging, the last two buttons are reserved for previous and next, so only ten
+            // slots show kinds out of twelve. Without paging all twelve are used.
+            for (int i = 0; i < btnFoodKindListCount - isFoodKindPaging; i++)
+            {
+                TalsavelBtnPnl btn = btnFoodKindList[i];
+                // Slots past the last kind on the final page are hidden, so a short last page
+                // never reads a row past the end of the table.
+                if (i + foodKindPage > foodKindListCount - 1)
+                {
+                    btn.Visible = false;
+                    continue;
+                }
+                else
+                {
+                    btn.Visible = true;
+                }
+                btn.BackgroundImageLayout = ImageLayout.Stretch;
+                btn.lbl_TabNo.Font = new Font("宋体", 15F, FontStyle.Regular, GraphicsUnit.World, ((byte)(134)));
+                btn.Tag = i;
+
+                int foodNum = i + foodKindPage;
+                btn.BackColor = Color.BlueViolet;
+                btn.TabNo = foodKindList.Rows[foodNum]["KindName"].ToString();
+                btn.TabStateNo = foodKindList.Rows[foodNum]["FoodKind_id"].ToString();
+                btn.TabKind = foodKindList.Rows[foodNum]["CanChgAmt"].ToString();                
+            }
+        }
+
+        /// <summary>
+        /// 菜品类型按钮单击事件
+        /// </summary>
+        private void Btn_FoodKind_Click(object sender, EventArgs e)
+        {
+            TalsavelBtnPnl btn = (TalsavelBtnPnl)sender;
+            // Tag holds the slot index on this page, not the row index. TabKind holds the kind's
+            // CanChgAmt value, read here as a level.
+            foodKindIndex = Convert.ToInt32(btn.Tag);
+            foodKindLevel = Convert.ToInt32(btn.TabKind);
+            if (oldFoodKind >= 0)
+            {
+                btnFoodKindList[oldFoodKind].BackgroundImage = null;
+            }
+            if (foodKindIndex >= 0)
+            {
+                //菜品按钮点击后，边框显示
+                oldFoodKind = foodKindIndex;
+                btnFoodKindList[oldFoodKind].BackgroundImage = global::TALSAVEL.Cater.Properties.Resources.btn_salechoose;
+            }
+            // This compares against the caption text set in ModiFoodKindBtns, so the two literals
+            // must stay identical in both places.
+            if (btn.TabNo.Equals("上一页"))
+            {
+                // Going back one page can go below zero on a partial step, so it is clamped to the
+                // first kind.
+                foodKindPage -= btnFoodKindListCount - isFoodKindPaging;
+                if (foodKindPage < 0)
+                {
+                    foodKindPage = 0;
+                }
+                ModiFoodKindBtns();
+            }
+            else if (btn.TabNo.Equals("下一页"))
+            {
+                // Advancing by the visible slot count moves one whole page. The clamp to count
+                // minus one keeps the offset pointing at a real row, even if the step overshoots.
+                foodKindPage += btnFoodKindListCount - isFoodKindPaging;
+                if (foodKindPage > foodKindListCount - 1)
+                {
+                    foodKindPage = foodKindListCount - 1;
+                }
+                ModiFoodKindBtns();
+            }
+
+            else
+            {
+                // The old dish highlight is cleared before the dish buttons are rebuilt, so that a
+                // stale index cannot point at a button now showing another dish.
+                if (oldFood != -1)
+                {
+                    btnFoodList[oldFood].BackgroundImage = null;
+                    oldFood = -1;
+                    foodIndex = -1;               
+                }
+                // The dish, feed and group paging state is reset so that a new kind always starts
+                // on its first page.
+                this.foodListCount = 0;
+                this.isFoodPaging = 0;
+                this.foodPage = 0;
+
+                this.foodFeedPage = 0;
+                this.isFoodFeedPaging = 0;
+
+
+                this.foodGroupListCount = 0;
+                txt_FoodRemark.Tag = "";
+                txt_FoodRemark.Text = "";
+                txt_UFoodRemark.Text = "";
+                lblFoodFeel.Text = "";
+                AddFoodBtns(btn.TabStateNo, false);
+            }
+
+        }
+
+    }
+}
