@@ -27,6 +27,14 @@ namespace TALSAVEL.Cater.BLL
         {
             return myBillCausebll.GetSingleItem(n,obj);
         }
+        /// <summary>
+        /// 查询条件: the DAL's n codes (1 CauseNo, 2 CauseNo of another id, 3 CauseName, 4 CauseName of another id).
+        /// </summary>
+        public enum SearchInfo { BillCauseNo = 1, BillCauseNoEDIT = 2, BillCauseName = 3, BillCauseNameEDIT = 4 }
+        public BillCause GetSingleItem(SearchInfo n, BillCause obj)
+        {
+            return GetSingleItem((int)n, obj);
+        }
         public IList<BillCause> GetAllItems()
         {
             return myBillCausebll.GetAllItems();

@@ -7,7 +7,6 @@ using System.Reflection;
 using System.Text;
 
 using Microsoft.Practices.EnterpriseLibrary.Data;
-using Microsoft.Practices.EnterpriseLibrary.Data.Sql;
 
 namespace TALSAVEL.Cater.Update.DAL
 {

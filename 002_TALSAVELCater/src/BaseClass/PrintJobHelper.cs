@@ -2,7 +2,6 @@ using TALSAVEL.Cater.BLL;
 using TALSAVEL.Cater.DataAccess;
 using TALSAVEL.Cater.Model;
 using TALSAVEL.Library.App; 
-using Microsoft.Practices.EnterpriseLibrary.Caching; 
 using System;
 
 namespace TALSAVEL.Cater.BaseClass

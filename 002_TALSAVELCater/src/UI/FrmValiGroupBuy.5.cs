@@ -3,8 +3,6 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using TALSAVEL.Cater.BLL;
-using Microsoft.Practices.EnterpriseLibrary.Caching;
-using Microsoft.Practices.EnterpriseLibrary.Caching.Expirations;
 using System.Collections;
 using System.Web.Security;
 using Newtonsoft.Json;

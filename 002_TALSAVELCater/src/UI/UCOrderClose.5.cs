@@ -10,7 +10,6 @@ using System.Data;
 using System.Windows.Forms;
 using TALSAVEL.Cater.Properties;
 using System.Data.SQLite;
-using Microsoft.Practices.EnterpriseLibrary.Caching;
 using System.IO.Compression;
 using System.Collections;
 using Newtonsoft.Json;

@@ -1,0 +1,193 @@
+namespace TALSAVEL.Cater.Model
+{
+    /// <summary>
+    /// Food:实体类
+    /// </summary>
+    public class Food
+    {
+        public Food()
+        { }
+        #region Model
+        private string _food_id;
+        private string _foodno;
+        private string _foodname;
+        private string _foodcode;
+        private string _foodkind_id;
+        private string _foodunit_id;
+        private string _price;
+        private string _memberprice;
+        private string _cost;
+        private string _profitrate;
+        private string _picture;
+        private string _feelgroup;
+        private int _candiscount;
+        private int _discount;
+        private int _canchgqty;
+        private int _canchgamt;
+        private int _canmakeprint;
+        private int _canlocalmakeprint;
+        private int _canbillprint;
+        private int _cansumprint;
+        private string _stationid;
+        private int _isrevoked;
+        private int _sort;
+        private string _brief;
+        private string _foodstr1;
+        private string _foodstr2;
+        private string _foodstr3;
+        private int _foodint1;
+        private int _foodint2;
+        private int _foodint3;
+        public string Food_id
+        {
+            set { _food_id = value; }
+            get { return _food_id; }
+        }
+        public string FoodNO
+        {
+            set { _foodno = value; }
+            get { return _foodno; }
+        }
+        public string FoodName
+        {
+            set { _foodname = value; }
+            get { return _foodname; }
+        }
+        public string FoodCode
+        {
+            set { _foodcode = value; }
+            get { return _foodcode; }
+        }
+        public string FoodKind_id
+        {
+            set { _foodkind_id = value; }
+            get { return _foodkind_id; }
+        }
+        public string FoodUnit_id
+        {
+            set { _foodunit_id = value; }
+            get { return _foodunit_id; }
+        }
+        public string Price
+        {
+            set { _price = value; }
+            get { return _price; }
+        }
+        public string MemberPrice
+        {
+            set { _memberprice = value; }
+            get { return _memberprice; }
+        }
+        public string Cost
+        {
+            set { _cost = value; }
+            get { return _cost; }
+        }
+        public string ProfitRate
+        {
+            set { _profitrate = value; }
+            get { return _profitrate; }
+        }
+        public string Picture
+        {
+            set { _picture = value; }
+            get { return _picture; }
+        }
+        public string FeelGroup
+        {
+            set { _feelgroup = value; }
+            get { return _feelgroup; }
+        }
+        public int CanDisCount
+        {
+            set { _candiscount = value; }
+            get { return _candiscount; }
+        }
+        public int DisCount
+        {
+            set { _discount = value; }
+            get { return _discount; }
+        }
+        public int CanChgQty
+        {
+            set { _canchgqty = value; }
+            get { return _canchgqty; }
+        }
+        public int CanChgAmt
+        {
+            set { _canchgamt = value; }
+            get { return _canchgamt; }
+        }
+        public int CanMakePrint
+        {
+            set { _canmakeprint = value; }
+            get { return _canmakeprint; }
+        }
+        public int CanLocalMakePrint
+        {
+            set { _canlocalmakeprint = value; }
+            get { return _canlocalmakeprint; }
+        }
+        public int CanBillPrint
+        {
+            set { _canbillprint = value; }
+            get { return _canbillprint; }
+        }
+        public int CanSumPrint
+        {
+            set { _cansumprint = value; }
+            get { return _cansumprint; }
+        }
+        public string StationID
+        {
+            set { _stationid = value; }
+            get { return _stationid; }
+        }
+        public int IsRevoked
+        {
+            set { _isrevoked = value; }
+            get { return _isrevoked; }
+        }
+        public int Sort
+        {
+            set { _sort = value; }
+            get { return _sort; }
+        }
+        public string Brief
+        {
+            set { _brief = value; }
+            get { return _brief; }
+        }
+        public string FoodStr1
+        {
+            set { _foodstr1 = value; }
+            get { return _foodstr1; }
+        }
+        public string FoodStr2
+        {
+            set { _foodstr2 = value; }
+            get { return _foodstr2; }
+        }
+        public string FoodStr3
+        {
+            set { _foodstr3 = value; }
+            get { return _foodstr3; }
+        }
+        public int FoodInt1
+        {
+            set { _foodint1 = value; }
+            get { return _foodint1; }
+        }
+        public int FoodInt2
+        {
+            set { _foodint2 = value; }
+            get { return _foodint2; }
+        }
+        public int FoodInt3
+        {
+            set { _foodint3 = value; }
+            get { return _foodint3; }
+        }
+        #endregion Model
+    }
+}
