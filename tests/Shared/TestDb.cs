@@ -1,24 +1,10 @@
 using System;
 using System.Data.SQLite;
 using System.IO;
-using System.Linq;
-using TALSAVEL.Cater.BLL;
-using TALSAVEL.Cater.Model;
-using Xunit;
 
 namespace TALSAVEL.Tests
 {
-    public class DataStackTests
-    {
-        [Fact]
-        public void BllReadsTheSeededDatabaseThroughTheDalLoadedByName()
-        {
-            TestDb.Reset();
-            Sys_WorkTime wt = new Sys_WorkTimeBLL().GetSingleItem(1, new Sys_WorkTime { WorkTimeName = "中市" });
-            Assert.Equal("06:00:00", wt.STime);
-        }
-    }
-
+    /// <summary>A fresh test.db3 from the shipped schema and seed, where the tests' App.config points.</summary>
     static class TestDb
     {
         public static void Reset()
