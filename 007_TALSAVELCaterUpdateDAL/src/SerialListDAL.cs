@@ -9,14 +9,14 @@ namespace TALSAVEL.Cater.Update.DAL
     /// <summary>
     ///  变更序列
     /// </summary>
-    public class SerialListDAL : TDALAdapter<TALSAVEL.Cater.Update.Model.SerialList>
+    public class SerialListDAL : TDALAdapter<TALSAVEL.Cater.Model.SerialList>
     {
 
         /// <summary>
         /// Maps each SerialList field to a column name for the maker; the keys must match the
         /// SerialList column names used by the SQL below.
         /// </summary>
-        protected override IMaker SetBase(IMaker maker, TALSAVEL.Cater.Update.Model.SerialList obj)
+        protected override IMaker SetBase(IMaker maker, TALSAVEL.Cater.Model.SerialList obj)
         {
             maker.add("SerialList_id", obj.SerialList_id);
             maker.add("SQ", obj.SQ);
@@ -29,16 +29,16 @@ namespace TALSAVEL.Cater.Update.DAL
         /// Fields left NULL in the row keep the model's default values instead of throwing on
         /// conversion.
         /// </summary>
-        protected override TALSAVEL.Cater.Update.Model.SerialList ReadBase(IDataReader dr)
+        protected override TALSAVEL.Cater.Model.SerialList ReadBase(IDataReader dr)
         {
-            TALSAVEL.Cater.Update.Model.SerialList model = new TALSAVEL.Cater.Update.Model.SerialList(); if (!Convert.IsDBNull(dr["SerialList_id"])) model.SerialList_id = Convert.ToString(dr["SerialList_id"]);
+            TALSAVEL.Cater.Model.SerialList model = new TALSAVEL.Cater.Model.SerialList(); if (!Convert.IsDBNull(dr["SerialList_id"])) model.SerialList_id = Convert.ToString(dr["SerialList_id"]);
             if (!Convert.IsDBNull(dr["SQ"])) model.SQ = Convert.ToInt32(dr["SQ"]);
             if (!Convert.IsDBNull(dr["IsUploadData"])) model.IsUploadData = Convert.ToInt32(dr["IsUploadData"]);
             if (!Convert.IsDBNull(dr["DeleteIDs"])) model.DeleteIDs = Convert.ToString(dr["DeleteIDs"]);
             return model;
         }
 
-        public override string Edit(TALSAVEL.Cater.Update.Model.SerialList obj)
+        public override string Edit(TALSAVEL.Cater.Model.SerialList obj)
         {
             Database db = NopDataHelper.CreateConnection();
             // An id of exactly "SerialList" means every row: the statement then has no where
@@ -84,7 +84,7 @@ namespace TALSAVEL.Cater.Update.DAL
         /// 获取所有
         /// </summary>
         /// <returns></returns>
-        public override IList<TALSAVEL.Cater.Update.Model.SerialList> GetAllItems(int n, TALSAVEL.Cater.Update.Model.SerialList obj)
+        public override IList<TALSAVEL.Cater.Model.SerialList> GetAllItems(int n, TALSAVEL.Cater.Model.SerialList obj)
         {
             string tmpWhere = String.Empty;
             // Only n == 0 filters by the given id; any other n returns every row and ignores obj.
@@ -92,7 +92,7 @@ namespace TALSAVEL.Cater.Update.DAL
             {
                 tmpWhere = " where SerialList_id=@SerialList_id";
             }
-            IList<TALSAVEL.Cater.Update.Model.SerialList> listModel = new List<TALSAVEL.Cater.Update.Model.SerialList>();
+            IList<TALSAVEL.Cater.Model.SerialList> listModel = new List<TALSAVEL.Cater.Model.SerialList>();
             Database db = NopDataHelper.CreateConnection();
             DbCommand mycmd = db.GetSqlStringCommand(
                "select * from SerialList " + tmpWhere);
@@ -114,9 +114,9 @@ namespace TALSAVEL.Cater.Update.DAL
         /// 获取所有
         /// </summary>
         /// <returns></returns>
-        public override IList<TALSAVEL.Cater.Update.Model.SerialList> GetAllItems()
+        public override IList<TALSAVEL.Cater.Model.SerialList> GetAllItems()
         {
-            IList<TALSAVEL.Cater.Update.Model.SerialList> listModel = new List<TALSAVEL.Cater.Update.Model.SerialList>();
+            IList<TALSAVEL.Cater.Model.SerialList> listModel = new List<TALSAVEL.Cater.Model.SerialList>();
             Database db = NopDataHelper.CreateConnection();
             DbCommand mycmd = db.GetSqlStringCommand(
                 "select * from SerialList");

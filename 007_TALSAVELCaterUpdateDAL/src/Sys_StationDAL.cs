@@ -4,7 +4,7 @@ using System.Collections;
 using System.Data.Common;
 using System.Collections.Generic;
 
-using TALSAVEL.Cater.Update.Model;
+using TALSAVEL.Cater.Model;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 
 namespace TALSAVEL.Cater.Update.DAL

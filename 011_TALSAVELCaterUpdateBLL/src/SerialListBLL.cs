@@ -1,9 +1,9 @@
 using System;
-using TALSAVEL.Cater.Update.Model;
+using TALSAVEL.Cater.Model;
 using System.Data;
 using System.Collections.Generic;
 using System.Collections;
-using TALSAVEL.Cater.Update.IDAL;
+using TALSAVEL.Cater.IDAL;
 using TALSAVEL.Cater.Update.DALFactory;
 
 

@@ -1,9 +1,9 @@
 using System;
-using TALSAVEL.Cater.Update.Model;
+using TALSAVEL.Cater.Model;
 using System.Data;
 using System.Collections.Generic;
 using TALSAVEL.Cater.Update.DALFactory;
-using TALSAVEL.Cater.Update.IDAL;
+using TALSAVEL.Cater.IDAL;
 namespace TALSAVEL.Cater.Update.BLL
 {
     /// <summary>

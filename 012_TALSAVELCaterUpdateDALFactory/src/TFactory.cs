@@ -1,6 +1,6 @@
 using System.Configuration;
 using System.Reflection;
-using TALSAVEL.Cater.Update.IDAL;
+using TALSAVEL.Cater.IDAL;
 
 namespace TALSAVEL.Cater.Update.DALFactory
 {

@@ -110,7 +110,7 @@ namespace TALSAVEL.Cater.UI
             {
                 if (ValidateControl())
                 {
-                    DialogResult result = TalsavelMsgBox.Show(null, "您确定取消选中的账单吗？", "提示信息", TalsavelMsgBoxIcon.Query, TalsavelMsgBoxButtons.OKCancel);
+                    DialogResult result = TalsavelMsgBox.Show(null, "您确定取消选中的账单吗？", "提示信息", TalsavelMsgBoxIcon.Question, TalsavelMsgBoxButtons.OKCancel);
                     if (result == DialogResult.OK)
                     {
                         List<string> al = new List<string>();

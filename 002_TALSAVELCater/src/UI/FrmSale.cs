@@ -454,7 +454,7 @@ namespace TALSAVEL.Cater.UI
         /// </summary>
         private void btn_Exit_Click(object sender, EventArgs e)
         {
-            DialogResult result = TalsavelMsgBox.Show(null, "您确定要退出系统吗？", "提示信息", TalsavelMsgBoxIcon.Info, TalsavelMsgBoxButtons.OKCancel);
+            DialogResult result = TalsavelMsgBox.Show(null, "您确定要退出系统吗？", "提示信息", TalsavelMsgBoxIcon.Information, TalsavelMsgBoxButtons.OKCancel);
             if (result == DialogResult.OK)
             {
                 BaseManager.CloseEvent();
@@ -508,7 +508,7 @@ namespace TALSAVEL.Cater.UI
                         UCOrderClose orderClose = (UCOrderClose)Instance.PnlBody.Controls[0];
                         if (orderClose.TabNo.Equals(tableNo))
                         {
-                            TalsavelMsgBox.Show(null, "有点菜器信息,请先返回！", "提示信息", TalsavelMsgBoxIcon.Info, TalsavelMsgBoxButtons.OK);
+                            TalsavelMsgBox.Show(null, "有点菜器信息,请先返回！", "提示信息", TalsavelMsgBoxIcon.Information, TalsavelMsgBoxButtons.OK);
                             LoadNewControl(UCDefault.Instance);
                         }
                     }
@@ -563,7 +563,7 @@ namespace TALSAVEL.Cater.UI
                             {
                                 if (states[i].Equals('2'))
                                 {
-                                    TalsavelMsgBox.Show(null, btnPrint.Text + ":打印纸将尽\n\r请及时更换！", "缺纸提示", TalsavelMsgBoxIcon.Info, TalsavelMsgBoxButtons.OK);
+                                    TalsavelMsgBox.Show(null, btnPrint.Text + ":打印纸将尽\n\r请及时更换！", "缺纸提示", TalsavelMsgBoxIcon.Information, TalsavelMsgBoxButtons.OK);
                                     btnPrint.Image = Resources.printer_on;
                                 }
                                 else
@@ -614,7 +614,7 @@ namespace TALSAVEL.Cater.UI
         /// </summary>
         private void tsmi_ResetPrinter_Click(object sender, EventArgs e)
         {
-            DialogResult result = TalsavelMsgBox.Show(null, "您确定要重置打印机吗？", "提示信息", TalsavelMsgBoxIcon.Info, TalsavelMsgBoxButtons.OKCancel);
+            DialogResult result = TalsavelMsgBox.Show(null, "您确定要重置打印机吗？", "提示信息", TalsavelMsgBoxIcon.Information, TalsavelMsgBoxButtons.OKCancel);
             if (DialogResult.OK == result)
             {
                 if (new OrdersBLL().Edit(new object[] { "delete from PrinterJob" }).Equals("ok"))

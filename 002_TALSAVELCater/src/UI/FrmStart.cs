@@ -132,7 +132,7 @@ namespace TALSAVEL.Cater.UI
                     // ignored. A wrong local date closes the client before any other check runs.
                     if (DateTime.Now.ToString("yyyy-MM-dd") != Convert.ToDateTime(pf.ServerSystemTime()).ToString("yyyy-MM-dd"))
                     {
-                        DialogResult pg = TalsavelMsgBox.Show(null, "电脑时间非当前日期,请先调整好！", "提示", TalsavelMsgBoxIcon.Warning, TalsavelMsgBoxButtons.Ok);
+                        DialogResult pg = TalsavelMsgBox.Show(null, "电脑时间非当前日期,请先调整好！", "提示", TalsavelMsgBoxIcon.Warning, TalsavelMsgBoxButtons.OK);
                         if (pg == DialogResult.OK || pg == DialogResult.Cancel)
                         {
                             BaseManager.CloseEvent();
@@ -152,7 +152,7 @@ namespace TALSAVEL.Cater.UI
                         // exception.
                         if (Double.Parse(pi) < Double.Parse(ba))
                         {
-                            DialogResult pm = TalsavelMsgBox.Show(null, "发现新版本,需要先升级！", "升级提示", TalsavelMsgBoxIcon.Warning, TalsavelMsgBoxButtons.Ok);
+                            DialogResult pm = TalsavelMsgBox.Show(null, "发现新版本,需要先升级！", "升级提示", TalsavelMsgBoxIcon.Warning, TalsavelMsgBoxButtons.OK);
                             if (pm == DialogResult.OK || pm == DialogResult.Cancel)
                             {
                                 string pn = BaseManager.rootPath + "TALSAVEL.Update.exe";
@@ -420,7 +420,7 @@ namespace TALSAVEL.Cater.UI
                         // closes the client.
                         if (pv < pu)
                         {
-                            DialogResult pta = TalsavelMsgBox.Show(null, "软件授权有问题,请联系软件提供商！", "提示", TalsavelMsgBoxIcon.Error, TalsavelMsgBoxButtons.Ok);
+                            DialogResult pta = TalsavelMsgBox.Show(null, "软件授权有问题,请联系软件提供商！", "提示", TalsavelMsgBoxIcon.Error, TalsavelMsgBoxButtons.OK);
                             if (pta == DialogResult.OK || pta == DialogResult.Cancel)
                             {
                                 BaseManager.CloseEvent();
@@ -429,7 +429,7 @@ namespace TALSAVEL.Cater.UI
                         }
                         if (pv > px)
                         {
-                            DialogResult ptb = TalsavelMsgBox.Show(null, "软件授权已到,请联系软件提供商！", "提示", TalsavelMsgBoxIcon.None, TalsavelMsgBoxButtons.Ok);
+                            DialogResult ptb = TalsavelMsgBox.Show(null, "软件授权已到,请联系软件提供商！", "提示", TalsavelMsgBoxIcon.None, TalsavelMsgBoxButtons.OK);
                             if (ptb == DialogResult.OK || ptb == DialogResult.Cancel)
                             {
                                 FrmSoftLimit.Instance.Show();
@@ -443,14 +443,14 @@ namespace TALSAVEL.Cater.UI
                             // gives 14 and shows the warning, while exactly 15 days does not.
                             if (pz.Days < 15)
                             {
-                                TalsavelMsgBox.Show(null, "软件授权即将到期(还剩" + pz.Days.ToString() + "天),请联系软件提供商！", "提示", TalsavelMsgBoxIcon.None, TalsavelMsgBoxButtons.Ok);
+                                TalsavelMsgBox.Show(null, "软件授权即将到期(还剩" + pz.Days.ToString() + "天),请联系软件提供商！", "提示", TalsavelMsgBoxIcon.None, TalsavelMsgBoxButtons.OK);
                             }
                         }
                     }
                     catch (Exception pcc)
                     {
                         LogErrorHelper.Add(pcc);
-                        DialogResult pst = TalsavelMsgBox.Show(null, "软件授权有问题,请联系软件提供商！", "提示", TalsavelMsgBoxIcon.Error, TalsavelMsgBoxButtons.Ok);
+                        DialogResult pst = TalsavelMsgBox.Show(null, "软件授权有问题,请联系软件提供商！", "提示", TalsavelMsgBoxIcon.Error, TalsavelMsgBoxButtons.OK);
                         if (pst == DialogResult.OK || pst == DialogResult.Cancel)
                         {
                             BaseManager.CloseEvent();

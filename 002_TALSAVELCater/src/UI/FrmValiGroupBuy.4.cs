@@ -191,7 +191,7 @@ namespace TALSAVEL.Cater.UI
                     BaseManager.ControlWarning(this.txt_DZAvaiCount, "验券数量大于可用券数量 " + gbAvaiCount);
                     return;
                 }
-                DialogResult dresult = TalsavelMsgBox.Show(null, "您确认验证 " + reNums + " 张团购券吗？", "提示信息", TalsavelMsgBoxIcon.MsgIconQuestion, TalsavelMsgBoxButtons.OKCancel);
+                DialogResult dresult = TalsavelMsgBox.Show(null, "您确认验证 " + reNums + " 张团购券吗？", "提示信息", TalsavelMsgBoxIcon.Question, TalsavelMsgBoxButtons.OKCancel);
                 if (dresult == DialogResult.OK)
                 {
                     this.pbWaiting.Visible = true;

@@ -173,7 +173,7 @@ namespace TALSAVEL.Cater.UI
                         // DelObjs receives the id wrapped in single quotes, and the delete counts
                         // as successful only on the return "ok".
                         String checkbox = "'" + this.dgv_AreaList.CurrentRow.Cells[0].Value.ToString() + "'";
-                        DialogResult result = TalsavelMsgBox.Show(null, "你确定要删除选择的列吗？", "提示信息", TalsavelMsgBoxIcon.Q, TalsavelMsgBoxButtons.OKCancel);
+                        DialogResult result = TalsavelMsgBox.Show(null, "你确定要删除选择的列吗？", "提示信息", TalsavelMsgBoxIcon.Question, TalsavelMsgBoxButtons.OKCancel);
                         if (result == DialogResult.OK)
                         {
                             String msgDel = sys_AreaBLL.DelObjs(checkbox);

@@ -657,7 +657,7 @@ namespace TALSAVEL.Cater.UI
                     string result;
                     //点击确认删除
                     string rowID = currentBillCause.BillCause_id.ToString();
-                    DialogResult dr = TalsavelMsgBox.Show(null, "你确定要删除选择的行吗？", "提示信息", TalsavelMsgBoxIcon.MSG_ICON_QUESTION, TalsavelMsgBoxButtons.MSG_BUTTON_OKCANCEL);
+                    DialogResult dr = TalsavelMsgBox.Show(null, "你确定要删除选择的行吗？", "提示信息", TalsavelMsgBoxIcon.Question, TalsavelMsgBoxButtons.OKCancel);
                     if (dr == DialogResult.OK)
                     {
                             // DelObjs takes a list of ids, so the single id is wrapped in single

@@ -131,7 +131,7 @@ namespace TALSAVEL.Cater.UI
                         BaseManager.ControlInfo(this.BtnDeptTypeList.btn_Del, "部门类型被使用不可删除");
                         return;
                     }
-                    DialogResult result = TalsavelMsgBox.Show(null, "你确定要删除选择的列吗？", "提示信息", TalsavelMsgBoxIcon.Ask, TalsavelMsgBoxButtons.YesNo);
+                    DialogResult result = TalsavelMsgBox.Show(null, "你确定要删除选择的列吗？", "提示信息", TalsavelMsgBoxIcon.Question, TalsavelMsgBoxButtons.OKCancel);
                     if (result == DialogResult.OK)
                     {
                         string resultstr = sys_DeptTypeBLL.DelObjs(id);

@@ -128,7 +128,7 @@ namespace TALSAVEL.Cater.UI
                         // in plain text.
                         employee.EmpPwd = BaseManager.Encrypt(XmlHelper.GetXmlValue("DefPwd"));
                         string caption = string.Format("您确定重置<{0}>的密码吗？\n\r密码重置后为:{1}", employee.EmpName, XmlHelper.GetXmlValue("DefPwd"));
-                        if (TalsavelMsgBox.Show(null, caption, "提示信息", TalsavelMsgBoxIcon.Query, TalsavelMsgBoxButtons.OKCancel) == DialogResult.OK)
+                        if (TalsavelMsgBox.Show(null, caption, "提示信息", TalsavelMsgBoxIcon.Question, TalsavelMsgBoxButtons.OKCancel) == DialogResult.OK)
                         {
                             if (this.sys_EmployeeBLL.EditObj(employee).Equals("ok"))
                             {
@@ -380,7 +380,7 @@ namespace TALSAVEL.Cater.UI
                             // comma is cut at the confirm step.
                             str = str + "'" + this.dgv_Employee.SelectedRows[i].Cells[0].Value.ToString() + "',";
                         }
-                        DialogResult result = TalsavelMsgBox.Show(null, "你确定要删除选择的列吗？", "提示信息", TalsavelMsgBoxIcon.Query, TalsavelMsgBoxButtons.OKCancel);
+                        DialogResult result = TalsavelMsgBox.Show(null, "你确定要删除选择的列吗？", "提示信息", TalsavelMsgBoxIcon.Question, TalsavelMsgBoxButtons.OKCancel);
                         if (result == DialogResult.OK)
                         {
                             str = str.Substring(0, str.Length - 1);

@@ -1597,7 +1597,7 @@ namespace TALSAVEL.Cater.UI
                         _foodNO += "'" + this.dgv_Food.SelectedRows[j].Cells["FoodNO"].Value.ToString() + "',";
                         _foodName += this.dgv_Food.SelectedRows[j].Cells["FoodName"].Value.ToString() + ";";
                     }
-                    DialogResult rslt = TalsavelMsgBox.Show(null, "你确定要删除选择的列吗？", "提示信息", TalsavelMsgBoxIcon.MsgBoxIconQuestion, TalsavelMsgBoxButtons.OKCancel);
+                    DialogResult rslt = TalsavelMsgBox.Show(null, "你确定要删除选择的列吗？", "提示信息", TalsavelMsgBoxIcon.Question, TalsavelMsgBoxButtons.OKCancel);
                     if (rslt == DialogResult.OK)
                     {
                         _foodID = _foodID.Substring(0, _foodID.Length - 1);

@@ -302,7 +302,7 @@ namespace TALSAVEL.Cater.UI
             if (tv_FoodFeelGroup.SelectedNode != null)
             {
                 DialogResult result = TalsavelMsgBox.Show(null, "你确定要删除选择的节点吗？", "提示信息",
-                    TalsavelMsgBoxIcon.MsgbxQuestion, TalsavelMsgBoxButtons.OKCancel);
+                    TalsavelMsgBoxIcon.Question, TalsavelMsgBoxButtons.OKCancel);
                 if (result == DialogResult.OK)
                 {
                     Food foodModel = new Food();
@@ -418,7 +418,7 @@ namespace TALSAVEL.Cater.UI
                     }
 
                     DialogResult result = TalsavelMsgBox.Show(null, "你确定要删除选择的列吗？", "提示信息",
-                                 TalsavelMsgBoxIcon.MsgbxQuestion, TalsavelMsgBoxButtons.OKCancel);
+                                 TalsavelMsgBoxIcon.Question, TalsavelMsgBoxButtons.OKCancel);
                     if (result == DialogResult.OK)
                     {
                         // Drops the trailing comma: two rows give "'a','b'," and then "'a','b'".

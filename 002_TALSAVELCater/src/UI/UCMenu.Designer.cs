@@ -706,7 +706,7 @@ namespace TALSAVEL.Cater.UI
                             }
                             strS = strS + dgv_MenuList.SelectedRows[i].Cells[0].Value.ToString() + ",";
                         }
-                        DialogResult dr = TalsavelMsgBox.Show(null, "你确定要删除选择的列吗？", "提示信息", TalsavelMsgBoxIcon.MsgBoxIconQuestion, TalsavelMsgBoxButtons.MsgBoxBtnOKAndCancel);
+                        DialogResult dr = TalsavelMsgBox.Show(null, "你确定要删除选择的列吗？", "提示信息", TalsavelMsgBoxIcon.Question, TalsavelMsgBoxButtons.OKCancel);
                         if (dr == DialogResult.OK)
                         {
                             strS = strS.Substring(0, strS.Length - 1);

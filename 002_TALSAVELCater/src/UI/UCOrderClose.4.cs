@@ -158,7 +158,7 @@ namespace TALSAVEL.Cater.UI
                             // stopped before any request is sent.
                             if (InternetGetConnectedState(out desc, 0) == false)
                             {
-                                DialogResult dia = TalsavelMsgBox.Show(null, "本地网络不通,会员卡无法使用,请点击撤销！", "提示", TalsavelMsgBoxIcon.MsgBoxIconWarning, TalsavelMsgBoxButtons.OK);
+                                DialogResult dia = TalsavelMsgBox.Show(null, "本地网络不通,会员卡无法使用,请点击撤销！", "提示", TalsavelMsgBoxIcon.Warning, TalsavelMsgBoxButtons.OK);
                                 if (dia == DialogResult.OK || dia == DialogResult.Cancel)
                                 {
                                     ((Control)Btn_Statement).Enabled = true;
@@ -238,7 +238,7 @@ namespace TALSAVEL.Cater.UI
                             {
                                 pbWaiting.Visible = false;
                                 pbWaiting.Parent.Enabled = true;
-                                TalsavelMsgBox.Show(null, "[网络超时]会员卡消费异常，若已产生消费请到吧台端撤销！", "提示", TalsavelMsgBoxIcon.MsgBoxIconWarning, TalsavelMsgBoxButtons.OK);
+                                TalsavelMsgBox.Show(null, "[网络超时]会员卡消费异常，若已产生消费请到吧台端撤销！", "提示", TalsavelMsgBoxIcon.Warning, TalsavelMsgBoxButtons.OK);
                                 ((Control)Btn_Statement).Enabled = true;
                                 Btn_Statement.NormalImage = Resources.btn0_orderclose3;
                                 // The exception is rethrown so the outer handler logs it and runs
@@ -257,7 +257,7 @@ namespace TALSAVEL.Cater.UI
                                 {
                                     if (htConsume["memberCardState"].ToString() != "1")
                                     {
-                                        DialogResult dia = TalsavelMsgBox.Show(null, "该会员存在异常,交易失败！", "提示", TalsavelMsgBoxIcon.MsgBoxIconWarning, TalsavelMsgBoxButtons.OK);
+                                        DialogResult dia = TalsavelMsgBox.Show(null, "该会员存在异常,交易失败！", "提示", TalsavelMsgBoxIcon.Warning, TalsavelMsgBoxButtons.OK);
                                         if (dia == DialogResult.OK || dia == DialogResult.Cancel)
                                         {
                                             ((Control)Btn_Statement).Enabled = true;
@@ -282,7 +282,7 @@ namespace TALSAVEL.Cater.UI
                                 }
                                 else if (htConsume["state"].ToString() == "-2")
                                 {
-                                    TalsavelMsgBox.Show(null, "[网络超时]会员卡消费异常，若已产生消费请到吧台端撤销！", "提示", TalsavelMsgBoxIcon.MsgBoxIconWarning, TalsavelMsgBoxButtons.OK);
+                                    TalsavelMsgBox.Show(null, "[网络超时]会员卡消费异常，若已产生消费请到吧台端撤销！", "提示", TalsavelMsgBoxIcon.Warning, TalsavelMsgBoxButtons.OK);
                                     ((Control)Btn_Statement).Enabled = true;
                                     Btn_Statement.NormalImage = Resources.btn0_orderclose3;
                                 }
@@ -291,7 +291,7 @@ namespace TALSAVEL.Cater.UI
                                     // Any other state is mapped to a message through the
                                     // CardConsumeState enum; a non-numeric state throws and lands
                                     // in the outer handler.
-                                    DialogResult dia = TalsavelMsgBox.Show(null, TALSAVEL.Cater.BaseClass.EnumHelper.GetEnumDesc((EnumHelper.CardConsumeState)int.Parse(htConsume["state"].ToString().Trim())), "提示", TalsavelMsgBoxIcon.MsgBoxIconWarning, TalsavelMsgBoxButtons.OK);
+                                    DialogResult dia = TalsavelMsgBox.Show(null, TALSAVEL.Cater.BaseClass.EnumHelper.GetEnumDesc((EnumHelper.CardConsumeState)int.Parse(htConsume["state"].ToString().Trim())), "提示", TalsavelMsgBoxIcon.Warning, TalsavelMsgBoxButtons.OK);
                                     if (dia == DialogResult.OK || dia == DialogResult.Cancel)
                                     {
                                         ((Control)Btn_Statement).Enabled = true;
@@ -302,7 +302,7 @@ namespace TALSAVEL.Cater.UI
                             }
                             else
                             {
-                                DialogResult dia = TalsavelMsgBox.Show(null, "会员卡消费异常,请联系相关人员处理！", "提示", TalsavelMsgBoxIcon.MsgBoxIconWarning, TalsavelMsgBoxButtons.OK);
+                                DialogResult dia = TalsavelMsgBox.Show(null, "会员卡消费异常,请联系相关人员处理！", "提示", TalsavelMsgBoxIcon.Warning, TalsavelMsgBoxButtons.OK);
                                 if (dia == DialogResult.OK || dia == DialogResult.Cancel)
                                 {
                                     ((Control)Btn_Statement).Enabled = true;

@@ -106,7 +106,7 @@ namespace TALSAVEL.Cater.UI
         }
         private void Btn_DZHUICancel_Click(object sender, EventArgs e)
         {
-            DialogResult dr1 = TalsavelMsgBox.Show(null, "您确定撤销大众闪惠消费吗？", "提示信息", TalsavelMsgBoxIcon.Question, TalsavelMsgBoxButtons.OKCancle);
+            DialogResult dr1 = TalsavelMsgBox.Show(null, "您确定撤销大众闪惠消费吗？", "提示信息", TalsavelMsgBoxIcon.Question, TalsavelMsgBoxButtons.OKCancel);
             if (dr1 == DialogResult.OK)
             {
                 // Settlement is disabled while the refund request runs and re-enabled after it,
@@ -154,7 +154,7 @@ namespace TALSAVEL.Cater.UI
                                     // quotes keeps the id from breaking the SQL literal.
                                     ordersBLL.Edit(string.Format("update OrderFood set Quantity=0,CancelCurrentNum=1,CancelAllNum=-1,OrderType=0,CauseNo='DZHUI01',CauseName='正常退款' where OrderFood_id='{0}';", (DZHUIOrderFoodID ?? "").Replace("'", "''")));
                                     LogActionHelper.AddAction("[大众闪惠]-申请退款", "菜品ID" + DZHUIOrderFoodID, "", "订单ID" + OrderId, "退款成功");
-                                    TalsavelMsgBox.Show(null, "撤销订单并退款成功！", "提示", TalsavelMsgBoxIcon.Info);
+                                    TalsavelMsgBox.Show(null, "撤销订单并退款成功！", "提示", TalsavelMsgBoxIcon.Information);
                                     Btn_DZHUICancel.Visible = false;
                                     OrderFood orderFoods = new OrderFood();
                                     orderFoods.OrderID = OrderId;

@@ -192,7 +192,7 @@ namespace TALSAVEL.Cater.UI
                         return;
                     }
 
-                    DialogResult result = TalsavelMsgBox.Show(null, "你确定要删除选择的行吗？", "提示信息", TalsavelMsgBoxIcon.ICO_WARNING, TalsavelMsgBoxButtons.OKCancel);
+                    DialogResult result = TalsavelMsgBox.Show(null, "你确定要删除选择的行吗？", "提示信息", TalsavelMsgBoxIcon.Warning, TalsavelMsgBoxButtons.OKCancel);
                     if (result == DialogResult.OK)
                     {
                         string translate = sys_TableKindBLL.DelObjs("'" + id + "'");

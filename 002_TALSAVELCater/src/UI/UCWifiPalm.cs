@@ -160,7 +160,7 @@ namespace TALSAVEL.Cater.UI
                         // and the trailing comma is removed once the user confirms.
                         value += "'" + this.dgv_PalmList.SelectedRows[i].Cells[0].Value.ToString() + "',";
                     }
-                    DialogResult d = TalsavelMsgBox.Show(null,"你确定要删除选择的列吗？", "提示信息", TalsavelMsgBoxIcon.Question, TalsavelMsgBoxButtons.OkCancel);
+                    DialogResult d = TalsavelMsgBox.Show(null,"你确定要删除选择的列吗？", "提示信息", TalsavelMsgBoxIcon.Question, TalsavelMsgBoxButtons.OKCancel);
                     if(d==DialogResult.OK )
                     {
                          value = value.Substring(0, value.Length - 1);

@@ -151,7 +151,7 @@ namespace TALSAVEL.Cater.UI
                         BaseManager.ControlInfo(BtnListSys_WorkTime.btn_Del, "为保留时段,不允许删除");
                         return;
                     }
-                    DialogResult result = TalsavelMsgBox.Show(null, "你确定要删除选择的行吗？", "提示信息", TalsavelMsgBoxIcon.MsgBoxicoQuestion, TalsavelMsgBoxButtons.OKCancel);
+                    DialogResult result = TalsavelMsgBox.Show(null, "你确定要删除选择的行吗？", "提示信息", TalsavelMsgBoxIcon.Question, TalsavelMsgBoxButtons.OKCancel);
                     if (result == DialogResult.OK)
                     {
                         string delResult = sys_Sys_WorkTimeBLL.DelObjs("'" + Sys_WorkTime_id + "'");

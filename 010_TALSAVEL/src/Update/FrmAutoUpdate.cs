@@ -7,7 +7,7 @@ using TALSAVEL.Update.BaseClass;
 using System.Diagnostics;
 using System.Threading;
 using TALSAVEL.Cater.Update.BLL;
-using TALSAVEL.Cater.Update.Model;
+using TALSAVEL.Cater.Model;
 
 
 namespace TALSAVEL.Update

@@ -34,10 +34,10 @@ namespace TALSAVEL.Update.BaseClass
             try
             {
                 #region 获取门店信息，向服务器请求门店信息
-                IList<TALSAVEL.Cater.Update.Model.Sys_Station> listStation = station.GetAllItems();
+                IList<TALSAVEL.Cater.Model.Sys_Station> listStation = station.GetAllItems();
                 if (listStation.Count > 0)
                 {
-                    TALSAVEL.Cater.Update.Model.Sys_Station UploadModel = listStation[0];
+                    TALSAVEL.Cater.Model.Sys_Station UploadModel = listStation[0];
                     SC.StationID = UploadModel.Sys_Station_id;
                     SC.StationName = UploadModel.StationName;
                     SC.AreaID = UploadModel.Sys_Area_id;
