@@ -75,3 +75,16 @@ INSERT INTO Sale_Role_Power(Sys_Role_id,UCName,UCControlName,Power) VALUES
  (1,'UCOrderDishes','Btn_FoodOK',1),(1,'UCOrderDishes','btn_orderDishes',1),(1,'UCOrderDishes','btn_sendOrder',1),(1,'UCOrderDishes','btn_gift',1),
  (1,'UCOrderList','btn_Pay',1),(1,'UCOrderList','btn_RePay',1),(1,'UCOrderList','btn_OrderCancel',1),(1,'UCOrderList','btn_FoodCancel',1),(1,'UCOrderList','btn_TurnFood',1),(1,'UCOrderList','btn_PrintOrder',1),(1,'UCOrderList','btn_CaterFast',1),(1,'UCOrderList','btn_PrintCard',1),
  (1,'FrmTurnTable','btn_OK',1);
+-- back-office menu (FormMain): 1 = root, Mparent 1 = top menus, Misleaf 1 = screen (Murl = class name in TALSAVEL.Cater.UI)
+INSERT INTO Sys_Menu(Sys_Menu_id,Mname,Mpic,MShortcut,Murl,Mtarget,Msort,Misleaf,Mparent) VALUES
+ (1,'根菜单','','','','0',0,0,0),
+ (2,'基础资料','','','','0',1,0,1),(3,'房台菜品','','','','0',2,0,1),(4,'设备打印','','','','0',3,0,1),(5,'营业管理','','','','0',4,0,1),(6,'系统管理','','','','0',5,0,1),
+ (7,'区域管理','','','UCArea','0',1,1,2),(8,'站点设置','','','UCStation','0',2,1,2),(9,'部门类型','','','UCDeptType','0',3,1,2),(10,'部门管理','','','UCDept','0',4,1,2),
+ (11,'员工管理','','','UCEmployee','0',5,1,2),(12,'营业时段','','','UCWorkTime','0',6,1,2),(13,'取消原因','','','UCBillCause','0',7,1,2),
+ (14,'房台类型','','','UCTableKind','0',1,1,3),(15,'房台信息','','','UCTables','0',2,1,3),(16,'菜品信息','','','UCFood','0',3,1,3),
+ (17,'口味管理','','','UCFoodFeel','0',4,1,3),(18,'菜品图片','','','UCFoodPictrue','0',5,1,3),(19,'菜品沽清','','','UCSoldOut','0',6,1,3),
+ (20,'菜品打印','','','UCPrintFood','0',1,1,4),(21,'房台打印','','','UCPrintTable','0',2,1,4),(22,'点菜器','','','UCWifiPalm','0',3,1,4),(23,'平板数据','','','UCIOSData','0',4,1,4),
+ (24,'账单查询','','','UCSearchBill','0',1,1,5),(25,'额外收入','','','UCOtherIncome','0',2,1,5),(26,'报表打印','','','UCReportPrint','0',3,1,5),(27,'交接班','','','UCShift','0',4,1,5),
+ (28,'系统设置','','','UCConfig','0',1,1,6),(29,'菜单管理','','','UCMenu','0',2,1,6),(30,'修改密码','','','UCChgPwd','0',3,1,6),(31,'数据备份','','','UCdbBackup','0',4,1,6);
+-- the admin role sees every menu; Power 1 would open the screen read-only
+INSERT INTO Sys_Role_Power(Sys_Role_id,Sys_Menu_id,Power) SELECT 1,Sys_Menu_id,0 FROM Sys_Menu WHERE Sys_Menu_id>1;

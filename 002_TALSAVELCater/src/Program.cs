@@ -12,7 +12,7 @@ namespace TALSAVEL.Cater
     {
         public static TALSAVEL.Cater.UI.FrmStart frmStart;
         public static SoftReg mySoft = new SoftReg();
-        public static MachineCode myMachine = new MachineCode();
+        public static InstallAction.MachineCode myMachine = new InstallAction.MachineCode();
         public static AESHelper myAESHelper;
         [STAThread]
         static void Main() {

@@ -15,7 +15,6 @@ using TALSAVEL.Cater.Model;
 using System.IO.Ports;
 using System.Linq;
 using System.Runtime.InteropServices;
-using LibUsbDotNet;
 namespace TALSAVEL.Service
 {
     public partial class FrmMain : TalsavelFrm
@@ -435,22 +434,34 @@ namespace TALSAVEL.Service
                     printOldStatew = 0;
                     printOldStatel = 0;
                 }
-                if (BaseManager.Tablet.Equals("1"))
+                // 平板服务不可用时只记日志，打印任务继续；出错的客户端已失效，换新的
+                try
                 {
-                    BaseManager.wints.WinSetPrintState(Convert.ToString(printStatew) + Convert.ToString(printStatel));
-                    BaseManager.wints.WinSetKCKZFoodKind(BaseManager.KCKZFoodKind);
+                    if (BaseManager.Tablet.Equals("1"))
+                    {
+                        BaseManager.wints.WinSetPrintState(Convert.ToString(printStatew) + Convert.ToString(printStatel));
+                        BaseManager.wints.WinSetKCKZFoodKind(BaseManager.KCKZFoodKind);
+                    }
+                    else if (BaseManager .Tablet.Equals ("2"))
+                    {
+                        BaseManager.iosts.SetPrintState(Convert.ToString(printStatew) + Convert.ToString(printStatel));
+                        BaseManager.iosts.SetKCKZFoodKind(BaseManager.KCKZFoodKind);
+                    }
+                    else if (BaseManager.Tablet.Equals("3"))
+                    {
+                        BaseManager.wints.WinSetPrintState(Convert.ToString(printStatew) + Convert.ToString(printStatel));
+                        BaseManager.wints.WinSetKCKZFoodKind(BaseManager.KCKZFoodKind);
+                        BaseManager.iosts.SetPrintState(Convert.ToString(printStatew) + Convert.ToString(printStatel));
+                        BaseManager.iosts.SetKCKZFoodKind(BaseManager.KCKZFoodKind);
+                    }
                 }
-                else if (BaseManager .Tablet.Equals ("2"))
+                catch (Exception er)
                 {
-                    BaseManager.iosts.SetPrintState(Convert.ToString(printStatew) + Convert.ToString(printStatel));
-                    BaseManager.iosts.SetKCKZFoodKind(BaseManager.KCKZFoodKind);
-                }
-                else if (BaseManager.Tablet.Equals("3"))
-                {
-                    BaseManager.wints.WinSetPrintState(Convert.ToString(printStatew) + Convert.ToString(printStatel));
-                    BaseManager.wints.WinSetKCKZFoodKind(BaseManager.KCKZFoodKind);
-                    BaseManager.iosts.SetPrintState(Convert.ToString(printStatew) + Convert.ToString(printStatel));
-                    BaseManager.iosts.SetKCKZFoodKind(BaseManager.KCKZFoodKind);
+                    LogPrintErrorHelper.Add(er);
+                    BaseManager.wints.Abort();
+                    BaseManager.wints = new TabletClient("MyTalsavelTabletWCF");
+                    BaseManager.iosts.Abort();
+                    BaseManager.iosts = new TabletIOSClient("MyTalsavelTabletWCFIOS");
                 }
                 #endregion
                 whileTime = 0;

@@ -1,3 +1,5 @@
+namespace TALSAVEL.Service
+{
 /// <summary>
 /// With IsWrapped and no body members, this message is only an empty IsPalmReg element in the
 /// service namespace. The service matches the wrapper name and namespace, so both must stay exactly
@@ -489,4 +491,5 @@ public class TabletClient : System.ServiceModel.ClientBase<ITablet>, ITablet {
         WinPrintMomentResponse retVal = ((ITablet)(this)).WinPrintMoment(inValue);
         return retVal.WinPrintMomentResult;
     }
+}
 }

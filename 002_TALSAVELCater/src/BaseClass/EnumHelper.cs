@@ -80,6 +80,26 @@ namespace TALSAVEL.Cater.BaseClass
             orderQRCode = 18
         }
         #endregion
+        #region 单条查询方式
+        /// <summary>
+        /// GetSingleItem的查询方式（与DAL的n对应）
+        /// </summary>
+        public enum GetSingleItemType
+        {
+            /// <summary>
+            /// 按订单ID（OrdersDAL n=0）
+            /// </summary>
+            OrderID = 0,
+            /// <summary>
+            /// 按台号（TablesDAL n=1）
+            /// </summary>
+            TableNo = 1,
+            /// <summary>
+            /// 按台ID查未结账单（OrdersDAL n=1）
+            /// </summary>
+            TableID = 1
+        }
+        #endregion
         #region 订单状态
         /// <summary>
         /// 订单状态

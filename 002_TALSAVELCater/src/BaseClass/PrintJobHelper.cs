@@ -1,7 +1,5 @@
 using TALSAVEL.Cater.BLL;
-using TALSAVEL.Cater.DataAccess;
 using TALSAVEL.Cater.Model;
-using TALSAVEL.Library.App; 
 using System;
 
 namespace TALSAVEL.Cater.BaseClass

@@ -442,6 +442,7 @@ namespace TALSAVEL.Cater.UI
                     // unchanged. The same rule applies to GBCanWrite and WifiPersonCardNum.
                     BaseManager.IsCaterUserAlipay = XmlHelper.GetXmlValue("Alipay")=="9999"?"0":XmlHelper.GetXmlValue("Alipay");
                     BaseManager.AlipayAPPID = XmlHelper.GetXmlValue("AlipayAPPID");
+                    BaseManager.AlipayServerUrl = XmlHelper.GetXmlValue("AlipayServerUrl");
                     BaseManager.GBCanWrite = XmlHelper.GetXmlValue("GBCanWrite")=="9999"?"0":XmlHelper.GetXmlValue("GBCanWrite");
                     BaseManager.WifiPersonCardNum = XmlHelper.GetXmlValue("WifiPersonCardNum") == "9999" ? "0" : XmlHelper.GetXmlValue("WifiPersonCardNum");
                     FoodKind info1 = new FoodKind();

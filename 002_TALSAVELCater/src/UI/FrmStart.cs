@@ -10,6 +10,7 @@ using TALSAVEL.Cater;
 using TALSAVEL.Cater.BaseClass;
 using TALSAVEL.Cater.BLL;
 using TALSAVEL.Cater.Model;
+using TALSAVEL.Library;
 using ControlTALSAVEL;
 using Microsoft.Win32;
 using System.Security.AccessControl;

@@ -8,7 +8,6 @@ using System.Web.Security;
 using TALSAVEL.Cater.BaseClass;
 using TALSAVEL.Cater.BLL;
 using TALSAVEL.Cater.Model;
-using TALSAVEL.Cater.Model.EntityClass;
 using Newtonsoft.Json;
 using TALSAVEL.Cater.UI;
 

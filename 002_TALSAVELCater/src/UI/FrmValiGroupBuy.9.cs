@@ -4,16 +4,13 @@ using System.Linq;
 using System.Windows.Forms;
 
 using TALSAVEL.Cater.BaseClass;
-using TALSAVEL.Cater.IBLL;
 using System.Text;
 using System.Net;
 using System.IO;
-using TALSAVEL.Cater.Model.OpenApi;
 using System.Security.Cryptography;
 using System.Net.Sockets;
 using System.ServiceModel;
 using Newtonsoft.Json;
-using TALSAVEL.Cater.Model.Portal;
 using System.Threading;
 using ControlTALSAVEL;
 
@@ -231,15 +228,6 @@ namespace TALSAVEL.Cater.UI
             // Whole seconds since the Unix epoch in UTC, as a decimal string; Convert.ToInt64
             // rounds the fractional seconds to the nearest value.
             return Convert.ToInt64((DateTime.UtcNow - new DateTime(1970, 1, 1, 0, 0, 0, 0)).TotalSeconds).ToString();
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
     }
 }

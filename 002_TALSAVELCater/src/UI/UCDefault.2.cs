@@ -440,7 +440,7 @@ namespace TALSAVEL.Cater.UI
                                     string remark = phone + "," + num + "," + serialID + "," + (Convert.ToInt32(waitCount) - 1) + "," + lineTable_Name;
                                     remark = remark.Replace("'", "''");
 
-                                    sql += "insert into PrinterJob(Printer_id,PrintType,OrderID,OrderFoodIDs,AddNum,Remark) values (" + printId + "," + (int)PrintType.PT_Lineups + ",'','',0,'" + remark + "');";
+                                    sql += "insert into PrinterJob(Printer_id,PrintType,OrderID,OrderFoodIDs,AddNum,Remark) values (" + printId + "," + (int)EnumHelper.PrintType.takeNo + ",'','',0,'" + remark + "');";
                                     
                                 }
                                 if (!string.IsNullOrEmpty(sql))

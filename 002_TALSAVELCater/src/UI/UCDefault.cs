@@ -17,6 +17,234 @@ namespace TALSAVEL.Cater.UI
     /// </summary>
     public partial class UCDefault : UserControl
     {
+        #region 类属性
+        private static UCDefault instance;
+        /// <summary>
+        /// 静态化当前实例
+        /// </summary>
+        public static UCDefault Instance
+        {
+            get
+            {
+                if (instance == null)
+                {
+                    instance = new UCDefault();
+                }
+                return instance;
+            }
+            set
+            {
+                instance = value;
+            }
+        }
+
+        private TablesBLL tablesBLL = new TablesBLL();
+        private OrderFoodBLL orderfoodBLL = new OrderFoodBLL();
+        private LineUserBLL lineUserBLL = new LineUserBLL();
+        private IList<Tables> tablesList = null;
+        private int tablesListCount = 0;
+        private IList<TableState> tableStateList = null;
+        private List<TalsavelBtnPnl> btnTablesList = new List<TalsavelBtnPnl>();
+        private int btnTablesListCount = 0;
+        private int tablesIndex = -1;
+        private int isTablesPaging = 0;
+        private int tablesPage = 0;
+        private string inputTableNo = string.Empty;
+        private IList<OrderFood> orderFoodList = null;
+        private bool bInitialed = false;
+        private bool isClick = true;
+        private TalsavelRdo cr = null;
+
+        /// <summary>
+        /// 当前房台信息
+        /// </summary>
+        public string currentTableId, currentTableNo, currentTableType, orderID;
+
+        public UCOrderDishes uod;
+        public UCCancelFood ucf;
+        public UCTurnFood utf;
+        public UCOrderClose uoc;
+        public UCOrderList uol;
+        private FrmCard frmcard;
+        public FrmDZHui frmdzhui;
+
+        [System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint = "keybd_event")]
+        private static extern void keybd_event(byte key, byte scan, int flags, int extraInfo);
+        #endregion
+
+        #region 构造函数
+        private UCDefault()
+        {
+            SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint | ControlStyles.ResizeRedraw | ControlStyles.Selectable | ControlStyles.SupportsTransparentBackColor, true);
+            InitializeComponent();
+            //桌台按钮：每行8个，共6行
+            for (int i = 0; i < 48; i++)
+            {
+                TalsavelBtnPnl btn = new TalsavelBtnPnl();
+                btn.Name = "btn_Tables_" + i;
+                btn.Location = new Point(6 + (i % 8) * 86, 6 + (i / 8) * 86);
+                btn.Tag = i;
+                btn.Click += new EventHandler(Btn_Tables_Click);
+                pnl_Tables.Controls.Add(btn);
+                btnTablesList.Add(btn);
+            }
+            btnTablesListCount = btnTablesList.Count;
+            Dgv_FoodList.AutoGenerateColumns = false;
+        }
+
+        private void UCDefault_Load(object sender, EventArgs e)
+        {
+            FrmSale.Instance.setRole(new object[] { Btn_Point, Btn_FoodCancel, Btn_turn, Btn_Consum, Btn_Single, Btn_Inc, Btn_SetNull }, "TalsavelBtn", "UCDefault");
+            if (BaseManager.AutoRefreshTable == "1")
+            {
+                tmr_RefreshTables.Start();  //  定时刷新桌台信息
+            }
+        }
+
+        private void tmr_RefreshTables_Tick(object sender, EventArgs e)
+        {
+            RefreshTables();
+        }
+        #endregion
+
+        #region 桌台刷新
+        /// <summary>
+        /// 刷新桌台信息
+        /// </summary>
+        public void RefreshTables()
+        {
+            tablesList = tablesBLL.GetAllItems(5, new Tables());
+            tablesListCount = tablesList.Count;
+            tableStateList = new TableStateBLL().GetAllItems();
+            ModiTablesBtns();
+            AddTablesState();
+            BindDgv_FoodList();
+        }
+
+        /// <summary>
+        /// 修改桌台按钮数据，桌台数大于按钮数时最后两个按钮为上一页，下一页
+        /// </summary>
+        private void ModiTablesBtns()
+        {
+            DataTable dtTableKind = CacheHelper.GetCache<DataTable>("dtTableKind");
+            if (dtTableKind == null)
+            {
+                dtTableKind = new TableKindBLL().GetAllItems(null);
+                CacheHelper.Add("dtTableKind", dtTableKind);
+            }
+            isTablesPaging = tablesListCount > btnTablesListCount ? 2 : 0;
+            tablesIndex = -1;
+            for (int i = 0; i < btnTablesListCount; i++)
+            {
+                TalsavelBtnPnl btn = btnTablesList[i];
+                btn.BackgroundImage = null;
+                if (i >= btnTablesListCount - isTablesPaging)
+                {
+                    btn.TabNo = i == btnTablesListCount - 2 ? "上一页" : "下一页";
+                    btn.TabKind = btn.PersonNo = btn.TableId = btn.TabStateNo = "";
+                    btn.Enabled = i == btnTablesListCount - 2 ? tablesPage > 0 : tablesPage + btnTablesListCount - isTablesPaging < tablesListCount;
+                    btn.BackColor = ColorTranslator.FromHtml(BaseManager.DefaultPageColor);
+                    btn.Visible = true;
+                    continue;
+                }
+                btn.Visible = i + tablesPage < tablesListCount;
+                if (!btn.Visible)
+                {
+                    continue;
+                }
+                Tables table = tablesList[i + tablesPage];
+                DataRow[] kinds = dtTableKind.Select("TableKind_id='" + SqlText(table.TableKind_id) + "'");
+                btn.TabNo = table.TableNO;
+                btn.TabKind = kinds.Length > 0 ? kinds[0]["KindName"].ToString() : "";
+                btn.PersonNo = table.PersonNum.ToString();
+                btn.TableId = table.Tables_id;
+                btn.TabStateNo = table.TableState_id;
+                btn.BackColor = Color.Gray;
+                foreach (TableState state in tableStateList)
+                {
+                    if (state.TableState_id.Equals(table.TableState_id))
+                    {
+                        btn.BackColor = ColorTranslator.FromHtml(state.StateColor);
+                    }
+                }
+                if (table.Tables_id.Equals(currentTableId))
+                {
+                    tablesIndex = i;
+                    btn.BackgroundImage = TALSAVEL.Cater.Properties.Resources.btn_salechoose;
+                    btn.BackgroundImageLayout = ImageLayout.Stretch;
+                }
+            }
+        }
+
+        /// <summary>
+        /// 桌台按钮单击事件：空台直接进入点餐，其他显示已点菜品
+        /// </summary>
+        private void Btn_Tables_Click(object sender, EventArgs e)
+        {
+            TalsavelBtnPnl btn = (TalsavelBtnPnl)sender;
+            if (btn.TabNo.Equals("上一页") || btn.TabNo.Equals("下一页"))
+            {
+                tablesPage += (btn.TabNo.Equals("上一页") ? -1 : 1) * (btnTablesListCount - isTablesPaging);
+                tablesPage = Math.Max(0, Math.Min(tablesPage, tablesListCount - 1));
+                tablesIndex = -1;
+                ModiTablesBtns();
+                return;
+            }
+            if (tablesIndex >= 0)
+            {
+                btnTablesList[tablesIndex].BackgroundImage = null;
+            }
+            tablesIndex = Convert.ToInt32(btn.Tag);
+            btn.BackgroundImage = TALSAVEL.Cater.Properties.Resources.btn_salechoose;
+            btn.BackgroundImageLayout = ImageLayout.Stretch;
+            currentTableId = btn.TableId;
+            currentTableNo = btn.TabNo;
+            currentTableType = btn.TabKind + "-" + btn.TabNo;
+            orderID = null;
+            orderFoodList = null;
+            BindDgv_FoodList();
+            if (btn.TabStateNo.Equals(BaseManager.GetWholeID(EnumHelper.TabState.emptyTable)))
+            {
+                //  空台开台点餐
+                Btn_Point_Click(btn, e);
+            }
+        }
+        #endregion
+
+        #region 键盘操作
+        /// <summary>
+        /// Hook方法,FrmSale通过调用该方法来进入本界面的操作：输入台号回车进入桌台，功能键对应菜单按钮
+        /// </summary>
+        public void HookMethod(KeyEventArgs e)
+        {
+            if (e.KeyCode >= Keys.D0 && e.KeyCode <= Keys.D9 || e.KeyCode >= Keys.NumPad0 && e.KeyCode <= Keys.NumPad9)
+            {
+                inputTableNo += (e.KeyCode >= Keys.NumPad0 ? e.KeyCode - Keys.NumPad0 : e.KeyCode - Keys.D0).ToString();
+                Lbl_TabNo.Visible = true;
+                Lbl_TabNo.Text = "房台:" + inputTableNo;
+                return;
+            }
+            if (e.KeyCode == Keys.Return)
+            {
+                Btn_TablesEnter(inputTableNo);
+            }
+            else if (e.KeyCode == Keys.F5)
+            {
+                btn_Refresh_Click(btn_Refresh, null);
+            }
+            else if (GBox_BtnList.Visible)
+            {
+                TalsavelBtn[] btns = { Btn_Point, Btn_FoodCancel, Btn_turn, Btn_Consum, Btn_Single, Btn_Inc, Btn_SetNull };
+                int index = e.KeyCode - Keys.F1;
+                if (index >= 0 && index < btns.Length && btns[index].Enabled && btns[index].Tag.Equals("true"))
+                {
+                    btns[index].PerformClick();
+                }
+            }
+            inputTableNo = string.Empty;
+        }
+        #endregion
+
         #region 桌台按钮容器初始化
         /// <summary>
         /// 添加桌台状态

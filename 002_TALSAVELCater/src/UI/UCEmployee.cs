@@ -703,17 +703,17 @@ namespace TALSAVEL.Cater.UI
             this.GBoxRight = new TalsavelGBox();
             this.talsavelPager1 = new TalsavelPager();
             this.GBoxTop.SuspendLayout();
-            this.dgv_Employee.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgv_Employee)).BeginInit();
             this.GBoxLeft.SuspendLayout();
             this.TabPageMain.SuspendLayout();
             this.tabPage1.SuspendLayout();
             this.talsavelGBox4.SuspendLayout();
             this.tabPage2.SuspendLayout();
             this.talsavelGBox1.SuspendLayout();
-            this.btn_RoleIdsDA.BeginInit();
-            this.btn_RoleIdsDO.BeginInit();
-            this.btn_RoleIdsSO.BeginInit();
-            this.btn_RoleIdsSA.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btn_RoleIdsDA)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btn_RoleIdsDO)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btn_RoleIdsSO)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btn_RoleIdsSA)).BeginInit();
             this.GBoxRight.SuspendLayout();
             base.SuspendLayout();
             this.GBoxTop.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
@@ -1352,7 +1352,7 @@ namespace TALSAVEL.Cater.UI
             base.Load += new EventHandler(this.UCEmployee_Load);
             this.GBoxTop.ResumeLayout(false);
             this.GBoxTop.PerformLayout();
-            this.dgv_Employee.EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgv_Employee)).EndInit();
             this.GBoxLeft.ResumeLayout(false);
             this.GBoxLeft.PerformLayout();
             this.TabPageMain.ResumeLayout(false);
@@ -1363,10 +1363,10 @@ namespace TALSAVEL.Cater.UI
             this.tabPage2.ResumeLayout(false);
             this.talsavelGBox1.ResumeLayout(false);
             this.talsavelGBox1.PerformLayout();
-            this.btn_RoleIdsDA.EndInit();
-            this.btn_RoleIdsDO.EndInit();
-            this.btn_RoleIdsSO.EndInit();
-            this.btn_RoleIdsSA.EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btn_RoleIdsDA)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btn_RoleIdsDO)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btn_RoleIdsSO)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btn_RoleIdsSA)).EndInit();
             this.GBoxRight.ResumeLayout(false);
             base.ResumeLayout(false);
         }

@@ -511,7 +511,7 @@ namespace TALSAVEL.Cater.UI
                     // the same name is deleted first.
                     if (picPath != imgSelPath)//两个路径不一致则保存的是大图 小图
                     {
-                        string path = BaseManager.rootPath + "Rescource\\";
+                        string path = Path.Combine(BaseManager.rootPath, "Rescource") + Path.DirectorySeparatorChar;//缩略图由 GDI+ 保存，路径须为本机分隔符
 
                         if (!Directory.Exists(path))
                         {

@@ -55,7 +55,6 @@ namespace TALSAVEL.Cater.UI
             set { _returnUc = value; }
         }
 
-        private IContainer components = null;
         FrmPayment fp = null;
         OrdersBLL ordersBLL = new OrdersBLL();
         Sys_EmployeeBLL sys_EmployeeBLL = new Sys_EmployeeBLL();

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Threading;
 using System.IO;
@@ -525,6 +526,127 @@ namespace TALSAVEL.Cater.UI
                 }
             }
             return str;
+        }
+
+        /// <summary>
+        /// 保存结账:账单金额、折扣、去零、找零、发票、签单,各支付方式,释放房台,打印结账单
+        /// </summary>
+        private void PayMent()
+        {
+            List<string> sqls = new List<string>();
+            string payWayDescribe = string.Empty;
+            for (int i = 0; i < billPayKindRowList.Length; i++)
+            {
+                double payValue;
+                if (double.TryParse(pnlPayModeList[i].Txt_PayMode.Text.Trim(), out payValue) && payValue != 0)
+                {
+                    sqls.Add(string.Format("insert into OrderPayWay (OrderID,BillPayKind_id,PayValue,StationID) values ('{0}','{1}',{2},'{3}')",
+                        SqlText(OrderId), SqlText(pnlPayModeList[i].Tag.ToString()), payValue, BaseManager.StationID));
+                    payWayDescribe += billPayKindRowList[i]["PayKindName"].ToString() + ":" + payValue.ToString("0.00") + ";";
+                }
+            }
+            double change = double.Parse(PMP_SeekZero.TextRemark);
+            if (change > 0)
+            {
+                payWayDescribe += "找零:" + change.ToString("0.00") + ";";
+            }
+            double invoiceAmount = double.Parse(PMP_BillPrice.TextRemark);
+            //签单时备注为 客户情况|同意领导
+            string orderBrief = PMP_OrderBrief.TextRemark.Trim() + (IsUseQD ? "|" + PMP_OrderBriefQD.TextRemark.Trim() : "");
+            sqls.Insert(0, string.Format("update Orders set CheckOutTime='{0}',CheckOutEmpNo='{1}',CheckOutEmpName='{2}',IsPayOff=1,PeopleNum={3},TotalAmount={4},DisTotalAmount={5},NoDisTotalAmount={6},Discount={7},DiscountAmount={8},Oddment={9},Change={10},FactAmount={11},IsInvoice={12},InvoiceCode='{13}',InvoiceAmount={14},PayWayDescribe='{15}',OrderStr1='{16}',OrderStr2='{17}',OrderStr3='{18}' where Orders_id='{19}'",
+                DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), SqlText(BaseManager.UserID), SqlText(BaseManager.UserName), Convert.ToInt32(Txt_PersonNo.Text),
+                _totalPrice.ToString("0.00"), _disCount.ToString("0.00"), _notDisCount.ToString("0.00"), Convert.ToInt32(PMP_DisCount.TextRemark),
+                double.Parse(PMP_DiscountPrice.TextRemark).ToString("0.00"), (double.Parse(PMP_GoZero.TextRemark) + double.Parse(PMP_DoubleGoZero.TextRemark)).ToString("0.00"),
+                change.ToString("0.00"), double.Parse(PMP_Total.TextRemark).ToString("0.00"), invoiceAmount > 0 ? 1 : 0, SqlText(PMP_BillNo.TextRemark.Trim()),
+                invoiceAmount.ToString("0.00"), SqlText(payWayDescribe), SqlText(orderBrief), SqlText(CardNo), SqlText(TransSerial), SqlText(OrderId)));
+            //结账后房台状态(反结账生成的账单不占用房台)
+            if (string.IsNullOrEmpty(orders.RePayOrderID))
+                sqls.Add("update Tables set TableState_id = '" + BaseManager.GetWholeID(Rdo_Null.Checked ? EnumHelper.TabState.emptyTable : EnumHelper.TabState.knotTable) +
+                    "',TableInt1=0 where Tables_id = '" + SqlText(TabId) + "'");
+            if (ordersBLL.Edit(sqls.ToArray()).Equals("ok"))
+            {
+                PrintJobHelper.PrintJob(_ofPrintNOStr, EnumHelper.PrintType.orderClose, OrderId, 0, (Chk_AllDisCount.Checked ? "1" : "0") + "$" + ConsumeReturnJson);
+                LogActionHelper.AddAction("结账", "", "", OrderId, "实收:" + PMP_Total.TextRemark + " " + payWayDescribe);
+                ReturnTables(true);
+            }
+        }
+
+        /// <summary>
+        /// 返回来源页面
+        /// </summary>
+        /// <param name="isPayOff">是否已结账(结账后刷新桌台或账单列表)</param>
+        private void ReturnTables(bool isPayOff)
+        {
+            this.Dispose();
+            if (ReturnUc == "UCOrderList")
+            {
+                FrmSale.LoadNewControl(UCDefault.Instance.uol);
+                if (isPayOff)
+                {
+                    UCDefault.Instance.uol.BindDgv();
+                }
+            }
+            else
+            {
+                FrmSale.LoadNewControl(UCDefault.Instance);
+                UCDefault.Instance.RefreshTables();
+            }
+        }
+
+        private void Btn_Return_Click(object sender, EventArgs e)
+        {
+            ReturnTables(false);
+        }
+
+        /// <summary>
+        /// 打印折扣单:打折金额行;折扣率:折扣金额:去零;支付方式:金额
+        /// </summary>
+        private void Btn_DisCount_Click(object sender, EventArgs e)
+        {
+            string payStr = string.Empty;
+            for (int i = 0; i < billPayKindRowList.Length; i++)
+            {
+                double payValue;
+                if (double.TryParse(pnlPayModeList[i].Txt_PayMode.Text.Trim(), out payValue) && payValue != 0)
+                {
+                    payStr += billPayKindRowList[i]["PayKindName"].ToString() + ":" + payValue.ToString("0.00") + ",";
+                }
+            }
+            string remark = (Chk_AllDisCount.Checked ? "整单打折类餐费:" + (_disCount + _notDisCount).ToString("0.00") : "") + ",打折类餐费:" + _disCount.ToString("0.00") + ";" +
+                PMP_DisCount.TextRemark + ":" + (-double.Parse(PMP_DiscountPrice.TextRemark)).ToString("0.00") + ":" +
+                (-(double.Parse(PMP_GoZero.TextRemark) + double.Parse(PMP_DoubleGoZero.TextRemark))).ToString("0.00") + ";" + payStr;
+            PrintJobHelper.PrintJob(_ofPrintNOStr, EnumHelper.PrintType.disCount, OrderId, 0, remark);
+            BaseManager.ControlInfo(Btn_DisCount, "折扣单已打印！");
+        }
+
+        /// <summary>
+        /// 团购代金券验证,验证后重新计算账单
+        /// </summary>
+        private void Btn_GroupBuy_Click(object sender, EventArgs e)
+        {
+            FrmValiGroupBuy frm = new FrmValiGroupBuy();
+            frm.Vial_GBType = "0";
+            frm.Vial_OrderId = OrderId;
+            frm.Vial_TabId = TabId;
+            frm.Vial_PeopleNum = Convert.ToInt32(Txt_PersonNo.Text);
+            frm.Vial_AddNum = BigaddNum == 0 ? 0 : BigaddNum + 1;
+            frm.Vial_SendType = "";
+            frm.ShowDialog(this);
+            orderFoodList = new OrderFoodBLL().GetAllItems(2, new OrderFood() { OrderID = OrderId, OrderFoodStr1 = BaseManager.IsCaterFast });
+            InitUCMessage(1);
+        }
+
+        /// <summary>
+        /// 开钱箱(由吧台打印机打开)
+        /// </summary>
+        private void Btn_CashBox_Click(object sender, EventArgs e)
+        {
+            PrintJobHelper.PrintJob("", EnumHelper.PrintType.cashBox, OrderId, 0, "");
+        }
+
+        private static string SqlText(string value)
+        {
+            return value == null ? null : value.Replace("'", "''");
         }
         #endregion
     }

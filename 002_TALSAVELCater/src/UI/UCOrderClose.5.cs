@@ -2,7 +2,6 @@ using TALSAVEL.Cater.BaseClass;
 using TALSAVEL.Cater.BLL;
 using TALSAVEL.Cater.DAL;
 using TALSAVEL.Cater.Model;
-using TALSAVEL.Cater.Modules;
 using TALSAVEL.Library;
 using ControlTALSAVEL;
 using System;
@@ -12,6 +11,8 @@ using TALSAVEL.Cater.Properties;
 using System.Data.SQLite;
 using System.IO.Compression;
 using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
 using Newtonsoft.Json;
 
 namespace TALSAVEL.Cater.UI
@@ -133,7 +134,7 @@ namespace TALSAVEL.Cater.UI
                         // The JSON body is encrypted and sent as the content field. The reply's
                         // content is decrypted with the same helper.
                         string reqParams = "token=" + BaseManager.DZHUIToken + "&content=" + Program.myAESHelper.Encrypt(resBodyParams);
-                        string strResult = BaseManager.PostRequest(dtSet.Rows[0]["SpeedVerifyUrl"].ToString(), reqParams, 30000);
+                        string strResult = BaseManager.PostRequest(dtSet.Rows[0]["SpeedVerifyUrl"].ToString(), reqParams, 30000, System.Text.Encoding.UTF8, System.Text.Encoding.UTF8);
                         pbWaiting.Visible = false;
                         pbWaiting.Parent.Enabled = true;
                         if (strResult != "")
@@ -204,6 +205,231 @@ namespace TALSAVEL.Cater.UI
         }
 
         #endregion
+
+        #region 会员卡
+        /// <summary>
+        /// 会员卡支付：刷卡查询卡信息，按余额记入会员卡消费（结账时扣款）
+        /// </summary>
+        private void Btn_Member_Click(object sender, EventArgs e)
+        {
+            int pa1;
+            if (InternetGetConnectedState(out pa1, 0) == false)
+            {
+                TalsavelMsgBox.Show(null, "本地网络不通,会员卡无法使用,请稍后再试！", "提示", TalsavelMsgBoxIcon.Error, TalsavelMsgBoxButtons.OK);
+                return;
+            }
+            double payPrice = Convert.ToDouble(PMP_Total.TextRemark.Trim()) - CountPrice(false);//剩余应收
+            if (payPrice <= 0)
+            {
+                BaseManager.ControlInfo(Btn_Card, "已支付金额已满足需支付金额！");
+                return;
+            }
+            DataRow[] drCard = new CardBLL().GetAllItems("0").Select("Card_id = 'YK'");
+            if (drCard.Length == 0 || drCard[0]["Url"].ToString() == "" || drCard[0]["ShopId"].ToString() == "" || drCard[0]["PosId"].ToString() == "")
+            {
+                BaseManager.ControlInfo(Btn_Card, "会员卡配置信息有误,请联系相关人员处理！");
+                return;
+            }
+            BaseManager.CardMainUrl = drCard[0]["Url"].ToString();
+            BaseManager.ShopId = drCard[0]["ShopId"].ToString();
+            BaseManager.PosId = drCard[0]["PosId"].ToString();
+            BaseManager.PosPwd = drCard[0]["CardStr1"].ToString();
+            string cardNo = Microsoft.VisualBasic.Interaction.InputBox("请刷会员卡或输入卡号", "会员卡", "").Trim();
+            if (cardNo == "") return;
+            try
+            {
+                if (BaseManager.htCardBaseData["businessId"] == null)
+                {
+                    string baseData = BaseManager.PostRequest(BaseManager.CardMainUrl + "baseData", "storeId=" + BaseManager.ShopId + "&posId=" + BaseManager.PosId, 30000, System.Text.Encoding.UTF8, System.Text.Encoding.UTF8);
+                    BaseManager.htCardBaseData = JsonConvert.DeserializeObject(baseData, typeof(Hashtable)) as Hashtable;
+                }
+                string storeParams = "&businessId=" + BaseManager.htCardBaseData["businessId"] + "&storeId=" + BaseManager.ShopId + "&posId=" + BaseManager.PosId + "&businessShortName=" + BaseManager.htCardBaseData["businessShortName"];
+                string strResult = BaseManager.PostRequest(BaseManager.CardMainUrl + "queryCard", "cardNo=" + cardNo + storeParams, 30000, System.Text.Encoding.UTF8, System.Text.Encoding.UTF8);
+                Hashtable htCard = JsonConvert.DeserializeObject(strResult, typeof(Hashtable)) as Hashtable;
+                if (htCard == null || htCard["state"] == null || htCard["state"].ToString() != "1")
+                {
+                    BaseManager.ControlInfo(Btn_Card, "会员卡不存在或不可用！");
+                    return;
+                }
+                double cardPay = Math.Min(payPrice, Convert.ToDouble(htCard["balance"]));
+                if (cardPay <= 0)
+                {
+                    BaseManager.ControlInfo(Btn_Card, "会员卡余额不足！");
+                    return;
+                }
+                //消费字串存于备注，结账时随扣款提交
+                OrderFood of = NewPayFood("YK00000001", "会员卡消费", "YK", drCard[0]["CardName"].ToString(),
+                    "consumeFlag=" + htCard["consumeFlag"] + "&mobile=" + htCard["mobile"] + "&cardNo=" + cardNo + storeParams, cardPay.ToString("0.00"), "0");
+                of.Brief = BaseManager.CardMainUrl;
+                if (new OrderFoodBLL().AddObj(of).Equals("ok"))
+                {
+                    LogActionHelper.AddAction("[会员卡]-刷卡", "卡号" + cardNo, "", "订单ID" + OrderId, "成功");
+                    ReloadOrderFood();
+                }
+            }
+            catch (Exception ex)
+            {
+                LogErrorHelper.Add(ex);
+                MessageBox.Show(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// 撤销会员卡消费（尚未扣款，删除会员卡消费记录）
+        /// </summary>
+        private void Btn_CardCancel_Click(object sender, EventArgs e)
+        {
+            DialogResult dr1 = TalsavelMsgBox.Show(null, "您确定撤销会员卡消费吗？", "提示信息", TalsavelMsgBoxIcon.Question, TalsavelMsgBoxButtons.OKCancel);
+            if (dr1 != DialogResult.OK) return;
+            string ids = "";
+            foreach (OrderFood of in orderFoodList)
+            {
+                if (of.KindNo == "YK" && of.OrderFoodInt1 == 1) ids += "'" + of.OrderFood_id + "',";
+            }
+            if (ids != "" && new OrderFoodBLL().DelObjs(ids).Equals("ok"))
+            {
+                LogActionHelper.AddAction("[会员卡]-撤销", "菜品ID" + ids, "", "订单ID" + OrderId, "成功");
+                Btn_CardCancel.Visible = false;
+                Btn_Card.Visible = true;
+                ReloadOrderFood();
+            }
+        }
+        #endregion
+
+        #region 支付宝
+        /// <summary>
+        /// 支付宝条码支付：扫顾客付款码，支付成功记入账单并结账
+        /// </summary>
+        private void Btn_Alipay_Click(object sender, EventArgs e)
+        {
+            int pa1;
+            if (InternetGetConnectedState(out pa1, 0) == false)
+            {
+                TalsavelMsgBox.Show(null, "本地网络不通,支付宝无法使用,请稍后再试！", "提示", TalsavelMsgBoxIcon.Error, TalsavelMsgBoxButtons.OK);
+                return;
+            }
+            double payPrice = Convert.ToDouble(PMP_Total.TextRemark.Trim()) - CountPrice(false);
+            if (payPrice <= 0)
+            {
+                BaseManager.ControlInfo(Btn_Alipay, "已支付金额已满足需支付金额！");
+                return;
+            }
+            string authCode = Microsoft.VisualBasic.Interaction.InputBox("请扫描顾客的支付宝付款码", "支付宝", "").Trim();
+            if (authCode == "") return;
+            try
+            {
+                Hashtable j1 = AlipayRequest("alipay.trade.pay", new Hashtable { { "out_trade_no", OrderId + DateTime.Now.ToString("HHmmss") }, { "scene", "bar_code" },
+                    { "auth_code", authCode }, { "subject", BaseManager.StationName + "消费" }, { "total_amount", payPrice.ToString("0.00") } });
+                if (j1 == null) return;
+                if (j1["code"].ToString() != "10000")
+                {
+                    TalsavelMsgBox.Show(null, "支付宝支付未成功：" + j1["sub_msg"], "提示", TalsavelMsgBoxIcon.Error);
+                    return;
+                }
+                OrderFood of = NewPayFood("ZFB0000001", "支付宝", "ZFB", "支付宝", "支付宝流水" + j1["trade_no"], j1["total_amount"].ToString(), j1["receipt_amount"].ToString());
+                if (new OrderFoodBLL().AddObj(of).Equals("ok"))
+                {
+                    LogActionHelper.AddAction("[支付宝]-支付", "菜品ID" + of.OrderFood_id, "", "订单ID" + OrderId, "支付成功");
+                    ReloadOrderFood();
+                    if (ZFBTotalAmount > 0 && CountResult()) Btn_Statement_Click(null, null);
+                }
+            }
+            catch (Exception ex)
+            {
+                LogErrorHelper.Add(ex);
+                MessageBox.Show(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// 撤销支付宝支付
+        /// </summary>
+        private void Btn_AlipayCancel_Click(object sender, EventArgs e)
+        {
+            DialogResult dr1 = TalsavelMsgBox.Show(null, "您确定撤销支付宝支付吗？", "提示信息", TalsavelMsgBoxIcon.Question, TalsavelMsgBoxButtons.OKCancel);
+            if (dr1 != DialogResult.OK) return;
+            try
+            {
+                Hashtable j1 = AlipayRequest("alipay.trade.cancel", new Hashtable { { "trade_no", ZFBTransSerial } });
+                if (j1 == null) return;
+                if (j1["code"].ToString() != "10000")
+                {
+                    TalsavelMsgBox.Show(null, "支付宝撤销未成功：" + j1["sub_msg"], "提示", TalsavelMsgBoxIcon.Error);
+                    return;
+                }
+                foreach (OrderFood of in orderFoodList)
+                {
+                    if (of.OrderFood_id == ZFBOrderFoodID)
+                    {
+                        of.Quantity = "0"; of.CancelCurrentNum = "1"; of.CancelAllNum = "-1";
+                        of.OrderType = (int)EnumHelper.OrderFoodType.cancel; of.CauseNo = "ZFB01"; of.CauseName = "支付宝撤销";
+                        new OrderFoodBLL().EditObj(of);
+                    }
+                }
+                LogActionHelper.AddAction("[支付宝]-撤销", "菜品ID" + ZFBOrderFoodID, "", "订单ID" + OrderId, "撤销成功");
+                Btn_AlipayCancel.Visible = false;
+                Btn_Alipay.Visible = true;
+                ReloadOrderFood();
+            }
+            catch (Exception ex)
+            {
+                LogErrorHelper.Add(ex);
+                MessageBox.Show(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// 调用支付宝网关：公共参数按名排序签名，返回 method 对应的应答（签名失败或访问失败返回 null）
+        /// </summary>
+        Hashtable AlipayRequest(string method, Hashtable bizContent)
+        {
+            SortedDictionary<string, string> param = new SortedDictionary<string, string>(StringComparer.Ordinal) {
+                { "app_id", BaseManager.AlipayAPPID }, { "method", method }, { "charset", "utf-8" }, { "sign_type", "RSA" },
+                { "timestamp", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") }, { "version", "1.0" }, { "biz_content", JsonConvert.SerializeObject(bizContent) } };
+            string sign = Sha1AndSignString(string.Join("&", param.Select(p => p.Key + "=" + p.Value)));
+            if (sign == "")
+            {
+                TalsavelMsgBox.Show(null, "支付宝签名失败,请检查商户私钥！", "提示", TalsavelMsgBoxIcon.Error);
+                return null;
+            }
+            param.Add("sign", sign);
+            string strResult = BaseManager.PostRequest(BaseManager.AlipayServerUrl, string.Join("&", param.Select(p => p.Key + "=" + System.Web.HttpUtility.UrlEncode(p.Value))), 30000, System.Text.Encoding.UTF8, System.Text.Encoding.UTF8);
+            if (strResult == "")
+            {
+                TalsavelMsgBox.Show(null, "支付宝服务器访问有误,请稍后再试！", "提示", TalsavelMsgBoxIcon.Error);
+                return null;
+            }
+            Hashtable jo = JsonConvert.DeserializeObject(strResult, typeof(Hashtable)) as Hashtable;
+            return JsonConvert.DeserializeObject(jo[method.Replace('.', '_') + "_response"].ToString(), typeof(Hashtable)) as Hashtable;
+        }
+        #endregion
+
+        /// <summary>
+        /// 第三方支付记为账单的付款菜品（金额为0，支付金额在OrderFoodStr2、实收在OrderFoodStr3）
+        /// </summary>
+        OrderFood NewPayFood(string foodNo, string foodName, string kindNo, string kindName, string describe, string payAmount, string receiptAmount)
+        {
+            return new OrderFood
+            {
+                OrderFood_id = BaseManager.GetTabCurrentID("OrderFood"), OrderID = OrderId, OldOrderID = "", AddNum = BigaddNum == 0 ? 0 : BigaddNum + 1,
+                FoodNO = foodNo, FoodName = foodName, KindNo = kindNo, KindName = kindName, FoodUnitName = "份", Price = "0", Quantity = "1", DisCount = 100, Amount = "0",
+                Describe = describe, CanDisCount = 0, OrderTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), OrderEmpNo = BaseManager.UserID, OrderEmpName = BaseManager.UserName,
+                OrderType = (int)EnumHelper.OrderFoodType.normal, CauseNo = "", CauseName = "", CancelCurrentNum = "0", CancelAllNum = "0", StationID = BaseManager.StationID,
+                Brief = "", OrderFoodStr1 = "", OrderFoodStr2 = payAmount, OrderFoodStr3 = receiptAmount, OrderFoodInt1 = 1
+            };
+        }
+
+        /// <summary>
+        /// 重新读取账单菜品并刷新结账界面
+        /// </summary>
+        void ReloadOrderFood()
+        {
+            OrderFood orderFoods = new OrderFood();
+            orderFoods.OrderID = OrderId;
+            orderFoods.OrderFoodStr1 = BaseManager.IsCaterFast;
+            orderFoodList = new OrderFoodBLL().GetAllItems(2, orderFoods);
+            InitUCMessage(1);
+        }
 
         #region 单据相关
         /// <summary>

@@ -9,10 +9,8 @@ using ControlTALSAVEL;
 using TALSAVEL.Cater.BaseClass;
 using TALSAVEL.Cater.Common;
 using TALSAVEL.Cater.BLL;
-using TALSAVEL.Cater.Model.DataTransform;
 using System.Data.OleDb;
 using Microsoft.Win32;
-using LibUsbDotNet.DeviceNotify;
 
 
 namespace TALSAVEL.Cater.UI

@@ -664,5 +664,474 @@ namespace TALSAVEL.Cater.UI
 
         }
 
+        #region 点菜操作
+        /// <summary>
+        /// 绑定选中菜品的明细
+        /// </summary>
+        /// <param name="rowIndex">菜品在foodRowList中的行号</param>
+        private void BindFoodDetail(int rowIndex)
+        {
+            DataRow dr = foodRowList[rowIndex];
+            foodId = dr["Food_id"].ToString();
+            foodNo = dr["FoodNO"].ToString();
+            feelGroup = dr["FeelGroup"].ToString();
+            kindNo = dr["KindNo"].ToString();
+            kindName = dr["KindName"].ToString();
+            profitRate = dr["ProfitRate"].ToString();
+            FoodInt2 = dr["FoodInt2"].ToString();
+            canDisCount = Convert.ToInt32(dr["CanDisCount"]);
+            disCount = Convert.ToInt32(dr["DisCount"]);
+            canChgQty = Convert.ToInt32(dr["CanChgQty"]);
+            canChgAmt = Convert.ToInt32(dr["CanChgAmt"]);
+            lbl_FoodName.Text = "菜品名称:" + dr["FoodName"].ToString();
+            lbl_FoodUnit.Text = "单位:" + dr["FoodUnitName"].ToString();
+            lblFoodPicture.Text = dr["ResUrl"].ToString();
+            //只有可改金额的菜品才能修改单价
+            txt_FoodPrice.Enabled = canChgAmt == 1;
+            txt_FoodPrice.Text = Convert.ToSingle(dr["Price"]).ToString("0.00");
+            txt_FoodNum.Text = "1";
+        }
+
+        /// <summary>
+        /// 点菜前验证房台、人数及点菜员
+        /// </summary>
+        private bool ValidateOKControl()
+        {
+            int psnSum;
+            if (txt_tabNo.Text.Trim().Equals(string.Empty))
+            {
+                BaseManager.ControlWarning(txt_tabNo, "房台不能为空！");
+                return false;
+            }
+            if (!int.TryParse(txt_psnSum.Text.Trim(), out psnSum) || psnSum <= 0)
+            {
+                BaseManager.ControlWarning(txt_psnSum, "请输入就餐人数！");
+                return false;
+            }
+            if (cbo_psnNo.SelectedValue == null)
+            {
+                BaseManager.ControlWarning(cbo_psnNo, "请选择点菜员！");
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// 初始化菜品临时表(只建一次列)
+        /// </summary>
+        private void InitFoodTemporaryTable()
+        {
+            if (foodTemporaryTable.Columns.Count > 0)
+            {
+                return;
+            }
+            DataColumn dcID = foodTemporaryTable.Columns.Add("Clm_ID", typeof(int));
+            dcID.AutoIncrement = true;
+            dcID.AutoIncrementSeed = 1;
+            foreach (string name in new string[] { "Clm_FoodNO", "Clm_FoodName", "Clm_KindNo", "Clm_KindName", "Clm_DisCount", "Clm_CanDisCount", "Clm_FoodNum",
+                "Clm_Price", "Clm_Total", "Clm_FoodUnit", "Clm_Remark", "Clm_AddNum", "Clm_CanChgQty", "Clm_CanChgAmt", "Clm_presentUnitPrice", "Clm_ProfitRate",
+                "Clm_FoodFeel", "Clm_OrderFoodInt2", "Clm_FoodPicture" })
+            {
+                foodTemporaryTable.Columns.Add(name);
+            }
+        }
+
+        /// <summary>
+        /// 只能输入数字和一个小数点
+        /// </summary>
+        private void InDoubleNumber(object sender, KeyPressEventArgs e)
+        {
+            TextBox txt = (TextBox)sender;
+            if ((e.KeyChar < '0' || e.KeyChar > '9') && e.KeyChar != '.' && e.KeyChar > 31)
+            {
+                e.Handled = true;
+            }
+            else if (e.KeyChar == '.' && txt.Text.IndexOf('.') >= 0)
+            {
+                e.Handled = true;
+            }
+        }
+
+        /// <summary>
+        /// 人数只能输入数字
+        /// </summary>
+        private void txt_psnSum_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            e.Handled = (e.KeyChar < '0' || e.KeyChar > '9') && e.KeyChar > 31;
+        }
+
+        /// <summary>
+        /// 计算当前菜品总价,做法按其计算方法加价:"+"每份加CalcAmt,"*"每份加单价×CalcAmt
+        /// </summary>
+        private void CountTotalPrice()
+        {
+            float num, price;
+            if (float.TryParse(txt_FoodNum.Text.Trim(), out num) && float.TryParse(txt_FoodPrice.Text.Trim(), out price))
+            {
+                FoodFeelPrice = 0;
+                foreach (string feel in lblFoodFeel.Text.Split(';'))
+                {
+                    string[] feelInfo = feel.Split(',');
+                    if (feelInfo.Length < 4) continue;
+                    if (feelInfo[2] == "+")
+                    {
+                        FoodFeelPrice += Convert.ToSingle(feelInfo[3]);
+                    }
+                    else if (feelInfo[2] == "*")
+                    {
+                        FoodFeelPrice += price * Convert.ToSingle(feelInfo[3]);
+                    }
+                }
+                lbl_TotalPrice.Text = "总价:" + ((price + FoodFeelPrice) * num).ToString("0.00");
+            }
+        }
+
+        /// <summary>
+        /// 数量加1
+        /// </summary>
+        private void Btn_AddNum_Click(object sender, EventArgs e)
+        {
+            double num;
+            double.TryParse(txt_FoodNum.Text.Trim(), out num);
+            txt_FoodNum.Text = (num + 1).ToString();
+        }
+
+        /// <summary>
+        /// 数量减1,不能小于1
+        /// </summary>
+        private void Btn_CutNum_Click(object sender, EventArgs e)
+        {
+            double num;
+            double.TryParse(txt_FoodNum.Text.Trim(), out num);
+            if (num - 1 < 1)
+            {
+                BaseManager.ControlInfo(txt_FoodNum, "数量不能小于1！");
+                return;
+            }
+            txt_FoodNum.Text = (num - 1).ToString();
+        }
+
+        /// <summary>
+        /// 确定:把当前菜品(数量、单价、做法、备注)加入临时表
+        /// </summary>
+        private void Btn_FoodOK_Click(object sender, EventArgs e)
+        {
+            double num, price;
+            if (string.IsNullOrEmpty(foodId))
+            {
+                BaseManager.ControlWarning(txt_FoodNo, "请选择菜品！");
+                return;
+            }
+            if (!double.TryParse(txt_FoodNum.Text.Trim(), out num) || num <= 0)
+            {
+                BaseManager.ControlWarning(txt_FoodNum, "数量必须大于0！");
+                return;
+            }
+            if (!double.TryParse(txt_FoodPrice.Text.Trim(), out price))
+            {
+                BaseManager.ControlWarning(txt_FoodPrice, "请输入正确的单价！");
+                return;
+            }
+            if (!ValidateOKControl())
+            {
+                return;
+            }
+            InitFoodTemporaryTable();
+            CountTotalPrice();
+            price += FoodFeelPrice;
+            DataRow food = CacheHelper.GetCache<DataTable>("dtFoodView").Select("Food_id='" + foodId.Replace("'", "''") + "'")[0];
+            int addNum = 0;
+            if (orderFoodList != null && orderFoodList.Count > 0 && !string.IsNullOrEmpty(OrderId))
+            {
+                DataRow[] foundAddNumRow = dtOrdersIDAddNum.Select("TableID='" + TabId + "'");
+                addNum = foundAddNumRow.Length > 0 ? Convert.ToInt32(foundAddNumRow[0]["AddNum"]) + 1 : 0;
+            }
+            DataRow _dr = foodTemporaryTable.NewRow();
+            _dr["Clm_FoodNO"] = foodNo;
+            _dr["Clm_FoodName"] = food["FoodName"];
+            _dr["Clm_KindNo"] = kindNo;
+            _dr["Clm_KindName"] = kindName;
+            _dr["Clm_DisCount"] = disCount;
+            _dr["Clm_CanDisCount"] = canDisCount;
+            _dr["Clm_FoodNum"] = num.ToString();
+            _dr["Clm_Price"] = price.ToString("0.00");
+            _dr["Clm_Total"] = (price * num).ToString("0.00");
+            _dr["Clm_FoodUnit"] = food["FoodUnitName"];
+            _dr["Clm_Remark"] = (txt_FoodRemark.Text + txt_UFoodRemark.Text.Trim()).Trim(',');
+            _dr["Clm_AddNum"] = addNum;
+            _dr["Clm_CanChgQty"] = canChgQty;
+            _dr["Clm_CanChgAmt"] = canChgAmt;
+            _dr["Clm_presentUnitPrice"] = 0;
+            _dr["Clm_ProfitRate"] = profitRate;
+            _dr["Clm_FoodFeel"] = lblFoodFeel.Text;
+            _dr["Clm_OrderFoodInt2"] = FoodInt2;
+            _dr["Clm_FoodPicture"] = food["ResUrl"];
+            foodTemporaryTable.Rows.Add(_dr);
+            BindTemporaryFoodList();
+            txt_FoodRemark.Tag = "";
+            txt_FoodRemark.Text = "";
+            txt_UFoodRemark.Text = "";
+            lblFoodFeel.Text = "";
+            txt_FoodNo.Focus();
+        }
+
+        /// <summary>
+        /// 隐藏的点菜按钮,同确定
+        /// </summary>
+        private void btn_orderDishes_Click(object sender, EventArgs e)
+        {
+            Btn_FoodOK_Click(sender, e);
+        }
+
+        /// <summary>
+        /// 赠送:选中的未送单菜品单价改为0,原单价记入赠送单价
+        /// </summary>
+        private void btn_gift_Click(object sender, EventArgs e)
+        {
+            if (foodTemporaryTableSelRow < 0 || foodTemporaryTableSelRow >= Dgv_TemporaryFoodList.Rows.Count)
+            {
+                BaseManager.ControlInfo(btn_gift, "请选择要赠送的菜品！");
+                return;
+            }
+            DataRow dr = ((DataRowView)Dgv_TemporaryFoodList.Rows[foodTemporaryTableSelRow].DataBoundItem).Row;
+            presentUnitPrice = Convert.ToDouble(dr["Clm_Price"]);
+            if (presentUnitPrice > 0)
+            {
+                dr["Clm_presentUnitPrice"] = presentUnitPrice.ToString("0.00");
+                dr["Clm_Price"] = "0.00";
+                dr["Clm_Total"] = "0.00";
+                dr["Clm_Remark"] = ("赠送," + dr["Clm_Remark"]).Trim(',');
+            }
+            BindTemporaryFoodList();
+        }
+
+        /// <summary>
+        /// 未送单菜品列表:点删除列删除该菜品,点其他列选中该菜品
+        /// </summary>
+        private void Dgv_TemporaryFoodList_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0)
+            {
+                return;
+            }
+            if (Dgv_TemporaryFoodList.Columns[e.ColumnIndex].Name.Equals("ColDel"))
+            {
+                ((DataRowView)Dgv_TemporaryFoodList.Rows[e.RowIndex].DataBoundItem).Row.Delete();
+                foodTemporaryTable.AcceptChanges();
+                foodTemporaryTableSelRow = -1;
+                BindTemporaryFoodList();
+            }
+            else
+            {
+                foodTemporaryTableSelRow = e.RowIndex;
+            }
+        }
+
+        /// <summary>
+        /// 重新绑定未送单菜品、总价及副屏
+        /// </summary>
+        private void BindTemporaryFoodList()
+        {
+            Dgv_TemporaryFoodList.DataSource = foodTemporaryTable;
+            Dgv_TemporaryFoodList.Sort(Dgv_TemporaryFoodList.Columns[BaseManager.IsCaterFast == "1" ? 5 : 11], ListSortDirection.Ascending);
+            float totalPrice = 0;
+            if (Screen.AllScreens.Length > 1)
+            {
+                DataRow[] vsdrs = FrmSale.Instance.VSfoodTemporaryTable.Select("VS_ID <> '-1'");
+                foreach (DataRow vsdr in vsdrs)
+                {
+                    vsdr.Delete();
+                }
+                FrmSale.Instance.VSfoodTemporaryTable.AcceptChanges();
+            }
+            foreach (DataRow dr in foodTemporaryTable.Rows)
+            {
+                totalPrice += Convert.ToSingle(dr["Clm_Total"]);
+                if (Screen.AllScreens.Length > 1)
+                {
+                    DataRow row = FrmSale.Instance.VSfoodTemporaryTable.NewRow();
+                    row["VS_ID"] = dr["Clm_ID"];
+                    row["VS_FoodName"] = dr["Clm_FoodName"];
+                    row["VS_Quantity"] = dr["Clm_FoodNum"];
+                    row["VS_FoodUnitName"] = dr["Clm_FoodUnit"];
+                    row["VS_Amount"] = string.Format("{0:0.00}", dr["Clm_Total"]);
+                    row["VS_Describe"] = dr["Clm_Remark"];
+                    row["VS_KindNo"] = dr["Clm_KindNo"];
+                    FrmSale.Instance.VSfoodTemporaryTable.Rows.Add(row);
+                }
+            }
+            lbl_TemporaryTotalPrice.Text = "总价：" + totalPrice.ToString("0.00");
+            if (Screen.AllScreens.Length > 1)
+            {
+                FrmSale.Instance.VSNewAmount = totalPrice.ToString("0.00");
+                FrmSale.Instance.ViceScreenBind();
+            }
+        }
+
+        /// <summary>
+        /// 已送单菜品列表样式
+        /// </summary>
+        private void Dgv_SendOrderFoodList_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            foreach (DataGridViewRow row in Dgv_SendOrderFoodList.Rows)
+            {
+                if (Convert.ToDouble(row.Cells["Amount"].Value).Equals(0))
+                {
+                    row.DefaultCellStyle.ForeColor = ColorTranslator.FromHtml(XmlHelper.GetXmlValue("FoodColorFree"));
+                }
+                row.Cells["OrderTime"].Value = Convert.ToDateTime(row.Cells["OrderTime"].Value).ToString("HH:mm");
+                row.Cells["Price"].Value = Convert.ToSingle(row.Cells["Price"].Value).ToString("0.00");
+                row.Cells["Amount"].Value = Convert.ToSingle(row.Cells["Amount"].Value).ToString("0.00");
+                row.Cells["CancelAllNum"].Value = Math.Abs(Convert.ToSingle(row.Cells["CancelAllNum"].Value));
+                if (int.Parse(row.Cells["OrderType"].Value.ToString()) == (int)EnumHelper.OrderFoodType.cancel)
+                {
+                    row.DefaultCellStyle.ForeColor = ColorTranslator.FromHtml(XmlHelper.GetXmlValue("FoodColorCancel"));
+                    row.Cells["OrderTypeTxt"].Value = EnumHelper.GetEnumDesc(EnumHelper.OrderFoodType.cancel);
+                }
+                else
+                {
+                    row.Cells["OrderTypeTxt"].Value = EnumHelper.GetEnumDesc(EnumHelper.OrderFoodType.normal);
+                }
+            }
+        }
+
+        /// <summary>
+        /// 送单状态(现做/待叫/打包/加急),作为厨房打印的备注
+        /// </summary>
+        private string SendType
+        {
+            get
+            {
+                TalsavelRdo rdo = rdo_SendOrderWait.Checked ? rdo_SendOrderWait : rdo_SendOrderPackage.Checked ? rdo_SendOrderPackage : rdo_SendOrderUrgent.Checked ? rdo_SendOrderUrgent : rdo_SendOrderNow;
+                return rdo.Text;
+            }
+        }
+
+        private static string SqlText(string value)
+        {
+            return value == null ? null : value.Replace("'", "''");
+        }
+
+        /// <summary>
+        /// 送单:新开账单或在原账单上加菜(AddNum加1),写入菜品,开台,打印厨房及吧台点菜单,返回桌台
+        /// </summary>
+        private void btn_sendOrderNow_Click(object sender, EventArgs e)
+        {
+            if (foodTemporaryTable.Rows.Count == 0)
+            {
+                BaseManager.ControlInfo(btn_sendOrder, "请先点菜！");
+                return;
+            }
+            if (!ValidateOKControl())
+            {
+                return;
+            }
+            bool isNew = string.IsNullOrEmpty(OrderId);
+            bool isSent = false;
+            try
+            {
+                DataRow[] addRows = isNew ? new DataRow[0] : ordersBLL.GetAllItems(null).Select("Orders_id='" + SqlText(OrderId) + "'");
+                int addNum = addRows.Length > 0 ? Convert.ToInt32(addRows[0]["AddNum"]) + 1 : addStationNum;
+                string now = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+                string empNo = SqlText(cbo_psnNo.SelectedValue.ToString());
+                string empName = SqlText(cbo_psnNo.Text);
+                int psnSum = int.Parse(txt_psnSum.Text.Trim());
+                if (isNew)
+                {
+                    OrderId = BaseManager.GetTabCurrentID("Orders");
+                }
+                List<string> sqls = new List<string>();
+                string foodNOs = string.Empty;
+                double total = 0;
+                foreach (DataRow dr in foodTemporaryTable.Rows)
+                {
+                    total += Convert.ToDouble(dr["Clm_Total"]);
+                    foodNOs += "'" + dr["Clm_FoodNO"] + "',";
+                    sqls.Add(string.Format("insert into OrderFood (OrderFood_id,OrderID,AddNum,FoodNO,FoodName,KindNo,KindName,FoodUnitName,Price,Quantity,DisCount,Amount,Describe,CanDisCount,OrderTime,OrderEmpNo,OrderEmpName,OrderType,StationID,CancelCurrentNum,CancelAllNum,Brief,OrderFoodStr1,OrderFoodInt1,OrderFoodInt2) values ('{0}','{1}',{2},'{3}','{4}','{5}','{6}','{7}',{8},{9},{10},{11},'{12}',{13},'{14}','{15}','{16}',1,'{17}',0,0,'{18}','{19}',0,{20})",
+                        BaseManager.GetTabCurrentID("OrderFood"), OrderId, addNum, SqlText(dr["Clm_FoodNO"].ToString()), SqlText(dr["Clm_FoodName"].ToString()),
+                        SqlText(dr["Clm_KindNo"].ToString()), SqlText(dr["Clm_KindName"].ToString()), SqlText(dr["Clm_FoodUnit"].ToString()),
+                        Convert.ToDouble(dr["Clm_Price"]), Convert.ToDouble(dr["Clm_FoodNum"]), Convert.ToInt32(dr["Clm_DisCount"]), Convert.ToDouble(dr["Clm_Total"]),
+                        SqlText(dr["Clm_Remark"].ToString()), Convert.ToInt32(dr["Clm_CanDisCount"]), now, empNo, empName, BaseManager.StationID,
+                        SqlText(dr["Clm_FoodFeel"].ToString()), Convert.ToDouble(dr["Clm_presentUnitPrice"]), Convert.ToInt32(dr["Clm_OrderFoodInt2"])));
+                }
+                if (isNew)
+                {
+                    sqls.Insert(0, string.Format("insert into Orders (Orders_id,OrderTime,TableID,PeopleNum,TotalAmount,OrderEmpNo,OrderEmpName,OrderType,IsPayOff,IsInvoice,StationID,IsUpload,PrintNum) values ('{0}','{1}','{2}',{3},{4},'{5}','{6}',1,0,0,'{7}',0,1)",
+                        OrderId, now, SqlText(TabId), psnSum, total, empNo, empName, BaseManager.StationID));
+                    sqls.Add("update Tables set TableState_id = '" + BaseManager.GetWholeID(EnumHelper.TabState.openTable) + "' where Tables_id = '" + SqlText(TabId) + "'");
+                }
+                else
+                {
+                    sqls.Insert(0, string.Format("update Orders set PeopleNum={0},TotalAmount=TotalAmount+{1} where Orders_id = '{2}'", psnSum, total, SqlText(OrderId)));
+                }
+                if (ordersBLL.Edit(sqls.ToArray()).Equals("ok"))
+                {
+                    PrintJobHelper.PrintJob(foodNOs, EnumHelper.PrintType.orderDishes, OrderId, addNum, SendType);
+                    LogActionHelper.AddAction("点菜送单", OrderId, "", "", "房台:" + TabNo + " 金额:" + total.ToString("0.00"));
+                    foodTemporaryTable.Rows.Clear();
+                    isSent = true;
+                }
+            }
+            catch (Exception ex)
+            {
+                if (isNew)
+                {
+                    OrderId = null;
+                }
+                LogErrorHelper.Add(ex);
+                BaseManager.ControlInfo(btn_sendOrder, "送单失败！");
+            }
+            if (isSent)
+            {
+                ReturnTables();
+            }
+        }
+
+        /// <summary>
+        /// 团购菜品验证(菜品方式),验证成功的团购菜直接送单
+        /// </summary>
+        private void Btn_GroupBuyFood_Click(object sender, EventArgs e)
+        {
+            if (!ValidateOKControl())
+            {
+                return;
+            }
+            DataRow[] addRows = string.IsNullOrEmpty(OrderId) ? new DataRow[0] : ordersBLL.GetAllItems(null).Select("Orders_id='" + SqlText(OrderId) + "'");
+            FrmValiGroupBuy frm = new FrmValiGroupBuy();
+            frm.Vial_GBType = "1";
+            frm.Vial_OrderId = OrderId;
+            frm.Vial_TabId = TabId;
+            frm.Vial_PeopleNum = int.Parse(txt_psnSum.Text.Trim());
+            frm.Vial_AddNum = addRows.Length > 0 ? Convert.ToInt32(addRows[0]["AddNum"]) + 1 : addStationNum;
+            frm.Vial_SendType = SendType;
+            frm.ShowDialog(this);
+            if (!string.IsNullOrEmpty(frm.Vial_OrderId))
+            {
+                OrderId = frm.Vial_OrderId;
+                lbl_billNo.Text = "账单号:" + OrderId.Replace(BaseManager.StationID, "");
+                orderFoodList = new OrderFoodBLL().GetAllItems(2, new OrderFood() { OrderID = OrderId, OrderFoodStr1 = BaseManager.IsCaterFast });
+                Dgv_SendOrderFoodList.DataSource = orderFoodList;
+            }
+        }
+
+        /// <summary>
+        /// 返回(不送单)
+        /// </summary>
+        private void btn_return_Click(object sender, EventArgs e)
+        {
+            ReturnTables();
+        }
+
+        /// <summary>
+        /// 返回桌台首页并刷新桌台
+        /// </summary>
+        private void ReturnTables()
+        {
+            this.Dispose();
+            FrmSale.LoadNewControl(UCDefault.Instance);
+            UCDefault.Instance.RefreshTables();
+        }
+        #endregion
+
     }
 }

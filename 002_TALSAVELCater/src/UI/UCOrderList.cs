@@ -733,7 +733,7 @@ namespace TALSAVEL.Cater.UI
                 }
                 else
                 {
-                    dt = v_OrdersBLL.GetPageList(PgrOrderList.PageSize, PgrOrderList.PageIndex, whereStr, ref rCount).Tables[0];
+                    dt = v_OrdersBLL.GetPageList(PgrOrderList.PageSize, PgrOrderList.PageIndex, whereStr, out rCount).Tables[0];
                 }
             }
             // Display-only columns filled in the loop below; the grid binds to them instead of the

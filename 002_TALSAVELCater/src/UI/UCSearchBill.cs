@@ -188,14 +188,14 @@ namespace TALSAVEL.Cater.UI
             {
                 // The total row count is used as the page size with page 1, so every match comes
                 // back on one page.
-                dtOrder = obll.GetPageList(obll.GetCount(""), 1, "Orders.Orders_id", true, selWhere, ref pageN).Tables[0];
+                dtOrder = obll.GetPageList(obll.GetCount(""), 1, "Orders.Orders_id", true, selWhere, out pageN).Tables[0];
                 // Only local rows get OrderFrom; the selection handler reads it to choose which
                 // detail tables to query.
                 dtOrder.Columns.Add("OrderFrom");
             }
             else//线上数据
             {
-                dtOrder = v_obll.GetPageList(v_obll.GetCount(""), 1, "OrderTime", false, selWhere, ref pageN).Tables[0];
+                dtOrder = v_obll.GetPageList(v_obll.GetCount(""), 1, "OrderTime", false, selWhere, out pageN).Tables[0];
             }
             dtOrder.Columns.Add("OrderTypeTxt");
             dtOrder.Columns.Add("BelongReport");
@@ -314,15 +314,15 @@ namespace TALSAVEL.Cater.UI
                 int pageN = 0;
               string  sWhere = "OrderID ='" +BaseManager.StationID+ Dgv_Order.SelectedRows[0].Cells[0].Value.ToString() + "'";
               // "A" reads the local detail tables; any other value reads the B tables.
-              if (Dgv_Order.SelectedRows[0].Cells["OrderFrom"].Value.Equals("A"))
+              if ("A".Equals(Dgv_Order.SelectedRows[0].Cells["OrderFrom"].Value))
               {
-                  dtOrderFood = ofbll.GetPageList(ofbll.GetCount(""), 1,  sWhere, ref pageN).Tables[0];
-                  dtPayWay = opwbll.GetPageList(opwbll.GetCount(""), 1, sWhere, ref pageN).Tables[0];
+                  dtOrderFood = ofbll.GetPageList(ofbll.GetCount(""), 1,  sWhere, out pageN).Tables[0];
+                  dtPayWay = opwbll.GetPageList(opwbll.GetCount(""), 1, sWhere, out pageN).Tables[0];
               }
               else
               {
-                  dtOrderFood = ofbll.GetBPageList(ofbll.GetBCount(""), 1, sWhere, ref pageN).Tables[0];
-                  dtPayWay = opwbll.GetBPageList(opwbll.GetBCount(""), 1,  sWhere, ref pageN).Tables[0];
+                  dtOrderFood = ofbll.GetBPageList(ofbll.GetBCount(""), 1, sWhere, out pageN).Tables[0];
+                  dtPayWay = opwbll.GetBPageList(opwbll.GetBCount(""), 1,  sWhere, out pageN).Tables[0];
               }
                 dtPayWay.Columns.Add("PayKindName");
 

@@ -294,8 +294,9 @@ namespace TALSAVEL.Cater.UI
                 else
                 {
                     wbNotice.Navigate("about:blank");
-                    while (wbNotice.IsBusy) Thread.Sleep(500);
-                    wbNotice.Document.Write("本地网络不通，未能获取通知信息");
+                    //没有浏览器内核时（Mono）状态一直为未初始化，不等待也不写入
+                    while (wbNotice.IsBusy && wbNotice.ReadyState != WebBrowserReadyState.Uninitialized) Thread.Sleep(500);
+                    if (wbNotice.Document != null) wbNotice.Document.Write("本地网络不通，未能获取通知信息");
                 }
             }
         }
@@ -999,8 +1000,8 @@ namespace TALSAVEL.Cater.UI
 
             //更新数据或清除界面留存数据//
             String[] SqlStrArray = { "update SerialList set IsUploadData =0,DeleteIDs=''"
-                            ,"update Orders set IsUpload=1 where IsUpload=0 and IsPayOff=1 and CheckOutTime<='" + dtCurrentDateTime + "'"
-                            ,"update OrdersB set IsUpload=1 where IsUpload=0 and CheckOutTime<='" + dtCurrentDateTime + "'"
+                            ,"update Orders set IsUpload=1 where IsUpload=0 and IsPayOff=1 and CheckOutTime<='" + dtCurrentDateTime.ToString("yyyy-MM-dd HH:mm:ss") + "'"
+                            ,"update OrdersB set IsUpload=1 where IsUpload=0 and CheckOutTime<='" + dtCurrentDateTime.ToString("yyyy-MM-dd HH:mm:ss") + "'"
                             ,"update OrderPeople set IsUpload=1 where IsUpload=0 and OrderID in (select Orders_id from Orders where IsPayOff=1)"
                             ,"update DrinkPurchases set IsUpload=1 where IsUpload=0"
                             ,"update LineUser set IsUpload=1 where IsUpload=0"

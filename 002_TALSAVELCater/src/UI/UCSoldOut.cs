@@ -60,10 +60,10 @@ namespace TALSAVEL.Cater.UI
         private void BindListBox()
         {
             Food strWhere = new Food();
-            strWhere.IsRevoked = new int?(0);
-            IList<Food> allItems = this.foodBLL.GetAllItems(1, new object[] { strWhere });
-            strWhere.IsRevoked = new int?(1);
-            IList<Food> list2 = this.foodBLL.GetAllItems(1, new object[] { strWhere });
+            strWhere.IsRevoked = 0;
+            IList<Food> allItems = this.foodBLL.GetAllItems(1, strWhere);
+            strWhere.IsRevoked = 1;
+            IList<Food> list2 = this.foodBLL.GetAllItems(1, strWhere);
             this.lbo_UsableFood.Items.Clear();
             if (allItems.Count > 0)
             {
@@ -175,7 +175,7 @@ namespace TALSAVEL.Cater.UI
             Food food = new Food();
             food.Food_id = item.ID;
             food = this.foodBLL.GetSingleItem(food);
-            food.IsRevoked = new int?(flag ? 1 : 0);
+            food.IsRevoked = flag ? 1 : 0;
             // The menu cache is reloaded only when the save returns "ok", once per dish, so moving
             // 3 dishes re-reads the whole view 3 times.
             if (this.foodBLL.EditObj(food).Equals("ok"))
@@ -199,11 +199,11 @@ namespace TALSAVEL.Cater.UI
             {
                 Food strWhere = new Food();
                 strWhere.FoodKind_id = this.cbo_FoodKind.SelectedValue.ToString();
-                strWhere.IsRevoked = new int?(0);
+                strWhere.IsRevoked = 0;
                 // Same split as BindListBox, but query 2 also filters on FoodKind_id.
-                IList<Food> allItems = this.foodBLL.GetAllItems(2, new object[] { strWhere });
-                strWhere.IsRevoked = new int?(1);
-                IList<Food> list2 = this.foodBLL.GetAllItems(2, new object[] { strWhere });
+                IList<Food> allItems = this.foodBLL.GetAllItems(2, strWhere);
+                strWhere.IsRevoked = 1;
+                IList<Food> list2 = this.foodBLL.GetAllItems(2, strWhere);
                 this.lbo_UsableFood.Items.Clear();
                 if (allItems.Count > 0)
                 {
@@ -235,8 +235,8 @@ namespace TALSAVEL.Cater.UI
         {
             this.cbo_FoodKind.Items.Clear();
             FoodKind strWhere = new FoodKind();
-            strWhere.IsRevoked = new int?(1);
-            IList<FoodKind> item = this.foodKindBLL.GetAllItems(1, new object[] { strWhere });
+            strWhere.IsRevoked = 1;
+            IList<FoodKind> item = this.foodKindBLL.GetAllItems(1, strWhere);
             // The filter object is reused as the leading all-categories entry, with id "0"
             // matching the check in cbo_FoodKind_SelectedIndexChanged.
             strWhere.FoodKind_id = "0";

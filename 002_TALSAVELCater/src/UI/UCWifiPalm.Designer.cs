@@ -423,6 +423,7 @@ namespace TALSAVEL.Cater.UI
             this.talsavelPager1.RecordCount = 0;
             this.talsavelPager1.Size = new System.Drawing.Size(405, 20);
             this.talsavelPager1.TabIndex = 16;
+            this.talsavelPager1.OnPageChanged += new System.EventHandler(this.talsavelPager1_OnPageChanged);
             // 
             // UCWifiPalm
             // 

@@ -257,13 +257,13 @@ namespace TALSAVEL.Cater.UI
             {
                 FileInfo fileInfo = new FileInfo(fileName);
                 DataRow dr = dt.NewRow();
-                // Skips the backslash and the six-character "Cater_" prefix, so "…\Cater_<14-digit
-                // stamp><note>.db3" becomes "<stamp><note>.db3". This assumes every file in the
-                // folder starts with a six-character prefix.
-                string showName = fileName.Substring(fileName.LastIndexOf("\\") + 7);
+                // Skips the six-character "Cater_" prefix, so "Cater_<14-digit stamp><note>.db3"
+                // becomes "<stamp><note>.db3". This assumes every file in the folder starts with a
+                // six-character prefix.
+                string showName = fileInfo.Name.Substring(6);
                 // Drops the four-character ".db3" so the list shows only the stamp and the note.
                 dr["fileName"] = showName.Substring(0, showName.Length - 4);
-                dr["filePath"] = fileName.Substring(fileName.LastIndexOf("\\") + 1);
+                dr["filePath"] = fileInfo.Name;
                 dr["createTime"] = fileInfo.CreationTime;
                 dt.Rows.Add(dr);
             }

@@ -186,6 +186,30 @@ namespace TALSAVEL.Service.BaseClass
             /// </summary>
             [Description("账单二维码")]
             orderQRCode = 18,
+
+            //PrintJobHelper 使用的名称（值与客户端插入的打印类型一致）
+            print = expense,
+            checkOutPrint = orderClose,
+            cook = turnFood,
+            cancelOrder = cancelBill,
+            PrintTypeReport = crabsReport,
+            PrintOffDutyReport2 = drinksReport,
+            PrintOffDutyReport = offDutyRepor,
+            immediatelyPrint = moment,
+            PrintDisCount = disCount,
+            purchaseReport = purchaseDrinksReport,
+            TakeNo = takeNo,
+            PrintCommissionReport = commissionReport,
+            PrintCashBox = cashBox,
+            print2 = CardConsume,
+            PrintYuyue = orderQRCode,
+        }
+
+        //打印机型号（PrintJobHelper 判断60打印机）
+        public enum PrinterModel
+        {
+            EP_58 = Printer.Epson_T58,
+            Printer_80 = Printer.POS5890,
         }
 
         //纸的宽度
@@ -197,7 +221,10 @@ namespace TALSAVEL.Service.BaseClass
             /// </summary>
             six=0,
             eight=1,
-            four=2
+            four=2,
+            p60mm = six,
+            p80mm = eight,
+            pLabel = four
         }
 
         /// <summary>

@@ -1,5 +1,4 @@
 using TALSAVEL.Service.BaseClass;
-using TALSAVEL.Service.Model;
 using TALSAVEL.Cater.BLL;
 using System;
 using System.Linq;

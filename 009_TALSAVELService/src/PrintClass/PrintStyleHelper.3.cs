@@ -65,7 +65,7 @@ namespace TALSAVEL.Service.PrintClass
             // prints. The returned string is the separator line reused between sections, and n is
             // the left offset for the centred header lines.
             string bc = printStyleSet(ph, dt, out int n);
-            ph.Write(string.Empty);
+            ph.Write(string.Empty, 0, 0, 1, 1, 1);
             ph.FeedLine();
 
             // The company and station names use style row 0 but the offset n from printStyleSet
@@ -78,7 +78,7 @@ namespace TALSAVEL.Service.PrintClass
               ["xHeight"].ToString()), Convert.ToInt32(dt.Rows[0]["yHeight"].ToString()), Convert.ToInt32(dt.Rows[0]
               ["FONT_STYLE"].ToString()));
             ph.FeedLine();
-            ph.Write(string.Empty);
+            ph.Write(string.Empty, 0, 0, 1, 1, 1);
             ph.FeedLine();
 
             // Row 16 holds the shift caption and row 17 places the shift name on the same line,

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing.Printing;
-using TALSAVEL.Service.HardWareClass;
 
 namespace TALSAVEL.Service.PrintClass
 {

@@ -5,16 +5,11 @@ using System.Data;
 using TALSAVEL.Service.BaseClass;//静态类
 using TALSAVEL.Cater.BLL;
 using TALSAVEL.Cater.Model;
-using TALSAVEL.Service.Defines;
 using TALSAVEL.Service.PrintClass;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Reflection;
-using LibUsbDotNet;
-using LibUsbDotNet.LibUsb;
-using LibUsbDotNet.Main;
 using System.Runtime.ExceptionServices;
-using TALSAVEL.Service.FileOperateClass;
 using ZXing;
 using System.Drawing.Imaging;
 

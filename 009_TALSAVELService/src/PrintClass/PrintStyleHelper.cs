@@ -1,15 +1,30 @@
 namespace TALSAVEL.Service.PrintClass
 {
     using System;
+    using System.Collections;
     using System.Data;
+    using System.Drawing;
     using System.IO;
+    using Newtonsoft.Json;
+    using TALSAVEL.Cater.BLL;
     using TALSAVEL.Cater.Model;
     using TALSAVEL.Service.BaseClass;
+    using ZXing;
+    using ZXing.QrCode;
 
     public static partial class PrintStyleHelper
     {
         private static PrintHelper printer;
         private static DataTable printStyleInfo;
+        //纸宽及对应的样式模板名（Template\TopStyle_80.csv 等）
+        private static EnumHelper.PapeWidth pWidth;
+        private static string[] _papeWith = { "_60", "_80", "_40" };
+        private static string topStyle, listStyle, buyFootStyle, footStyle;
+        private static ReportBLL reportBLL = new ReportBLL();
+        private static FoodFeelBLL foodFeelBLL = new FoodFeelBLL();
+        private static FoodKindBLL foodKindBLL = new FoodKindBLL();
+        //提成报表菜品临时表
+        private static DataTable foodTemporaryTable = new DataTable();
 
         /// <summary>
         /// Builds a table from the tab-separated template for printType: the first line gives the
@@ -66,5 +81,58 @@ namespace TALSAVEL.Service.PrintClass
             BaseManager.BriefInfo1 = XmlHelper.GetXmlValue("BriefInfo1");
             BaseManager.BriefInfo2 = XmlHelper.GetXmlValue("BriefInfo2");
         }
+
+        #region 二维码
+        /// <summary>
+        /// 生成二维码图片
+        /// </summary>
+        private static Bitmap CreateQRCode(string text)
+        {
+            BarcodeWriter writer = new BarcodeWriter();
+            writer.Format = BarcodeFormat.QR_CODE;
+            writer.Options = new QrCodeEncodingOptions { Width = 240, Height = 240, Margin = 1, CharacterSet = "UTF-8" };
+            return writer.Write(text);
+        }
+        #endregion
+
+        #region 会员消费单
+        /// <summary>
+        /// 打印会员消费单，remark 为会员接口返回的交易 JSON（同结账单 $ 后的会员数据）
+        /// </summary>
+        public static void printCardConsume(string titleName, PrintHelper ph, Orders order, string remark)
+        {
+            Hashtable t = JsonConvert.DeserializeObject(remark, typeof(Hashtable)) as Hashtable;
+            Hashtable commonData = JsonConvert.DeserializeObject(t["commonData"].ToString(), typeof(Hashtable)) as Hashtable;
+            string printLine = PrintStyle(ph);
+            PrintTop(BaseManager.StationName, titleName, "", order.Orders_id, order.PeopleNum, BaseManager.UserName, DateTime.Now, printLine, 0, false);
+            printStyleInfo = getPrintStyle(buyFootStyle);
+            printWrite(1, "会员卡号：" + commonData["cardNo"], true);
+            printWrite(1, "交易流水号：" + commonData["transSerial"], true);
+            printWrite(1, "日期：" + commonData["currentDate"], true);
+            printWrite(0, printLine, true);
+            printWrite(1, "消费总金额", false);
+            printWrite(2, Convert.ToSingle(order.FactAmount).ToString("0.00").PadLeft(Convert.ToInt32(printStyleInfo.Rows[2]["RightSpace"])), true);
+            printWrite(1, "积分余额：" + commonData["integralLeft"], true);
+            printWrite(1, "预存余额：" + commonData["storageLeft"], true);
+            PrintFoot(printLine, "", false);
+        }
+        #endregion
+    }
+
+    //报表查询方式（对应 DAL 的 n 值）
+    public static class Status
+    {
+        public const int Used = 3;//FoodKind 按 KindName
+        public const int Normal = 3;//Food 按 FoodKind_id
+    }
+
+    public static class FoodKindFilter
+    {
+        public const int KindName = 3;
+    }
+
+    public static class FoodFilter
+    {
+        public const int FoodKind_id = 3;
     }
 }

@@ -8,7 +8,7 @@ namespace ControlTALSAVEL
     /// <summary>
     /// DataGridView数据表格变色
     /// </summary>
-    public class CDataGridView : System.Windows.Forms.DataGridView
+    public class TalsavelDgv : System.Windows.Forms.DataGridView
     {
         /// <summary>
         /// Back colour of the hovered row before highlighting. One field serves the whole grid, so
@@ -16,7 +16,7 @@ namespace ControlTALSAVEL
         /// </summary>
         private System.Drawing.Color defaultcolor;
 
-        public CDataGridView()
+        public TalsavelDgv()
         {
             // Double buffering, with all painting in WM_PAINT, keeps the grid from flickering
             // while the hover colour repaints rows on every mouse move.

@@ -1,0 +1,118 @@
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Windows.Forms;
+using TALSAVEL.Cater.UI;
+using Xunit;
+
+namespace TALSAVEL.Tests
+{
+    /// <summary>Dishes, their pictures and sold-out state, printer routing, reports and the tablet package.</summary>
+    public class DishAndDeviceTests
+    {
+        const string Kind = "insert into FoodKind(FoodKind_id,KindNo,KindName,StationID,IsRevoked,CanChgQty) values('S100001','01','热菜','S1',1,1);"
+            + "insert into FoodUnit(FoodUnit_id,FoodUnitNO,FoodUnitName,StationID) values('S100001','01','份','S1');";
+        const string Dish = Kind + "insert into Food(Food_id,FoodNO,FoodName,FoodKind_id,FoodUnit_id,Price,IsRevoked) values('S100001','101','宫保鸡丁','S100001','S100001',28,0);"
+            + "insert into Printer(PrinterName,StationID,PrinterInt2) values('厨房','S1',0);";
+
+        [Fact]
+        public void FoodAddEditDelete()
+        {
+            Ui.Login("1", Kind);
+            var s = Ui.Open("UCFood");
+            Ui.Btn(s, "talsavelBtnList1", "Add");
+            Ui.Type(s, "txt_FoodNO", "101");
+            Ui.Type(s, "txt_FoodName", "宫保鸡丁");
+            Ui.Type(s, "txt_Price", "28");
+            Ui.F<ComboBox>(s, "cbo_FoodKind").SelectedValue = "S100001";
+            Ui.F<ComboBox>(s, "cbo_FoodUnit").SelectedValue = "S100001";
+            Ui.Btn(s, "talsavelBtnList1", "OK");
+            string id = (string)Ui.Q("select Food_id from Food where FoodNO='101'");
+            Assert.NotNull(id);
+
+            Ui.Row(s, "dgv_Food", "Food_id", id);
+            Ui.Btn(s, "talsavelBtnList1", "Edit");
+            Ui.Type(s, "txt_Price", "30");
+            Ui.Btn(s, "talsavelBtnList1", "OK");
+            Assert.Equal(30.0, Ui.Q("select Price from Food"));
+
+            Ui.Answer(Ui.Ok);
+            Ui.Btn(s, "talsavelBtnList1", "Del");
+            Assert.Equal(0, Ui.N("select count(*) from Food"));
+        }
+
+        [Fact]
+        public void SoldOutMovesADishBothWays()
+        {
+            Ui.Login("1", Dish);
+            var s = Ui.Open("UCSoldOut");
+            ListBox usable = Ui.F<ListBox>(s, "lbo_UsableFood"), sold = Ui.F<ListBox>(s, "lbo_BlockUpFood");
+            usable.SelectedIndex = 0;
+            Ui.Click(s, "btn_SOne");
+            Assert.Equal(1, Ui.N("select IsRevoked from Food"));
+            sold.SelectedIndex = 0;
+            Ui.Click(s, "btn_DOne");
+            Assert.Equal(0, Ui.N("select IsRevoked from Food"));
+        }
+
+        [Fact]
+        public void DishPictureIsStoredWithItsThumbnail()
+        {
+            Ui.Login("1", Dish);
+            string pic = Path.Combine(Ui.Dir, "dish.png");
+            using (var b = new System.Drawing.Bitmap(200, 100)) b.Save(pic, System.Drawing.Imaging.ImageFormat.Png);
+            var s = Ui.Open("UCFoodPictrue");
+            Ui.F<Control>(s, "Txt_ResName").Text = "宫保鸡丁";
+            Ui.F<Control>(s, "Txt_ResName").Tag = "S100001";
+            s.GetType().GetField("picPath", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(s, pic);
+            s.GetType().GetField("picSuffix", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(s, ".png");
+            Ui.Click(s, "Btn_OK");
+            string url = (string)Ui.Q("select ResUrl from Rescource where Id='S100001'");
+            Assert.True(File.Exists(Path.Combine(Ui.Dir, "Rescource", url)));
+            Assert.True(File.Exists(Path.Combine(Ui.Dir, "Rescource", "s_" + url)));
+        }
+
+        [Fact]
+        public void PrinterRoutesACategoryAndATable()
+        {
+            Ui.Login("1", Dish + "insert into Tables(Tables_id,TableNO,TableName,StationID) values('S100001','001','一号桌','S1')");
+            var s = Ui.Open("UCPrintFood");
+            Ui.Click(Ui.F<Panel>(s, "Pnl_PrintList").Controls[0]);
+            Ui.F<TreeView>(s, "Tv_FoodTypeList").Nodes[0].Checked = true;
+            Assert.Equal("101", Ui.Q("select FoodID from PrinterFood"));
+
+            var t = Ui.Open("UCPrintTable");
+            Ui.Click(Ui.F<Panel>(t, "Pnl_PrintList").Controls[0]);
+            Ui.F<ListBox>(t, "lbo_NotSelectTable").SelectedIndex = 0;
+            Ui.Click(t, "btn_SOne");
+            Assert.Equal("001", Ui.Q("select TableNO from PrinterTable"));
+        }
+
+        [Fact]
+        public void CommissionReportIsQueuedAsAPrinterJob()
+        {
+            Ui.Login("1", Dish + "insert into FoodFeel(FoodFeel_id,FeelNO,FeelName,StationID) values('S100001','801','王师傅','S1')");
+            UCDefault.Instance.Pnl_Print.Controls.Add(new Button());   // the front desk's print service runs
+            var s = Ui.Open("UCReportPrint");
+            Ui.Click(s, "GBtn_CommissionReport");
+            Assert.Equal(15, Ui.N("select PrintType from PrinterJob"));
+        }
+
+        [Fact]
+        public void TabletPackageHoldsTheEmptiedDatabase()
+        {
+            Ui.Login("1", "insert into Orders(Orders_id,TableID) values('S12401010001','T1')");
+            Directory.CreateDirectory(Path.Combine(Ui.Dir, "CaterTabletWCFIOS"));
+            Directory.CreateDirectory(Path.Combine(Ui.Dir, "Rescource"));
+            Directory.CreateDirectory(Path.Combine(Ui.Dir, "SqliteData"));
+            File.Copy(Path.Combine(Ui.Dir, "test.db3"), Path.Combine(Ui.Dir, "SqliteData", "Cater.db3"), true);
+            using (var key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\App Paths\WinRAR.exe"))
+                key.SetValue("", Path.Combine(Ui.Dir, "WinRAR.exe"));   // the archiver's install
+            var s = Ui.Open("UCIOSData");
+            Ui.Click(s, "Btn_CreateData");
+            using (ZipArchive zip = ZipFile.OpenRead(Path.Combine(Ui.Dir, "CaterTabletWCFIOS", "rescource.zip")))
+                Assert.Contains(zip.Entries, e => e.Name == "Cater.db3");
+            Assert.Equal(0, Ui.N("select count(*) from Orders", Path.Combine(Ui.Dir, "Rescource", "Cater.db3")));
+        }
+    }
+}

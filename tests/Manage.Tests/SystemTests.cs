@@ -1,0 +1,67 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using TALSAVEL.Cater.BaseClass;
+using Xunit;
+
+namespace TALSAVEL.Tests
+{
+    /// <summary>Settings, the SQL box, database backup and restore, and the bill search.</summary>
+    public class SystemTests
+    {
+        [Fact]
+        public void ConfigSavesSettingsAndRunsItsSqlBox()
+        {
+            Ui.Login();
+            var s = Ui.Open("UCConfig");
+            Ui.Type(s, "txt_CompanyName", "湘味馆");
+            Ui.Type(s, "Txt_DefPwd", "654321");
+            Ui.Click(s, "Btn_Ok");
+            Assert.Equal("654321", XmlHelper.GetXmlValue("DefPwd"));
+            Assert.Equal("湘味馆", Ui.Q("select AreaName from Sys_Area where Sys_Area_id='00'"));
+
+            Ui.Type(s, "txt_sql", "insert into TableFloor(TableFloor_id,FloorName) values('F1','一楼');update TableFloor set FloorName='二楼'");
+            Ui.Click(s, "Btn_ExecuteSQL");
+            Assert.Equal("二楼", Ui.Q("select FloorName from TableFloor"));
+        }
+
+        [Fact]
+        public void BackupIsListedByItsNoteAndRestoredOverTheDatabase()
+        {
+            Ui.Login();
+            string data = Path.Combine(Ui.Dir, "SqliteData"), backups = Path.Combine(Ui.Dir, "DBBackUP");
+            Directory.CreateDirectory(data);
+            if (Directory.Exists(backups)) Directory.Delete(backups, true);
+            File.WriteAllText(Path.Combine(data, "Cater.db3"), "before");
+            var s = Ui.Open("UCdbBackup");
+            Ui.Click(s, "Btn_BackUp");
+            Ui.Type(s, "Txt_Remark", "月结");
+            Ui.Click(s, "Btn_OK");
+            string file = Directory.GetFiles(backups).Single();
+            Assert.EndsWith("月结.db3", file);
+
+            File.WriteAllText(Path.Combine(data, "Cater.db3"), "after");
+            Ui.Click(s, "Btn_Restore");
+            ListBox list = Ui.F<ListBox>(s, "lbo_Files");
+            Assert.EndsWith("月结", list.Text);
+            list.SelectedIndex = 0;
+            Ui.Answer(Ui.Ok, Ui.Ok);   // confirm; then closing the program (no start form here) reports its error
+            Ui.Click(s, "Btn_OK");
+            Assert.Equal("before", File.ReadAllText(Path.Combine(data, "Cater.db3")));
+        }
+
+        [Fact]
+        public void BillSearchOnTheOnlineSourceShowsTheBillsDishes()
+        {
+            Ui.Login("1", "insert into OrdersB(OrdersB_id,OrderTime,TableID,OrderType,IsPayOff,TotalAmount) values('S12401010001','2024-01-01 12:00','T1',1,1,50);"
+                + "insert into OrderFoodB(OrderFoodB_id,OrderID,FoodNO,FoodName) values('S12401010001','S12401010001','101','宫保鸡丁')");
+            XmlHelper.SetXmlValue("OrderSource", "B");
+            var s = Ui.Open("UCSearchBill");
+            Ui.Type(s, "dtpSTime", "2024-01-01 00:00");
+            Ui.Type(s, "dtpETime", "2024-01-02 00:00");
+            Ui.Click(s, "btn_WhereSel");
+            Ui.Row(s, "Dgv_Order", "OrderFrom", "B");
+            Assert.Equal(1, Ui.F<DataGridView>(s, "Dgv_OdrFood").Rows.Count);
+        }
+    }
+}
