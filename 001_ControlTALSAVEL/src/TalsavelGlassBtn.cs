@@ -10,7 +10,7 @@ namespace ControlTALSAVEL
     /// </summary>
     public class TalsavelGlassBtn : PictureBox
     {
-        private ToolTip toolTip = new ToolTip();
+        private ToolTip toolTip;
         private bool hover;
 
         public TalsavelGlassBtn()
@@ -34,7 +34,9 @@ namespace ControlTALSAVEL
             set
             {
                 _toolTipText = value;
-                toolTip.SetToolTip(this, string.IsNullOrEmpty(value) ? null : value);
+                // 只有设了提示文字才建ToolTip
+                if (toolTip == null && !string.IsNullOrEmpty(value)) toolTip = new ToolTip();
+                if (toolTip != null) toolTip.SetToolTip(this, value);
             }
         }
 
@@ -103,7 +105,7 @@ namespace ControlTALSAVEL
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing) toolTip.Dispose();
+            if (disposing && toolTip != null) toolTip.Dispose();
             base.Dispose(disposing);
         }
     }

@@ -10,7 +10,7 @@ namespace ControlTALSAVEL
     /// </summary>
     public class TalsavelImgBtn : PictureBox, IButtonControl
     {
-        private ToolTip toolTip = new ToolTip();
+        private ToolTip toolTip;
 
         public TalsavelImgBtn()
         {
@@ -66,7 +66,9 @@ namespace ControlTALSAVEL
             set
             {
                 _toolTipText = value;
-                toolTip.SetToolTip(this, string.IsNullOrEmpty(value) ? null : value);
+                // 只有设了提示文字才建ToolTip
+                if (toolTip == null && !string.IsNullOrEmpty(value)) toolTip = new ToolTip();
+                if (toolTip != null) toolTip.SetToolTip(this, value);
             }
         }
 
@@ -154,7 +156,7 @@ namespace ControlTALSAVEL
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing) toolTip.Dispose();
+            if (disposing && toolTip != null) toolTip.Dispose();
             base.Dispose(disposing);
         }
     }

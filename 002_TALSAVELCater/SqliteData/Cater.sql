@@ -88,3 +88,21 @@ INSERT INTO Sys_Menu(Sys_Menu_id,Mname,Mpic,MShortcut,Murl,Mtarget,Msort,Misleaf
  (28,'系统设置','','','UCConfig','0',1,1,6),(29,'菜单管理','','','UCMenu','0',2,1,6),(30,'修改密码','','','UCChgPwd','0',3,1,6),(31,'数据备份','','','UCdbBackup','0',4,1,6);
 -- the admin role sees every menu; Power 1 would open the screen read-only
 INSERT INTO Sys_Role_Power(Sys_Role_id,Sys_Menu_id,Power) SELECT 1,Sys_Menu_id,0 FROM Sys_Menu WHERE Sys_Menu_id>1;
+-- front desk (UCDefault): table board, its menu buttons for the admin role, queue types, dish-cancel causes
+INSERT INTO TableFloor VALUES('S100001','01','一楼','S1',1,1,'');
+INSERT INTO TableKind VALUES('S100001','01','大厅','','S1',1,1,''),('S100002','02','包厢','','S1',1,2,'');
+INSERT INTO Tables(Tables_id,TableNO,TableName,TableFloor_id,TableKind_id,TableState_id,PersonNum,StationID,IsRevoked,Sort) VALUES
+ ('S100001','101','101','S100001','S100001','S100001',4,'S1',1,1),('S100002','102','102','S100001','S100001','S100001',4,'S1',1,2),
+ ('S100003','103','103','S100001','S100001','S100001',4,'S1',1,3),('S100004','104','104','S100001','S100001','S100001',6,'S1',1,4),
+ ('S100005','201','201','S100001','S100002','S100001',10,'S1',1,5),('S100006','202','202','S100001','S100002','S100001',12,'S1',1,6);
+UPDATE SerialList SET SQ=6 WHERE SerialList_id='tables';
+UPDATE SerialList SET SQ=2 WHERE SerialList_id='tablekind';
+INSERT INTO Sale_Role_Power(Sys_Role_id,UCName,UCControlName,Power) VALUES
+ (1,'UCDefault','Btn_Point',1),(1,'UCDefault','Btn_FoodCancel',1),(1,'UCDefault','Btn_turn',1),(1,'UCDefault','Btn_Consum',1),
+ (1,'UCDefault','Btn_Single',1),(1,'UCDefault','Btn_Inc',1),(1,'UCDefault','Btn_SetNull',1);
+INSERT INTO LineTable(Type,LineTable_Name,SerialID,Sort) VALUES('A','小桌(1-4人)',0,1),('B','大桌(5人以上)',0,2);
+INSERT INTO BillCause VALUES('S100001','01','客人退菜','S1',1,1,''),('S100002','02','上菜太慢','S1',1,2,''),('S100003','50','其他','S1',1,3,'');
+UPDATE SerialList SET SQ=3 WHERE SerialList_id='billcause';
+-- the print service's network printer (stubs/NetPrinter on 127.0.0.1:9100) for station ComputerID 0; tickets and bills print once
+INSERT INTO Printer(Printer_id,PrinterName,IsBarPrinter,StationID,PortType,IPaddr,IsRevoked,Sort,PrinterInt1,PrinterInt2) VALUES(1,'前台',1,'S1',2,'127.0.0.1',1,1,1,0);
+INSERT INTO PrinterStyle(Printer_id,FullPrn_Times,BTimes) VALUES(1,1,1);

@@ -17,6 +17,11 @@ namespace TALSAVEL.Tests
         static readonly string Backup = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", "BaseConfig-bak.xml");
         static readonly string Settings = File.ReadAllText(Config);
 
+        static StartTests()
+        {
+            BaseManager.rootPath = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "/";
+        }
+
         public StartTests()
         {
             File.WriteAllText(Config, Settings);
