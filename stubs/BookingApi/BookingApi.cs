@@ -1,9 +1,9 @@
 // Stand-in for the APP booking web API that the till reaches at the APPIFUrl setting
-// (default http://127.0.0.1:8733/app). It keeps the bookings in bookings.json beside this program
+// (default http://127.0.0.1:8737/app). It keeps the bookings in bookings.json beside this program
 // and answers the form-posted actions the client sends (action=...&name=value, dates with '$' for
 // spaces): addbooking (what the customers' app would post), selbookingnum, selbooking,
 // selbookingfood, updbookingfoodbyid, updbookingstate. Replies are JSON with code "10000" on success.
-// Start: mono BookingApi.exe [http://127.0.0.1:8733/]
+// Start: mono BookingApi.exe [http://127.0.0.1:8737/]
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -113,7 +113,7 @@ public class BookingServer
 
     static void Main(string[] args)
     {
-        new BookingServer(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "bookings.json")).Start(args.Length > 0 ? args[0] : "http://127.0.0.1:8733/");
+        new BookingServer(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "bookings.json")).Start(args.Length > 0 ? args[0] : "http://127.0.0.1:8737/");
         Console.WriteLine("booking API stand-in listening");
         Thread.Sleep(Timeout.Infinite);
     }

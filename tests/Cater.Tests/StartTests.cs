@@ -20,6 +20,7 @@ namespace TALSAVEL.Tests
         static StartTests()
         {
             BaseManager.rootPath = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "/";
+            LogErrorHelper.InitLogError();
         }
 
         public StartTests()
@@ -27,7 +28,6 @@ namespace TALSAVEL.Tests
             File.WriteAllText(Config, Settings);
             if (File.Exists(Backup)) File.Delete(Backup);
             TestDb.Reset();
-            LogErrorHelper.InitLogError();
         }
 
         static void Set(object form, string field, string text)

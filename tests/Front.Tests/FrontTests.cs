@@ -124,8 +124,8 @@ namespace TALSAVEL.Tests
             Login(OpenOrder);
             Assert.Same(board, FrmSale.Instance.Controls.Find("PnlBody", true)[0].Controls[0]);
             Assert.Equal(new[] { "101", "102", "103", "104", "201", "202" }, F<Control>(board, "pnl_Tables").Controls.OfType<TalsavelBtnPnl>().Where(t => t.Visible).Select(t => t.TabNo));
-            Assert.Equal("#00FF00", System.Drawing.ColorTranslator.ToHtml(Tile("102").BackColor).ToUpper());
-            Assert.Equal("White", System.Drawing.ColorTranslator.ToHtml(Tile("101").BackColor));
+            Assert.Equal(0xFF00FF00, (uint)Tile("102").BackColor.ToArgb());
+            Assert.Equal(0xFFFFFFFF, (uint)Tile("101").BackColor.ToArgb());
             Assert.Equal("空台:5", F<Control>(board, "pnl_TablesState").Controls.OfType<TalsavelTableStatePnl>().First().TableStateTxt);
         }
 
@@ -229,11 +229,11 @@ namespace TALSAVEL.Tests
         {
             File.Delete(Path.Combine(Dir, "bookings.json"));
             BookingServer api = new BookingServer(Path.Combine(Dir, "bookings.json"));
-            api.Start("http://127.0.0.1:8733/");
+            Login();
+            string url = XmlHelper.GetXmlValue("APPIFUrl");
+            api.Start(new Uri(url).GetLeftPart(UriPartial.Authority) + "/");
             try
             {
-                Login();
-                string url = XmlHelper.GetXmlValue("APPIFUrl");
                 BaseManager.PostRequest(url, "action=addbooking&stationid=S1&businessid=C1&bookingname=张三&phone=13800000001&eatdate=2024-01-01$18:00&peoplenum=5&foods=F01:鱼香肉丝:20:2", 30000, Encoding.UTF8, Encoding.UTF8);
                 Call(board, "Btn_Booking_Click");
                 FrmBooking booking = FrmBooking.Instance;

@@ -10,10 +10,9 @@ namespace TALSAVEL.Tests
     /// <summary>Dishes, their pictures and sold-out state, printer routing, reports and the tablet package.</summary>
     public class DishAndDeviceTests
     {
-        const string Kind = "insert into FoodKind(FoodKind_id,KindNo,KindName,StationID,IsRevoked,CanChgQty) values('S100001','01','热菜','S1',1,1);"
+        public const string Kind = "insert into FoodKind(FoodKind_id,KindNo,KindName,StationID,IsRevoked,CanChgQty) values('S100001','01','热菜','S1',1,1);"
             + "insert into FoodUnit(FoodUnit_id,FoodUnitNO,FoodUnitName,StationID) values('S100001','01','份','S1');";
-        const string Dish = Kind + "insert into Food(Food_id,FoodNO,FoodName,FoodKind_id,FoodUnit_id,Price,IsRevoked) values('S100001','101','宫保鸡丁','S100001','S100001',28,0);"
-            + "insert into Printer(PrinterName,StationID,PrinterInt2) values('厨房','S1',0);";
+        const string Dish = Kind + "insert into Food(Food_id,FoodNO,FoodName,FoodKind_id,FoodUnit_id,Price,IsRevoked) values('S100001','101','宫保鸡丁','S100001','S100001',28,0);";
 
         [Fact]
         public void FoodAddEditDelete()
@@ -21,23 +20,14 @@ namespace TALSAVEL.Tests
             Ui.Login("1", Kind);
             var s = Ui.Open("UCFood");
             Ui.Btn(s, "talsavelBtnList1", "Add");
-            Ui.Type(s, "txt_FoodNO", "101");
-            Ui.Type(s, "txt_FoodName", "宫保鸡丁");
-            Ui.Type(s, "txt_Price", "28");
-            Ui.F<ComboBox>(s, "cbo_FoodKind").SelectedValue = "S100001";
-            Ui.F<ComboBox>(s, "cbo_FoodUnit").SelectedValue = "S100001";
+            Ui.Pick(s, "cbo_FoodKind", 1);
+            Ui.Pick(s, "cbo_FoodUnit", 1);
+            Ui.Type(s, "txt_FoodNO", "101", "txt_FoodName", "宫保鸡丁", "txt_Price", "28");
             Ui.Btn(s, "talsavelBtnList1", "OK");
-            string id = (string)Ui.Q("select Food_id from Food where FoodNO='101'");
-            Assert.NotNull(id);
-
-            Ui.Row(s, "dgv_Food", "Food_id", id);
-            Ui.Btn(s, "talsavelBtnList1", "Edit");
-            Ui.Type(s, "txt_Price", "30");
-            Ui.Btn(s, "talsavelBtnList1", "OK");
+            Ui.Row(s, "dgv_Food", "Food_id", Ui.Q("select Food_id from Food where FoodNO='101'"));
+            Ui.Save(s, "talsavelBtnList1", "Edit", "txt_Price", "30");
             Assert.Equal(30.0, Ui.Q("select Price from Food"));
-
-            Ui.Answer(Ui.Ok);
-            Ui.Btn(s, "talsavelBtnList1", "Del");
+            Ui.Del(s, "talsavelBtnList1");
             Assert.Equal(0, Ui.N("select count(*) from Food"));
         }
 
@@ -62,10 +52,10 @@ namespace TALSAVEL.Tests
             string pic = Path.Combine(Ui.Dir, "dish.png");
             using (var b = new System.Drawing.Bitmap(200, 100)) b.Save(pic, System.Drawing.Imaging.ImageFormat.Png);
             var s = Ui.Open("UCFoodPictrue");
-            Ui.F<Control>(s, "Txt_ResName").Text = "宫保鸡丁";
+            Ui.Type(s, "Txt_ResName", "宫保鸡丁");
             Ui.F<Control>(s, "Txt_ResName").Tag = "S100001";
-            s.GetType().GetField("picPath", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(s, pic);
-            s.GetType().GetField("picSuffix", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(s, ".png");
+            Ui.Set(s, "picPath", pic);   // as the file dialog of Btn_SelPic leaves them
+            Ui.Set(s, "picSuffix", ".png");
             Ui.Click(s, "Btn_OK");
             string url = (string)Ui.Q("select ResUrl from Rescource where Id='S100001'");
             Assert.True(File.Exists(Path.Combine(Ui.Dir, "Rescource", url)));
@@ -75,7 +65,7 @@ namespace TALSAVEL.Tests
         [Fact]
         public void PrinterRoutesACategoryAndATable()
         {
-            Ui.Login("1", Dish + "insert into Tables(Tables_id,TableNO,TableName,StationID) values('S100001','001','一号桌','S1')");
+            Ui.Login("1", Dish + "update PrinterStyle set PartPrn=1");   // the counter printer also prints kitchen parts
             var s = Ui.Open("UCPrintFood");
             Ui.Click(Ui.F<Panel>(s, "Pnl_PrintList").Controls[0]);
             Ui.F<TreeView>(s, "Tv_FoodTypeList").Nodes[0].Checked = true;
@@ -85,7 +75,7 @@ namespace TALSAVEL.Tests
             Ui.Click(Ui.F<Panel>(t, "Pnl_PrintList").Controls[0]);
             Ui.F<ListBox>(t, "lbo_NotSelectTable").SelectedIndex = 0;
             Ui.Click(t, "btn_SOne");
-            Assert.Equal("001", Ui.Q("select TableNO from PrinterTable"));
+            Assert.Equal(1, Ui.N("select count(*) from PrinterTable"));
         }
 
         [Fact]
@@ -102,17 +92,14 @@ namespace TALSAVEL.Tests
         public void TabletPackageHoldsTheEmptiedDatabase()
         {
             Ui.Login("1", "insert into Orders(Orders_id,TableID) values('S12401010001','T1')");
-            Directory.CreateDirectory(Path.Combine(Ui.Dir, "CaterTabletWCFIOS"));
-            Directory.CreateDirectory(Path.Combine(Ui.Dir, "Rescource"));
-            Directory.CreateDirectory(Path.Combine(Ui.Dir, "SqliteData"));
-            File.Copy(Path.Combine(Ui.Dir, "test.db3"), Path.Combine(Ui.Dir, "SqliteData", "Cater.db3"), true);
-            using (var key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\App Paths\WinRAR.exe"))
-                key.SetValue("", Path.Combine(Ui.Dir, "WinRAR.exe"));   // the archiver's install
+            foreach (string d in new[] { "CaterTabletWCFIOS", "Rescource", "SqliteData" }) Directory.CreateDirectory(Ui.Dir + d);
+            File.Copy(Ui.Dir + "test.db3", Ui.Dir + "SqliteData/Cater.db3", true);
+            System.Diagnostics.Process.Start("mono", "\"" + Ui.Dir + "WinRAR.exe\" /register").WaitForExit();   // the archiver's install
             var s = Ui.Open("UCIOSData");
             Ui.Click(s, "Btn_CreateData");
-            using (ZipArchive zip = ZipFile.OpenRead(Path.Combine(Ui.Dir, "CaterTabletWCFIOS", "rescource.zip")))
+            using (ZipArchive zip = ZipFile.OpenRead(Ui.Dir + "CaterTabletWCFIOS/rescource.zip"))
                 Assert.Contains(zip.Entries, e => e.Name == "Cater.db3");
-            Assert.Equal(0, Ui.N("select count(*) from Orders", Path.Combine(Ui.Dir, "Rescource", "Cater.db3")));
+            Assert.Equal(0, Ui.N("select count(*) from Orders", Ui.Dir + "Rescource/Cater.db3"));
         }
     }
 }

@@ -13,14 +13,13 @@ namespace TALSAVEL.Tests
         [Fact]
         public void AdminMenuHoldsEveryScreenAndEachEntryOpensIt()
         {
-            Ui.Login();
+            Ui.Login("1", DishAndDeviceTests.Kind);   // the picture screen lists the dishes of a category
             Assert.IsType<FrmDefault>(Ui.Body());
             var entries = Ui.Entries().ToList();
             Assert.Equal(25, entries.Count);
             foreach (ToolStripMenuItem item in entries)
             {
                 string murl = ((V_SysRoleMenu)item.Tag).Murl;
-                if (murl == "UCShift") continue;   // talks to head office on load (issue 11)
                 item.PerformClick();
                 Application.DoEvents();
                 Assert.Equal(murl, Ui.Body().GetType().Name);
@@ -34,6 +33,18 @@ namespace TALSAVEL.Tests
             Assert.Equal(new[] { "UCArea", "UCEmployee" }, Ui.Entries().Select(i => ((V_SysRoleMenu)i.Tag).Murl));
             Assert.False(Ui.F<TalsavelBtnList>(Ui.Open("UCArea"), "BtnAreaList").AddEnabled);
             Assert.True(Ui.F<TalsavelBtnList>(Ui.Open("UCEmployee"), "talsavelBtnList1").AddEnabled);
+        }
+
+        [Fact]
+        public void SkinChoiceIsSavedAndBecomesTheBackground()
+        {
+            FormMain fm = Ui.Login();
+            var before = fm.BackgroundImage;
+            fm.MainMenuStrip.Items.Cast<ToolStripItem>().First(i => i.Text == "皮肤").PerformClick();
+            Application.DoEvents();
+            Ui.Click(Application.OpenForms.OfType<FrmSkin>().Single(), "talsavelImgBtn2");
+            Assert.Equal("bg_02", TALSAVEL.Cater.BaseClass.XmlHelper.GetXmlValue("BgImg"));
+            Assert.NotSame(before, fm.BackgroundImage);
         }
 
         [Fact]

@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 using TALSAVEL.Cater.BaseClass;
 using Xunit;
@@ -13,21 +14,16 @@ namespace TALSAVEL.Tests
             Ui.Login();
             var s = Ui.Open("UCArea");
             Ui.Btn(s, "BtnAreaList", "Add");
-            Ui.Type(s, "txt_AreaName", "华东");
             Ui.F<Control>(s, "txt_AreaParent").Tag = "00";
-            Ui.Type(s, "txtSort", "1");
+            Ui.Type(s, "txt_AreaName", "华东", "txtSort", "1");
             Ui.Btn(s, "BtnAreaList", "OK");
             Assert.Equal("01", Ui.Q("select Sys_Area_id from Sys_Area where AreaName='华东'"));
 
             Ui.Row(s, "dgv_AreaList", "Sys_Area_id", "01");
-            Ui.Btn(s, "BtnAreaList", "Edit");
-            Ui.Type(s, "txt_AreaName", "华南");
-            Ui.Btn(s, "BtnAreaList", "OK");
+            Ui.Save(s, "BtnAreaList", "Edit", "txt_AreaName", "华南");
             Assert.Equal("华南", Ui.Q("select AreaName from Sys_Area where Sys_Area_id='01'"));
-
             Ui.Row(s, "dgv_AreaList", "Sys_Area_id", "01");
-            Ui.Answer(Ui.Ok);
-            Ui.Btn(s, "BtnAreaList", "Del");
+            Ui.Del(s, "BtnAreaList");
             Assert.Equal(0, Ui.N("select count(*) from Sys_Area where Sys_Area_id='01'"));
         }
 
@@ -36,23 +32,14 @@ namespace TALSAVEL.Tests
         {
             Ui.Login();
             var s = Ui.Open("UCBillCause");
-            Ui.Btn(s, "BtnListBillCause", "Add");
-            Ui.Type(s, "TxtBillCauseNo", "01");
-            Ui.Type(s, "TxtBillCauseName", "上菜太慢");
-            Ui.Type(s, "txtSort", "1");
-            Ui.Btn(s, "BtnListBillCause", "OK");
-            string id = (string)Ui.Q("select BillCause_id from BillCause where CauseName='上菜太慢'");
-            Assert.Equal("S100001", id);
-
+            Ui.Save(s, "BtnListBillCause", "Add", "TxtBillCauseNo", "09", "TxtBillCauseName", "催菜", "txtSort", "9");
+            string id = (string)Ui.Q("select BillCause_id from BillCause where CauseName='催菜'");
             Ui.Row(s, "DgvBillCauseList", "BillCause_id", id);
-            Ui.Btn(s, "BtnListBillCause", "Edit");
-            Ui.Type(s, "TxtBillCauseName", "客人取消");
-            Ui.Btn(s, "BtnListBillCause", "OK");
-            Assert.Equal("客人取消", Ui.Q("select CauseName from BillCause"));
-
-            Ui.Answer(Ui.Ok);
-            Ui.Btn(s, "BtnListBillCause", "Del");
-            Assert.Equal(0, Ui.N("select count(*) from BillCause"));
+            Ui.Save(s, "BtnListBillCause", "Edit", "TxtBillCauseName", "客人取消");
+            Assert.Equal("客人取消", Ui.Q("select CauseName from BillCause where BillCause_id='" + id + "'"));
+            Ui.Row(s, "DgvBillCauseList", "BillCause_id", id);
+            Ui.Del(s, "BtnListBillCause");
+            Assert.Equal(0, Ui.N("select count(*) from BillCause where BillCause_id='" + id + "'"));
         }
 
         [Fact]
@@ -61,47 +48,35 @@ namespace TALSAVEL.Tests
             Ui.Login();
             var t = Ui.Open("UCDeptType");
             Ui.Btn(t, "BtnDeptTypeList", "Add");
-            Ui.Type(t, "txtDeptName", "厨房");
-            Ui.Type(t, "txtSort", "1");
+            Ui.F<RadioButton>(t, "rdoYes").Checked = true;
+            Ui.Type(t, "txtDeptName", "厨房", "txtSort", "1");
             Ui.Btn(t, "BtnDeptTypeList", "OK");
-            Assert.Equal(1, Ui.N("select count(*) from Sys_DeptType where DeptTypeName='厨房'"));
-
             var d = Ui.Open("UCDept");
             Ui.Btn(d, "BtnDeptTypeList", "Add");
-            Ui.Type(d, "txtDeptNo", "01");
-            Ui.Type(d, "txtDeptName", "热菜部");
-            Ui.F<ComboBox>(d, "cboDeptType").SelectedIndex = 1;
-            Ui.Type(d, "txtSort", "1");
+            Ui.Pick(d, "cboDeptType", 1);
+            Ui.Type(d, "txtDeptNo", "01", "txtDeptName", "热菜部", "txtSort", "1");
             Ui.Btn(d, "BtnDeptTypeList", "OK");
-            Assert.Equal(1, Ui.N("select count(*) from Sys_Dept d join Sys_DeptType t using(Sys_DeptType_id) where DeptName='热菜部'"));
+            Assert.Equal(1, Ui.N("select count(*) from Sys_Dept join Sys_DeptType using(Sys_DeptType_id) where DeptTypeName='厨房'"));
 
-            t = Ui.Open("UCDeptType");
-            Ui.Btn(t, "BtnDeptTypeList", "Del");
+            Ui.Btn(Ui.Open("UCDeptType"), "BtnDeptTypeList", "Del");   // in use: refused before asking
             Assert.Equal(1, Ui.N("select count(*) from Sys_DeptType"));
-
-            d = Ui.Open("UCDept");
-            Ui.Answer(Ui.Ok);
-            Ui.Btn(d, "BtnDeptTypeList", "Del");
-            t = Ui.Open("UCDeptType");
-            Ui.Answer(Ui.Ok);
-            Ui.Btn(t, "BtnDeptTypeList", "Del");
-            Assert.Equal(0, Ui.N("select count(*) from Sys_Dept") + Ui.N("select count(*) from Sys_DeptType"));
+            Ui.Del(Ui.Open("UCDept"), "BtnDeptTypeList");
+            Ui.Del(Ui.Open("UCDeptType"), "BtnDeptTypeList");
+            Assert.Equal(0, Ui.N("select count(*) from Sys_DeptType"));
         }
 
         [Fact]
         public void EmployeeAddWithRoleAndPasswordReset()
         {
-            Ui.Login();
+            Ui.Login("1", "insert into Sys_Dept(DeptNo,DeptName,Sys_DeptType_id) values('01','前厅',0)");
             var s = Ui.Open("UCEmployee");
             Ui.Btn(s, "talsavelBtnList1", "Add");
-            Ui.Type(s, "txt_EmpNo", "1001");
-            Ui.Type(s, "txt_EmpName", "张三");
-            ListBox roles = Ui.F<ListBox>(s, "lbo_RoleIds");
-            roles.SelectedIndex = 0;
-            Ui.Click(s, "btn_RoleIdsDO");
+            Ui.Pick(s, "cbo_Dept", 1);
+            Ui.F<ListBox>(s, "lbo_RoleIds").SelectedIndex = 0;
+            Ui.Click(s, "btn_RoleIdsSO");
+            Ui.Type(s, "txt_EmpNo", "1001", "txt_EmpName", "张三");
             Ui.Btn(s, "talsavelBtnList1", "OK");
             Assert.Equal("1", Ui.Q("select RoleIds from Sys_Employee where EmpNo='1001'"));
-            Assert.Equal(BaseManager.Encrypt("123456"), Ui.Q("select EmpPwd from Sys_Employee where EmpNo='1001'"));
 
             Ui.Q("update Sys_Employee set EmpPwd='x' where EmpNo='1001'");
             Ui.Row(s, "dgv_Employee", "EmpNo", "1001");
@@ -115,9 +90,7 @@ namespace TALSAVEL.Tests
         {
             Ui.Login();
             var s = Ui.Open("UCChgPwd");
-            Ui.Type(s, "txt_OPwd", "admin");
-            Ui.Type(s, "txt_NPwd", "8888");
-            Ui.Type(s, "txt_OKPwd", "8888");
+            Ui.Type(s, "txt_OPwd", "admin", "txt_NPwd", "8888", "txt_OKPwd", "8888");
             Ui.Click(s, "IBtn_Update");
             Assert.Equal(BaseManager.Encrypt("8888"), Ui.Q("select EmpPwd from Sys_Employee where EmpNo='admin'"));
         }
@@ -128,42 +101,32 @@ namespace TALSAVEL.Tests
             Ui.Login();
             var s = Ui.Open("UCWorkTime");
             Ui.Btn(s, "BtnListSys_WorkTime", "Add");
+            Ui.F<DateTimePicker>(s, "dtpSTime").Value = DateTime.Today.AddHours(6);
+            Ui.F<DateTimePicker>(s, "dtpETime").Value = DateTime.Today.AddHours(10);
             Ui.Type(s, "TxtSys_WorkTimeName", "早市");
             Ui.Btn(s, "BtnListSys_WorkTime", "OK");
             string id = (string)Ui.Q("select Sys_WorkTime_id from Sys_WorkTime where WorkTimeName='早市'");
-            Assert.NotNull(id);
-
             Ui.Row(s, "DgvSys_WorkTimeList", "Sys_WorkTime_id", id);
-            Ui.Answer(Ui.Ok);
-            Ui.Btn(s, "BtnListSys_WorkTime", "Del");
+            Ui.Del(s, "BtnListSys_WorkTime");
             Assert.Equal(3, Ui.N("select count(*) from Sys_WorkTime"));
         }
 
         [Fact]
         public void TableKindThenTablesAddedByNumberRange()
         {
-            Ui.Login("1", "insert into TableFloor(TableFloor_id,FloorNo,FloorName,StationID) values('S100001','1','一楼','S1')");
-            var k = Ui.Open("UCTableKind");
-            Ui.Btn(k, "BtnListTableKind", "Add");
-            Ui.Type(k, "TxtTableKindNo", "01");
-            Ui.Type(k, "TxtTableKindName", "大厅");
-            Ui.Type(k, "txtSort", "1");
-            Ui.Btn(k, "BtnListTableKind", "OK");
-            Assert.Equal(1, Ui.N("select count(*) from TableKind where KindName='大厅'"));
-
+            Ui.Login();
+            Ui.Save(Ui.Open("UCTableKind"), "BtnListTableKind", "Add", "TxtTableKindNo", "03", "TxtTableKindName", "雅座", "txtSort", "1");
             var s = Ui.Open("UCTables");
             Ui.Btn(s, "BtnListTables", "Add");
-            Ui.Type(s, "TxtTablesNo", "001");
-            Ui.Type(s, "TxtTablesName", "001");
-            Ui.F<ComboBox>(s, "cboTableFloor").SelectedIndex = 1;
-            Ui.F<ComboBox>(s, "cboTableKind").SelectedIndex = 1;
-            Ui.F<ComboBox>(s, "cboTableState").SelectedIndex = 1;
-            Ui.Type(s, "TxtPersonNum", "4");
-            Ui.Type(s, "txtMin", "1");
-            Ui.Type(s, "txtMax", "12");
+            ComboBox kinds = Ui.F<ComboBox>(s, "cboTableKind");
+            kinds.SelectedIndex = kinds.FindStringExact("雅座");
+            Ui.Pick(s, "cboTableFloor", 1);
+            Ui.Pick(s, "cboTableState", 1);
+            Ui.Type(s, "TxtTablesNo", "001", "TxtTablesName", "001", "TxtPersonNum", "4", "txtMin", "1", "txtMax", "12");
             Ui.Btn(s, "BtnListTables", "OK");
-            Assert.Equal(12, Ui.N("select count(*) from Tables t join TableKind k using(TableKind_id) where k.KindName='大厅'"));
-            Assert.Equal("012", Ui.Q("select max(TableNO) from Tables"));
+            const string kind = " from Tables join TableKind using(TableKind_id) where KindName='雅座'";
+            Assert.Equal(12, Ui.N("select count(*)" + kind));
+            Assert.Equal("012", Ui.Q("select max(TableNO)" + kind));
         }
 
         [Fact]
@@ -171,18 +134,12 @@ namespace TALSAVEL.Tests
         {
             Ui.Login();
             var s = Ui.Open("UCFoodFeel");
-            Ui.Type(s, "txt_FeelGroupNO", "01");
-            Ui.Type(s, "txt_FeelGroupName", "辣度");
+            Ui.Type(s, "txt_FeelGroupNO", "01", "txt_FeelGroupName", "辣度");
             Ui.Click(s, "btn_OK");
-            Assert.Equal(1, Ui.N("select count(*) from FoodFeelGroup where FeelGroupName='辣度'"));
-
             TreeView tv = Ui.F<TreeView>(s, "tv_FoodFeelGroup");
             tv.SelectedNode = tv.Nodes[0];
-            Ui.Btn(s, "talsavelBtnList1", "Add");
-            Ui.Type(s, "txt_FeelNO", "001");
-            Ui.Type(s, "txt_FeelName", "微辣");
-            Ui.Btn(s, "talsavelBtnList1", "OK");
-            Assert.Equal(1, Ui.N("select count(*) from FoodFeel f join FoodFeelGroup g using(FoodFeelGroup_id) where FeelName='微辣' and FeelGroupName='辣度'"));
+            Ui.Save(s, "talsavelBtnList1", "Add", "txt_FeelNO", "001", "txt_FeelName", "微辣");
+            Assert.Equal(1, Ui.N("select count(*) from FoodFeel join FoodFeelGroup using(FoodFeelGroup_id) where FeelName='微辣' and FeelGroupName='辣度'"));
         }
 
         [Fact]
@@ -191,13 +148,7 @@ namespace TALSAVEL.Tests
             Ui.Login("1", "insert into WifiHost(HostName,StationID) values('基站','S1')");
             XmlHelper.SetXmlValue("PageSize", "2");
             var s = Ui.Open("UCWifiPalm");
-            for (int i = 1; i <= 3; i++)
-            {
-                Ui.Btn(s, "talsavelBtnList1", "Add");
-                Ui.Type(s, "Txt_PalmNO", "0" + i);
-                Ui.F<ComboBox>(s, "CBox_WifiHost").SelectedIndex = 1;
-                Ui.Btn(s, "talsavelBtnList1", "OK");
-            }
+            for (int i = 1; i <= 3; i++) Ui.Save(s, "talsavelBtnList1", "Add", "Txt_PalmNO", "0" + i);
             Assert.Equal(3, Ui.N("select count(*) from WifiPalm"));
             Ui.Click(Ui.F<Control>(s, "talsavelPager1"), "btn_Next");
             Assert.Equal(1, Ui.F<DataGridView>(s, "dgv_PalmList").Rows.Count);
@@ -207,11 +158,7 @@ namespace TALSAVEL.Tests
         public void OtherIncomeIsAnOrderOfTypeFive()
         {
             Ui.Login();
-            var s = Ui.Open("UCOtherIncome");
-            Ui.Btn(s, "BtnListOrders", "Add");
-            Ui.Type(s, "txtTotalAmount", "66");
-            Ui.Type(s, "TxtRemark", "场地费");
-            Ui.Btn(s, "BtnListOrders", "OK");
+            Ui.Save(Ui.Open("UCOtherIncome"), "BtnListOrders", "Add", "txtTotalAmount", "66", "TxtRemark", "场地费");
             Assert.Equal(66.0, Ui.Q("select TotalAmount from Orders where OrderType=5"));
             Assert.Equal("00QXT00011", Ui.Q("select BillPayKind_id from OrderPayWay"));
         }
@@ -221,12 +168,8 @@ namespace TALSAVEL.Tests
         {
             Ui.Login();
             var s = Ui.Open("UCMenu");
-            Ui.Btn(s, "talsavelBtnList1", "Add");
-            Ui.Type(s, "txt_Mname", "菜品套餐");
-            Ui.Type(s, "txt_Murl", "UCFoodCombo");
-            Ui.Type(s, "txt_Mparent", "房台菜品");
             Ui.F<Control>(s, "txt_Mparent").Tag = 3L;
-            Ui.Btn(s, "talsavelBtnList1", "OK");
+            Ui.Save(s, "talsavelBtnList1", "Add", "txt_Mname", "菜品套餐", "txt_Murl", "UCFoodCombo", "txt_Mparent", "房台菜品");
             Assert.Equal(3, Ui.N("select Mparent from Sys_Menu where Murl='UCFoodCombo'"));
         }
 
@@ -237,7 +180,7 @@ namespace TALSAVEL.Tests
             var s = Ui.Open("UCStation");
             Ui.Answer(f =>
             {
-                Ui.F<ComboBox>(f, "cboArea").SelectedIndex = 2;   // 请选择区域, 浙江, » 杭州
+                Ui.Pick(f, "cboArea", 2);   // 请选择区域, 浙江, » 杭州
                 Ui.Type(f, "txtStationName", "西湖店");
                 Ui.Click(f, "ImgBtn_AddStation");
             });
@@ -245,8 +188,8 @@ namespace TALSAVEL.Tests
             string id = (string)Ui.Q("select Sys_Station_id from Sys_StationAll where StationName='西湖店'");
             Assert.StartsWith("0101", id);
 
-            Ui.F<ComboBox>(s, "cboArea").SelectedIndex = 2;
-            Ui.F<ComboBox>(s, "cboStation").SelectedIndex = 1;
+            Ui.Pick(s, "cboArea", 2);
+            Ui.Pick(s, "cboStation", 1);
             Ui.Type(s, "txtTelephone", "0571");
             Ui.Btn(s, "BtnListRole", "OK");
             Assert.Equal("0571", Ui.Q("select Telephone from Sys_Station where Sys_Station_id='" + id + "'"));

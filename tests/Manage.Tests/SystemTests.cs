@@ -2,6 +2,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using TALSAVEL.Cater.BaseClass;
+using TALSAVEL.Cater.UI;
 using Xunit;
 
 namespace TALSAVEL.Tests
@@ -14,8 +15,7 @@ namespace TALSAVEL.Tests
         {
             Ui.Login();
             var s = Ui.Open("UCConfig");
-            Ui.Type(s, "txt_CompanyName", "湘味馆");
-            Ui.Type(s, "Txt_DefPwd", "654321");
+            Ui.Type(s, "txt_CompanyName", "湘味馆", "Txt_DefPwd", "654321");
             Ui.Click(s, "Btn_Ok");
             Assert.Equal("654321", XmlHelper.GetXmlValue("DefPwd"));
             Assert.Equal("湘味馆", Ui.Q("select AreaName from Sys_Area where Sys_Area_id='00'"));
@@ -43,10 +43,11 @@ namespace TALSAVEL.Tests
             File.WriteAllText(Path.Combine(data, "Cater.db3"), "after");
             Ui.Click(s, "Btn_Restore");
             ListBox list = Ui.F<ListBox>(s, "lbo_Files");
-            Assert.EndsWith("月结", list.Text);
+            Assert.Matches(@"^\d{14}月结$", list.Text);
             list.SelectedIndex = 0;
-            Ui.Answer(Ui.Ok, Ui.Ok);   // confirm; then closing the program (no start form here) reports its error
-            Ui.Click(s, "Btn_OK");
+            typeof(FormMain).Assembly.GetType("TALSAVEL.Cater.Program").GetField("frmStart").SetValue(null, new FrmStart());
+            Ui.Answer(Ui.Ok);
+            Ui.Click(s, "Btn_OK");   // then the program closes to restart through the updater
             Assert.Equal("before", File.ReadAllText(Path.Combine(data, "Cater.db3")));
         }
 
@@ -57,8 +58,7 @@ namespace TALSAVEL.Tests
                 + "insert into OrderFoodB(OrderFoodB_id,OrderID,FoodNO,FoodName) values('S12401010001','S12401010001','101','宫保鸡丁')");
             XmlHelper.SetXmlValue("OrderSource", "B");
             var s = Ui.Open("UCSearchBill");
-            Ui.Type(s, "dtpSTime", "2024-01-01 00:00");
-            Ui.Type(s, "dtpETime", "2024-01-02 00:00");
+            Ui.Type(s, "dtpSTime", "2024-01-01 00:00", "dtpETime", "2024-01-02 00:00");
             Ui.Click(s, "btn_WhereSel");
             Ui.Row(s, "Dgv_Order", "OrderFrom", "B");
             Assert.Equal(1, Ui.F<DataGridView>(s, "Dgv_OdrFood").Rows.Count);

@@ -19,16 +19,25 @@ namespace TALSAVEL.Tests
     static class Ui
     {
         const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
-        public static readonly string Dir = AppDomain.CurrentDomain.BaseDirectory;
+        public static readonly string Dir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
         static readonly string Config = Path.Combine(Dir, "Config", "BaseConfig.xml");
         static readonly string Settings = File.ReadAllText(Config);
+
+        static Ui()
+        {
+            BaseManager.rootPath = Dir;   // the program folder ends with a separator, as when the program runs
+            LogActionHelper.InitLogAction();
+        }
 
         /// <summary>Fresh settings and database (plus the test's rows), the user logged in with these roles, FormMain on FrmDefault.</summary>
         public static FormMain Login(string roles = "1", string sql = null)
         {
+            if (pending != null) pending.Stop();
             File.WriteAllText(Config, Settings);
             TestDb.Reset();
             if (sql != null) Q(sql);
+            LogErrorHelper.Exit();
+            LogErrorHelper.InitLogError();   // as the program starts (a restore closes it)
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
             foreach (Type t in typeof(FormMain).Assembly.GetTypes().Where(t => typeof(UserControl).IsAssignableFrom(t)))
             {
@@ -38,6 +47,7 @@ namespace TALSAVEL.Tests
             BaseManager.UserID = "admin";
             BaseManager.UserRole = roles;
             BaseManager.StationID = "S1";
+            BaseManager.DaySTime = "06:00:00";
             FormMain.Instance = null;
             FormMain.LoadNewControl(FrmDefault.Instance);
             FormMain.Instance.Show();
@@ -46,22 +56,16 @@ namespace TALSAVEL.Tests
 
         public static IEnumerable<ToolStripMenuItem> Entries(ToolStripItemCollection items)
         {
-            foreach (ToolStripMenuItem i in items.OfType<ToolStripMenuItem>())
+            foreach (ToolStripMenuItem i in items.OfType<ToolStripMenuItem>().ToList())
             {
                 if (i.Tag is V_SysRoleMenu && ((V_SysRoleMenu)i.Tag).Misleaf == 1) yield return i;
-                foreach (ToolStripMenuItem c in Entries(i.DropDownItems)) yield return c;
+                foreach (ToolStripMenuItem c in Entries(i.DropDownItems).ToList()) yield return c;
             }
         }
 
-        public static IEnumerable<ToolStripMenuItem> Entries()
-        {
-            return Entries(FormMain.Instance.MainMenuStrip.Items);
-        }
+        public static IEnumerable<ToolStripMenuItem> Entries() => Entries(FormMain.Instance.MainMenuStrip.Items);
 
-        public static Control Body()
-        {
-            return FormMain.Instance.Controls.OfType<Panel>().Single().Controls[0];
-        }
+        public static Control Body() => FormMain.Instance.Controls.OfType<Panel>().Single().Controls[0];
 
         /// <summary>Clicks the menu entry of this screen and returns the screen it loaded.</summary>
         public static Control Open(string murl)
@@ -71,14 +75,14 @@ namespace TALSAVEL.Tests
             return Body();
         }
 
-        public static T F<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, All).GetValue(o);
-        }
+        public static T F<T>(object o, string name) => (T)o.GetType().GetField(name, All).GetValue(o);
 
-        public static void Type(object o, string name, string text)
+        public static void Set(object o, string name, object value) => o.GetType().GetField(name, All).SetValue(o, value);
+
+        /// <summary>Types into the named fields: name, text, name, text...</summary>
+        public static void Type(object o, params string[] fields)
         {
-            F<Control>(o, name).Text = text;
+            for (int i = 0; i < fields.Length; i += 2) F<Control>(o, fields[i]).Text = fields[i + 1];
         }
 
         public static void Click(Control c)
@@ -87,22 +91,27 @@ namespace TALSAVEL.Tests
             Application.DoEvents();
         }
 
-        public static void Click(object o, string name)
-        {
-            Click(F<Control>(o, name));
-        }
+        public static void Click(object o, string name) => Click(F<Control>(o, name));
 
         /// <summary>Add, Edit, Del, OK or Cancel of the screen's button list.</summary>
-        public static void Btn(object o, string list, string button)
+        public static void Btn(object o, string list, string button) => Click(F<TalsavelBtnList>(o, list), "btn_" + button);
+
+        /// <summary>Add or Edit on the button list, the fields typed, then OK.</summary>
+        public static void Save(object o, string list, string mode, params string[] fields)
         {
-            Click((Control)typeof(TalsavelBtnList).GetField("btn_" + button).GetValue(F<TalsavelBtnList>(o, list)));
+            Btn(o, list, mode);
+            Type(o, fields);
+            Btn(o, list, "OK");
         }
 
-        public static void Call(object o, string handler)
+        /// <summary>Delete on the button list, confirmed.</summary>
+        public static void Del(object o, string list)
         {
-            o.GetType().GetMethod(handler, All).Invoke(o, new object[] { null, null });
-            Application.DoEvents();
+            Answer(Ok);
+            Btn(o, list, "Del");
         }
+
+        public static void Pick(object o, string combo, int index) => F<ComboBox>(o, combo).SelectedIndex = index;
 
         /// <summary>Selects the grid row whose column holds this value.</summary>
         public static void Row(object o, string grid, string column, object value)
@@ -115,11 +124,13 @@ namespace TALSAVEL.Tests
             Application.DoEvents();
         }
 
+        static Timer pending;
+
         /// <summary>Answers the next modal dialogs in turn (the confirm boxes the screens ask).</summary>
         public static void Answer(params Action<Form>[] steps)
         {
             Queue<Action<Form>> queue = new Queue<Action<Form>>(steps);
-            Timer t = new Timer { Interval = 100 };
+            Timer t = pending = new Timer { Interval = 100 };
             Form last = null;
             t.Tick += delegate
             {
@@ -145,9 +156,6 @@ namespace TALSAVEL.Tests
             }
         }
 
-        public static long N(string sql, string db = null)
-        {
-            return Convert.ToInt64(Q(sql, db));
-        }
+        public static long N(string sql, string db = null) => Convert.ToInt64(Q(sql, db));
     }
 }

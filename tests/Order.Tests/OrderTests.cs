@@ -24,7 +24,7 @@ namespace TALSAVEL.Tests
         const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
 
         // 宫保鸡丁 with the feel 加辣 (+2 a portion), rice that takes no discount, beer; bar printer 1 and kitchen
-        // printer 2 print them; a second pay kind; a cashier who may give 20% and 100 off (tables and causes are seeded).
+        // printer 2 print them; a second pay kind; a cashier who may give 20% and 100 off; waiter 小王 (tables and causes are seeded).
         const string Data = "insert into FoodUnit(FoodUnit_id,FoodUnitNO,FoodUnitName,StationID) values('S100001','01','份','S1');"
             + "insert into FoodKind(FoodKind_id,KindNo,KindName,StationID,IsRevoked,Sort) values('S100001','01','热菜','S1',1,1),('S100002','02','酒水','S1',1,2);"
             + "insert into FoodFeelGroup(FoodFeelGroup_id,FeelGroupNO,FeelGroupName,StationID) values('S100001','01','口味','S1');"
@@ -33,7 +33,8 @@ namespace TALSAVEL.Tests
             + "('S100001','1001','宫保鸡丁','S100001','S100001',28,'S100001',1,100,0),('S100002','1002','米饭','S100001','S100001',2,'0',0,100,0),('S100003','2001','啤酒','S100002','S100001',8,'0',1,100,0);"
             + "insert into PrinterFood(PrinterID,FoodID) values(1,'1001'),(1,'1002'),(1,'2001'),(2,'1001'),(2,'1002');"
             + "insert into BillPayKind values('S100002','02','银联卡','S1',1,2,'');"
-            + "update Sys_Employee set DiscAllPercent=80,MaxDiscAmt=100,MaxOddment=5;";
+            + "update Sys_Employee set DiscAllPercent=80,MaxDiscAmt=100,MaxOddment=5;"
+            + "insert into Sys_Employee(Sys_Employee_id,EmpNo,EmpName,RoleIds,StationID,IsRevoked) values('S100002','101','小王','3','S1',1);";
 
         // an open bill on table 101: 宫保鸡丁 x2 (56, discountable) and rice x3 (6, not)
         const string Open = "insert into Orders(Orders_id,OrderTime,TableID,PeopleNum,StationID) values('S10001',datetime('now','localtime'),'S100001',2,'S1');"
@@ -41,7 +42,9 @@ namespace TALSAVEL.Tests
             + "('S1F1','S10001','1001','宫保鸡丁','01','热菜','份',28,2,56,1,datetime('now','localtime'),'管理员',''),('S1F2','S10001','1002','米饭','01','热菜','份',2,3,6,0,datetime('now','localtime'),'管理员','');"
             + "update Tables set TableState_id='S100002' where Tables_id='S100001';";
 
-        readonly Form host = new Form();
+        static bool logging;
+        static Exception uiError;
+        Form host = new Form();
 
         public OrderTests()
         {
@@ -49,6 +52,16 @@ namespace TALSAVEL.Tests
             BaseManager.rootPath = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "/";
             TestDb.Reset();
             Q(Data);
+            if (!logging)
+            {
+                // as Program.Main does
+                LogErrorHelper.InitLogError();
+                LogActionHelper.InitLogAction();
+                logging = true;
+                // a screen's own handler that throws while the form runs fails the test
+                Application.ThreadException += (s, e) => uiError = e.Exception;
+            }
+            uiError = null;
             // the session FrmLogin sets up after the licence check
             BaseManager.UserID = "admin";
             BaseManager.UserName = "管理员";
@@ -59,19 +72,19 @@ namespace TALSAVEL.Tests
             BaseManager.GBCanWrite = "1";
             // the business day holds now (the shift moves it on)
             foreach (string key in new[] { "OrderDaySTime", "OrderSTime", "OrderDayETime", "OrderETime" })
-                XmlHelper.SetXmlValue(key, DateTime.Now.AddHours(key.Contains("E") ? 2 : -2).ToString("yyyy-MM-dd HH:mm:ss"));
+                XmlHelper.SetXmlValue(key, DateTime.Now.AddHours(key.Contains("ETime") ? 2 : -2).ToString("yyyy-MM-dd HH:mm:ss"));
             foreach (string key in new[] { "dtFoodView", "dtFoodKind", "dtFoodFeelView", "dtEmployees", "dtBillPayKind", "dtClientRoles" })
                 CacheHelper.Add(key, null);
             // the printers as the print service reports them to FrmSale: bar 1, kitchen 2
             CacheHelper.Add("printIDStr", new[] { "1:true:吧台,", "2:true:厨房," });
             FrmSale.Instance = null;
             UCDefault.Instance = null;
-            host.Show();
         }
 
         public void Dispose()
         {
             host.Dispose();
+            Assert.Null(uiError);
         }
 
         [Fact]
@@ -217,6 +230,23 @@ namespace TALSAVEL.Tests
             Assert.Equal(new[] { "2", "100.00", "10.00", "0.50", "89.50", "5", "62.00", "151.50" }, seen);
         }
 
+        [Fact]
+        public void ListReprintsTheSelectedBillAndLinksPeopleToIt()
+        {
+            Q(Open);
+            UCOrderList uol = Show(new UCOrderList());
+            Call(uol, "btn_PrintOrder_Click");
+            Assert.Equal(new[] { "1|1|S10001|'1001','1002'|管理员" }, Rows("select Printer_id,PrintType,OrderID,OrderFoodIDs,Remark from PrinterJob"));
+
+            FrmOrderPeople frm = new FrmOrderPeople();
+            frm.Show();
+            F<Control>(frm, "txt_OrderNo").Text = "0001";
+            F<Control>(frm, "txt_PeopleName").Text = "张三";
+            Call(frm, "btn_OK_Click");
+            Assert.Equal("张三", frm.ScanPeopleName);
+            Assert.Equal(new[] { "S10001|张三" }, Rows("select OrderID,Uname from OrderPeople"));
+        }
+
         /// <summary>The ordering screen on table 101, as the board's 点餐 opens it.</summary>
         UCOrderDishes Dishes(string orderId = null)
         {
@@ -256,9 +286,12 @@ namespace TALSAVEL.Tests
             Call(uoc, "Btn_Statement_Click");
         }
 
+        /// <summary>Shows the screen in a form of its own, as FrmSale hosts one screen at a time.</summary>
         T Show<T>(T uc) where T : Control
         {
-            host.Controls.Clear();
+            host.Dispose();
+            host = new Form();
+            host.Show();
             host.Controls.Add(uc);
             Application.DoEvents();
             return uc;

@@ -4,6 +4,7 @@ using System.Data.SQLite;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.ServiceModel;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -21,21 +22,22 @@ namespace TALSAVEL.Tests
     /// </summary>
     public class ServiceTests : IDisposable
     {
-        static readonly string Dir = AppDomain.CurrentDomain.BaseDirectory;
+        static readonly string Dir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "/";
         readonly string jobs = Path.Combine(Dir, "jobs");
         readonly NetPrinter.Printer printer;
 
         public ServiceTests()
         {
             Environment.CurrentDirectory = Dir; // where NETHelper's cmd.exe is found
+            BaseManager.rootPath = Dir;          // the program folder ends with a separator, as when the program runs
             TestDb.Reset();
             Sql(@"INSERT INTO FoodKind(FoodKind_id,KindNo,KindName,CanChgQty,IsRevoked) VALUES('K1','01','热菜',1,1);
 INSERT INTO Tables(Tables_id,TableNO,TableName) VALUES('T1','01','A1');
-INSERT INTO Orders(Orders_id,OrderTime,CheckOutTime,TableID,PeopleNum,TotalAmount,FactAmount,OrderEmpName,CheckOutEmpName,IsPayOff,PayWayDescribe,OrderStr1)
- VALUES('S1261214001','2026-12-14 12:00:00','2026-12-14 13:00:00','T1',2,38,38,'admin','admin',1,'现金:38','');
+INSERT INTO Orders(Orders_id,OrderTime,CheckOutTime,TableID,PeopleNum,TotalAmount,FactAmount,OrderEmpName,CheckOutEmpName,IsPayOff,PayWayDescribe,OrderStr1,OrderInt1)
+ VALUES('S1261214001','2026-12-14 12:00:00','2026-12-14 13:00:00','T1',2,38,38,'admin','admin',1,'现金:38','',1);
 INSERT INTO OrderFood(OrderFood_id,OrderID,AddNum,FoodNO,FoodName,KindNo,KindName,FoodUnitName,Price,Quantity,Amount,OrderEmpName,OrderType,Describe) VALUES
- ('OF1','S1261214001',0,'F1','宫保鸡丁','01','热菜','份',18,1,18,'admin',1,''),('OF2','S1261214001',0,'F2','米饭','01','热菜','碗',10,2,20,'admin',1,'');
-INSERT INTO PrinterFood VALUES(1,'F1'),(1,'F2');");
+ ('OF1','S1261214001',0,'101','宫保鸡丁','01','热菜','份',18,1,18,'admin',1,''),('OF2','S1261214001',0,'102','米饭','01','热菜','碗',10,2,20,'admin',1,'');
+INSERT INTO PrinterFood VALUES(1,'101'),(1,'102');");
             if (Directory.Exists(jobs)) Directory.Delete(jobs, true);
             printer = new NetPrinter.Printer(IPAddress.Parse("127.0.0.1"), 9100, jobs);
             printer.Start();
@@ -70,7 +72,7 @@ INSERT INTO PrinterFood VALUES(1,'F1'),(1,'F2');");
 
         static void Queue(int type, string foodIds, string remark)
         {
-            Sql(string.Format("insert into PrinterJob(Printer_id,PrintType,OrderID,OrderFoodIDs,AddNum,Remark) values(1,{0},'S1261214001','{1}',0,'{2}')", type, foodIds, remark));
+            Sql(string.Format("insert into PrinterJob(Printer_id,PrintType,OrderID,OrderFoodIDs,AddNum,Remark) values(1,{0},'S1261214001','{1}',0,'{2}')", type, foodIds.Replace("'", "''"), remark));
         }
 
         /// <summary>What the printer stand-in received, as GB18030 text (ESC/POS codes kept).</summary>
@@ -81,14 +83,14 @@ INSERT INTO PrinterFood VALUES(1,'F1'),(1,'F2');");
         }
 
         [Theory]
-        [InlineData(0, "'F1','F2'", "", new[] { "(点菜单)", "A1桌", "宫保鸡丁", "米饭" })]
-        [InlineData(2, "'F1','F2'", "", new[] { "(结账单)", "宫保鸡丁", "38.00" })]
+        [InlineData(0, "'101','102'", "", new[] { "(点菜单)", "A1桌", "宫保鸡丁", "米饭" })]
+        [InlineData(2, "'101','102'", "", new[] { "(结账单)", "宫保鸡丁", "38.00" })]
         [InlineData(4, "'OF1'", "", new[] { "(取消菜单)", "宫保鸡丁" })]
         [InlineData(6, "", "A1,B2", new[] { "由A1台转到B2台" })]
         [InlineData(10, "", "", new[] { "(测试单)" })]
         [InlineData(14, "", "13800000000,4,A012,3,小桌", new[] { "A012" })]
         [InlineData(16, "", "", new[] { "\x1bp\0<" })]
-        [InlineData(9, "", "全天,2026-12-14 00:00:00,2026-12-14 23:59:59,1$", new[] { "实收金额", "38.00" })]
+        [InlineData(9, "", "全天,2026-12-14 00:00:00,2026-12-14 23:59:59,1$0", new[] { "实收金额", "38.00" })]
         public void QueuedJobIsPrintedToTheNetworkPrinterAndDeleted(int type, string foodIds, string remark, string[] expected)
         {
             Queue(type, foodIds, remark);
@@ -117,24 +119,28 @@ INSERT INTO PrinterFood VALUES(1,'F1'),(1,'F2');");
             Sql("INSERT INTO Printer(Printer_id,PrinterName,IsBarPrinter,PortType,IPaddr,IsRevoked,PrinterInt1,PrinterInt2) VALUES(2,'后厨',0,2,'',1,1,0);" +
                 "insert into PrinterJob(Printer_id,PrintType,OrderID,OrderFoodIDs,AddNum,Remark) values(2,10,'','',0,'')");
             Queue(10, "", "");
-            var hosts = TabletService.Open("http://127.0.0.1:8743/TabletWCF", "http://127.0.0.1:8743/TabletWCFIOS");
             var sale = new SaleWindow { Text = BaseManager.FrmSaleName };
             var main = new FrmMain();
+            ServiceHost[] hosts = new ServiceHost[0];
+            Func<Func<bool>, bool> wait = done =>
+            {
+                for (int i = 0; i < 150 && !done(); i++) { Application.DoEvents(); Thread.Sleep(100); }
+                return done();
+            };
             try
             {
                 sale.Show();
                 main.Show(); // selects the printer node, which binds the printers and starts the job loop
-                for (int i = 0; i < 150 && (sale.WParam == 0 || Count("PrinterJob") > 1 || TabletService.FoodKinds == null); i++)
-                {
-                    Application.DoEvents();
-                    Thread.Sleep(100);
-                }
+                // the tablet services are not up yet: their failed pushes don't stop the printing
+                Assert.True(wait(() => sale.WParam != 0 && Count("PrinterJob") == 1));
                 Assert.Contains("(测试单)", Printed(1));
                 Assert.Equal(1, Count("PrinterJob where Printer_id=2"));
-                Assert.Equal(510u, sale.WParam);
+                Assert.Equal(501u, sale.WParam); // printer 2 (off) then printer 1 (ready), by Sort
                 Assert.Equal(5u, sale.LParam);
-                Assert.Equal("5105", TabletService.WinPrintState);
-                Assert.Equal("5105", TabletService.PrintState);
+                hosts = TabletService.Open("http://127.0.0.1:8743/TabletWCF", "http://127.0.0.1:8743/TabletWCFIOS");
+                Assert.True(wait(() => TabletService.FoodKinds != null));
+                Assert.Equal("5015", TabletService.WinPrintState);
+                Assert.Equal("5015", TabletService.PrintState);
                 Assert.Equal(",热菜,", TabletService.WinFoodKinds);
                 Assert.Equal(",热菜,", TabletService.FoodKinds);
             }

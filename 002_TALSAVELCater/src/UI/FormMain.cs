@@ -107,7 +107,7 @@ namespace TALSAVEL.Cater.UI
             }
             else if (type.GetConstructor(new Type[] { typeof(bool) }) != null)
             {
-                control = (Control)Activator.CreateInstance(type, power);
+                control = (Control)Activator.CreateInstance(type, new object[] { power });
             }
             else
             {

@@ -160,6 +160,7 @@ namespace TALSAVEL.Cater.UI
             this.txt_UserNum.ReadOnly = true;
             this.txt_UserNum.Size = new System.Drawing.Size(261, 22);
             this.txt_UserNum.TabIndex = 11;
+            this.txt_UserNum.TabStop = false;
             // 
             // talsavelLbl2
             // 
@@ -194,6 +195,7 @@ namespace TALSAVEL.Cater.UI
             this.IBtn_RegOk.Size = new System.Drawing.Size(90, 29);
             this.IBtn_RegOk.TabIndex = 37;
             this.IBtn_RegOk.TabStop = false;
+            this.IBtn_RegOk.Text = "注册";
             this.IBtn_RegOk.Click += new System.EventHandler(this.IBtn_RegOk_Click);
             // 
             // IBtnReg_Cancel
@@ -206,6 +208,7 @@ namespace TALSAVEL.Cater.UI
             this.IBtnReg_Cancel.Size = new System.Drawing.Size(90, 29);
             this.IBtnReg_Cancel.TabIndex = 50;
             this.IBtnReg_Cancel.TabStop = false;
+            this.IBtnReg_Cancel.Text = "取消";
             this.IBtnReg_Cancel.Click += new System.EventHandler(this.IBtnReg_Cancel_Click);
             // 
             // FrmInit

@@ -46,8 +46,8 @@ namespace TALSAVEL.Cater.UI
             TxtTableStateColor_03.BackColor = ColorTranslator.FromHtml(XmlHelper.GetXmlValue("DefaultPage"));
             TxtTableStateColor_03.Tag = XmlHelper.GetXmlValue("DefaultPage");
             txt_ComputerID.Text = XmlHelper.GetXmlValue("ComputerID");
-            dtpZSPrintTime.Text = XmlHelper.GetXmlValue("ZSPrintTime");
-            dtpWSPrintTime.Text = XmlHelper.GetXmlValue("WSPrintTime");
+            dtpZSPrintTime.Value = Convert.ToDateTime(XmlHelper.GetXmlValue("ZSPrintTime"));
+            dtpWSPrintTime.Value = Convert.ToDateTime(XmlHelper.GetXmlValue("WSPrintTime"));
             txt_OrderStartID.Text = XmlHelper.GetXmlValue("OrderStartID");
             txt_IdentityCode.Text = XmlHelper.GetXmlValue("IsIdentityCodePrint");
             txt_DrinkPrint.Text = XmlHelper.GetXmlValue("IsInventoryPrint");

@@ -517,7 +517,7 @@ namespace TALSAVEL.Cater.UI
                 row.Cells["Amount"].Value = Convert.ToSingle(row.Cells["Amount"].Value).ToString("0.00");
                 // Cancelled quantities may be stored as negative numbers. The grid shows the
                 // magnitude only.
-                row.Cells["CancelAllNum"].Value = Math.Abs(Convert.ToSingle(row.Cells["CancelAllNum"].Value));
+                row.Cells["CancelAllNum"].Value = Math.Abs(Convert.ToSingle(row.Cells["CancelAllNum"].Value)).ToString();
                 int OrderFoodTypeValue = int.Parse(row.Cells["OrderType"].Value.ToString());
                 if (OrderFoodTypeValue == 1)
                 {

@@ -636,7 +636,7 @@ namespace TALSAVEL.Cater.UI
                 _Row.Cells["Price"].Value = Convert.ToSingle(_Row.Cells["Price"].Value).ToString("0.00");
                 _Row.Cells["Amount"].Value = Convert.ToSingle(_Row.Cells["Amount"].Value).ToString("0.00");
                 // Cancelled quantities are displayed as positive numbers.
-                _Row.Cells["CancelAllNum"].Value = Math.Abs(Convert.ToSingle(_Row.Cells["CancelAllNum"].Value));
+                _Row.Cells["CancelAllNum"].Value = Math.Abs(Convert.ToSingle(_Row.Cells["CancelAllNum"].Value)).ToString();
                 _Row.Cells["OrderTime"].Value = Convert.ToDateTime(_Row.Cells["OrderTime"].Value).ToString("HH:mm");
                 int _OrderType = int.Parse(_Row.Cells["OrderType"].Value.ToString());
                 if (_OrderType == (int)EnumHelper.OrderFoodType.normal)

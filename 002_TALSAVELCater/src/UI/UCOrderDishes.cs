@@ -982,7 +982,7 @@ namespace TALSAVEL.Cater.UI
                 row.Cells["OrderTime"].Value = Convert.ToDateTime(row.Cells["OrderTime"].Value).ToString("HH:mm");
                 row.Cells["Price"].Value = Convert.ToSingle(row.Cells["Price"].Value).ToString("0.00");
                 row.Cells["Amount"].Value = Convert.ToSingle(row.Cells["Amount"].Value).ToString("0.00");
-                row.Cells["CancelAllNum"].Value = Math.Abs(Convert.ToSingle(row.Cells["CancelAllNum"].Value));
+                row.Cells["CancelAllNum"].Value = Math.Abs(Convert.ToSingle(row.Cells["CancelAllNum"].Value)).ToString();
                 if (int.Parse(row.Cells["OrderType"].Value.ToString()) == (int)EnumHelper.OrderFoodType.cancel)
                 {
                     row.DefaultCellStyle.ForeColor = ColorTranslator.FromHtml(XmlHelper.GetXmlValue("FoodColorCancel"));

@@ -421,8 +421,8 @@ namespace TALSAVEL.Cater.UI
 
             // Default range runs from 31 days ago to today, both at the same BaseManager.DaySTime
             // time of day.
-            dtpSTime.Text = ( System.DateTime.Now.AddDays(-31)).ToString("yyyy-MM-dd") + " " + BaseManager.DaySTime;
-            dtpETime.Text = System.DateTime.Now.ToString("yyyy-MM-dd") + " " + BaseManager.DaySTime;
+            dtpSTime.Value = Convert.ToDateTime(( System.DateTime.Now.AddDays(-31)).ToString("yyyy-MM-dd") + " " + BaseManager.DaySTime);
+            dtpETime.Value = Convert.ToDateTime(System.DateTime.Now.ToString("yyyy-MM-dd") + " " + BaseManager.DaySTime);
         }
         /// <summary>
         /// Fills the six fixed buttons from the printer list in order. Printers past the sixth get

@@ -91,8 +91,8 @@ namespace TALSAVEL.Cater.UI
             // Only "A" selects the local tables; any other configured value is treated as online.
             orderSource = XmlHelper.GetXmlValue("OrderSource").ToUpper();
             
-            dtpSTime.Text = DateTime.Now.ToString("yyyy-MM") + "-01 " + BaseManager.DaySTime;
-            dtpETime.Text = XmlHelper.GetXmlValue("OrderETime");
+            dtpSTime.Value = Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM") + "-01 " + BaseManager.DaySTime);
+            dtpETime.Value = Convert.ToDateTime(XmlHelper.GetXmlValue("OrderETime"));
             cbo_OType.SelectedIndex = 0;
             // Turned off so the grids show only the designer columns, which bind by
             // DataPropertyName.
@@ -164,8 +164,8 @@ namespace TALSAVEL.Cater.UI
         {
             // Reset takes the start time from config, while load uses the first day of the current
             // month.
-            dtpSTime.Text = XmlHelper.GetXmlValue("OrderSTime");
-            dtpETime.Text = XmlHelper.GetXmlValue("OrderETime");
+            dtpSTime.Value = Convert.ToDateTime(XmlHelper.GetXmlValue("OrderSTime"));
+            dtpETime.Value = Convert.ToDateTime(XmlHelper.GetXmlValue("OrderETime"));
             cbo_OType.SelectedIndex = 0;
             Txt_ONo.Text = string.Empty;
             Rdo_All.Checked = true;

@@ -28,7 +28,7 @@ namespace TALSAVEL.Service.BaseClass
         /// <summary>
         /// 本系统的配置文件BaseConfig.xml
         /// </summary>
-        static string xmlPath = AppDomain.CurrentDomain.BaseDirectory + "Config\\BaseConfig.xml";
+        static string xmlPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config\\BaseConfig.xml");
 
         ///添加一个读写锁以增强线程安全。
         private static ReaderWriterLock ioLock = new ReaderWriterLock();
