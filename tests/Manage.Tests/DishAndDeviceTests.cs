@@ -49,7 +49,7 @@ namespace TALSAVEL.Tests
         public void DishPictureIsStoredWithItsThumbnail()
         {
             Ui.Login("1", Dish);
-            string pic = Path.Combine(Ui.Dir, "dish.png");
+            string pic = Ui.Dir + "dish.png";
             using (var b = new System.Drawing.Bitmap(200, 100)) b.Save(pic, System.Drawing.Imaging.ImageFormat.Png);
             var s = Ui.Open("UCFoodPictrue");
             Ui.Type(s, "Txt_ResName", "宫保鸡丁");
@@ -58,8 +58,8 @@ namespace TALSAVEL.Tests
             Ui.Set(s, "picSuffix", ".png");
             Ui.Click(s, "Btn_OK");
             string url = (string)Ui.Q("select ResUrl from Rescource where Id='S100001'");
-            Assert.True(File.Exists(Path.Combine(Ui.Dir, "Rescource", url)));
-            Assert.True(File.Exists(Path.Combine(Ui.Dir, "Rescource", "s_" + url)));
+            Assert.True(File.Exists(Ui.Dir + "Rescource/" + url));
+            Assert.True(File.Exists(Ui.Dir + "Rescource/s_" + url));
         }
 
         [Fact]

@@ -20,19 +20,19 @@ namespace TALSAVEL.Tests
             Assert.Equal("654321", XmlHelper.GetXmlValue("DefPwd"));
             Assert.Equal("湘味馆", Ui.Q("select AreaName from Sys_Area where Sys_Area_id='00'"));
 
-            Ui.Type(s, "txt_sql", "insert into TableFloor(TableFloor_id,FloorName) values('F1','一楼');update TableFloor set FloorName='二楼'");
+            Ui.Type(s, "txt_sql", "insert into TableFloor(TableFloor_id) values('F9');update TableFloor set FloorName='二楼' where TableFloor_id='F9'");
             Ui.Click(s, "Btn_ExecuteSQL");
-            Assert.Equal("二楼", Ui.Q("select FloorName from TableFloor"));
+            Assert.Equal("二楼", Ui.Q("select FloorName from TableFloor where TableFloor_id='F9'"));
         }
 
         [Fact]
         public void BackupIsListedByItsNoteAndRestoredOverTheDatabase()
         {
             Ui.Login();
-            string data = Path.Combine(Ui.Dir, "SqliteData"), backups = Path.Combine(Ui.Dir, "DBBackUP");
-            Directory.CreateDirectory(data);
+            string db = Ui.Dir + "SqliteData/Cater.db3", backups = Ui.Dir + "DBBackUP";
+            Directory.CreateDirectory(Ui.Dir + "SqliteData");
             if (Directory.Exists(backups)) Directory.Delete(backups, true);
-            File.WriteAllText(Path.Combine(data, "Cater.db3"), "before");
+            File.WriteAllText(db, "before");
             var s = Ui.Open("UCdbBackup");
             Ui.Click(s, "Btn_BackUp");
             Ui.Type(s, "Txt_Remark", "月结");
@@ -40,7 +40,7 @@ namespace TALSAVEL.Tests
             string file = Directory.GetFiles(backups).Single();
             Assert.EndsWith("月结.db3", file);
 
-            File.WriteAllText(Path.Combine(data, "Cater.db3"), "after");
+            File.WriteAllText(db, "after");
             Ui.Click(s, "Btn_Restore");
             ListBox list = Ui.F<ListBox>(s, "lbo_Files");
             Assert.Matches(@"^\d{14}月结$", list.Text);
@@ -48,7 +48,7 @@ namespace TALSAVEL.Tests
             typeof(FormMain).Assembly.GetType("TALSAVEL.Cater.Program").GetField("frmStart").SetValue(null, new FrmStart());
             Ui.Answer(Ui.Ok);
             Ui.Click(s, "Btn_OK");   // then the program closes to restart through the updater
-            Assert.Equal("before", File.ReadAllText(Path.Combine(data, "Cater.db3")));
+            Assert.Equal("before", File.ReadAllText(db));
         }
 
         [Fact]
