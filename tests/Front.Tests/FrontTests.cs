@@ -20,23 +20,27 @@ namespace TALSAVEL.Tests
     public class FrontTests
     {
         const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
-        static readonly string Dir = AppDomain.CurrentDomain.BaseDirectory;
+        static readonly string Dir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "/";
         static readonly string Config = Path.Combine(Dir, "Config", "BaseConfig.xml");
         static readonly string Settings = File.ReadAllText(Config);
         // an open order on table 102 (S100002) with two portions of one dish and one of another
         const string OpenOrder = "UPDATE Tables SET TableState_id='S100002' WHERE Tables_id='S100002';"
             + "INSERT INTO Orders(Orders_id,OrderTime,TableID,PeopleNum,OrderType,IsPayOff,StationID) VALUES('S12401010001','2024-01-01 12:00:00','S100002',3,1,0,'S1');"
             + "INSERT INTO OrderFood(OrderFood_id,OrderID,AddNum,FoodNO,FoodName,Price,Quantity,Amount,OrderTime,OrderType,CancelAllNum,StationID) VALUES"
-            + "('S12401010001','S12401010001',0,'F01','鱼香肉丝',20,2,40,'2024-01-01 12:00:00',1,0,'S1'),('S12401010002','S12401010001',0,'F02','米饭',2,1,2,'2024-01-01 12:00:00',1,0,'S1');";
+            + "('S12401010001','S12401010001',0,'F01','鱼香肉丝',20,2,40,'2024-01-01 12:00:00',1,0,'S1'),('S12401010002','S12401010001',0,'F02','米饭',2,1,2,'2024-01-01 12:00:00',1,0,'S1');"
+            + "INSERT INTO PrinterFood VALUES(1,'F01');";
 
         UCDefault board;
 
         /// <summary>Fresh settings and database (plus rows), user of these roles, one printer reported by the service, FrmSale shown.</summary>
         void Login(string sql = null, string roles = "1")
         {
+            BaseManager.rootPath = Dir;          // the program folder ends with a separator, as when the program runs
             File.WriteAllText(Config, Settings);
             TestDb.Reset();
             if (sql != null) Q(sql);
+            LogErrorHelper.InitLogError();
+            LogActionHelper.InitLogAction();
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
             BaseManager.UserID = "admin";
             BaseManager.UserName = "管理员";
@@ -61,7 +65,7 @@ namespace TALSAVEL.Tests
 
         static void Call(object o, string method, params object[] args)
         {
-            o.GetType().GetMethod(method, All).Invoke(o, args.Length == 0 ? new object[] { null, EventArgs.Empty } : args);
+            o.GetType().GetMethod(method, All).Invoke(o, args.Length == 0 ? new object[] { null, EventArgs.Empty } : args[0] == null ? null : args);
             Application.DoEvents();
         }
 
@@ -216,8 +220,8 @@ namespace TALSAVEL.Tests
             }
             Assert.Equal("1,2", S("SELECT group_concat(SerialID) FROM (SELECT SerialID FROM LineUser WHERE Type='A' ORDER BY SerialID)"));
             Assert.Equal("13800000001,2,A001,0,小桌(1-4人)", S("SELECT Remark FROM PrinterJob WHERE PrintType=14 ORDER BY PrinterJob_id"));
-            Call(board, "BindTabPage", new object[0]);
-            Call(board, "AddCallBtns", new object[0]);
+            Call(board, "BindTabPage", (object)null);
+            Call(board, "AddCallBtns", (object)null);
             TalsavelLineUpCallBtn call = F<Control>(board, "Pnl_Call").Controls.OfType<TalsavelLineUpCallBtn>().First();
             Assert.Equal("下一位号码：A001号", call.CallNo);
             Call(board, "Btn_CallNo_Click", call.Btn_CallNo, EventArgs.Empty);

@@ -121,23 +121,11 @@ namespace TALSAVEL.Update
         //安装
         private void StartSetup()
         {
-            Process[] prioArr = Process.GetProcesses();
-
-            for (int i = 0; i < prioArr.Length; i++)
+            foreach (string name in new string[] { "TALSAVEL.Cater", "WX", "TALSAVEL.Service" })
             {
-                if (prioArr[i].ProcessName == "TALSAVEL.Cater")
+                foreach (Process p in Process.GetProcessesByName(name))
                 {
-                    prioArr[i].Kill();
-                }
-
-                if (prioArr[i].ProcessName == "WX")
-                {
-                    prioArr[i].Kill();
-                }
-
-                if (prioArr[i].ProcessName == "TALSAVEL.Service")
-                {
-                    prioArr[i].Kill();
+                    p.Kill();
                 }
             }
             Thread.Sleep(1000);

@@ -27,15 +27,7 @@ namespace TALSAVEL.Update
                     return;
                 }
 
-                Process[] prioArr = Process.GetProcesses();
-                bool isrunning = false;
-                for (int i = 0; i < prioArr.Length; i++)
-                {
-                    if (prioArr[i].ProcessName == "TALSAVEL.Cater")
-                    {
-                        isrunning = true; break;
-                    }
-                }
+                bool isrunning = Process.GetProcessesByName("TALSAVEL.Cater").Length > 0;
                 if (isrunning)
                 {
                     MessageBox.Show("  餐饮收银系统已经启动,请稍后... ");
