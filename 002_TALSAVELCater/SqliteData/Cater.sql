@@ -106,3 +106,5 @@ UPDATE SerialList SET SQ=3 WHERE SerialList_id='billcause';
 -- the print service's network printer (stubs/NetPrinter on 127.0.0.1:9100) for station ComputerID 0; tickets and bills print once
 INSERT INTO Printer(Printer_id,PrinterName,IsBarPrinter,StationID,PortType,IPaddr,IsRevoked,Sort,PrinterInt1,PrinterInt2) VALUES(1,'前台',1,'S1',2,'127.0.0.1',1,1,1,0);
 INSERT INTO PrinterStyle(Printer_id,FullPrn_Times,BTimes) VALUES(1,1,1);
+-- the board's tiles have white labels: an empty table shows blue, not white
+UPDATE TableState SET StateColor='#4682B4' WHERE TableState_id='S100001';

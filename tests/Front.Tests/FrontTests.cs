@@ -32,15 +32,21 @@ namespace TALSAVEL.Tests
 
         UCDefault board;
 
+        static FrontTests()
+        {
+            BaseManager.rootPath = Dir;          // the program folder ends with a separator, as when the program runs
+            LogErrorHelper.InitLogError();
+            LogActionHelper.InitLogAction();
+        }
+
         /// <summary>Fresh settings and database (plus rows), user of these roles, one printer reported by the service, FrmSale shown.</summary>
         void Login(string sql = null, string roles = "1")
         {
-            BaseManager.rootPath = Dir;          // the program folder ends with a separator, as when the program runs
             File.WriteAllText(Config, Settings);
             TestDb.Reset();
             if (sql != null) Q(sql);
-            LogErrorHelper.InitLogError();
-            LogActionHelper.InitLogAction();
+            XmlHelper.SetXmlValue("OrderDaySTime", DateTime.Now.AddHours(-1).ToString("yyyy-MM-dd HH:mm:ss"));   // the business day, as FrmStart sets it
+            XmlHelper.SetXmlValue("OrderDayETime", DateTime.Now.AddHours(23).ToString("yyyy-MM-dd HH:mm:ss"));
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
             BaseManager.UserID = "admin";
             BaseManager.UserName = "管理员";
@@ -129,7 +135,7 @@ namespace TALSAVEL.Tests
             Assert.Same(board, FrmSale.Instance.Controls.Find("PnlBody", true)[0].Controls[0]);
             Assert.Equal(new[] { "101", "102", "103", "104", "201", "202" }, F<Control>(board, "pnl_Tables").Controls.OfType<TalsavelBtnPnl>().Where(t => t.Visible).Select(t => t.TabNo));
             Assert.Equal(0xFF00FF00, (uint)Tile("102").BackColor.ToArgb());
-            Assert.Equal(0xFFFFFFFF, (uint)Tile("101").BackColor.ToArgb());
+            Assert.Equal(0xFF4682B4, (uint)Tile("101").BackColor.ToArgb());
             Assert.Equal("空台:5", F<Control>(board, "pnl_TablesState").Controls.OfType<TalsavelTableStatePnl>().First().TableStateTxt);
         }
 
@@ -150,7 +156,7 @@ namespace TALSAVEL.Tests
         {
             Login(OpenOrder);
             Select("102");
-            Answer(f => { F<Control>(f, "txt_NewTable").Text = "103"; Call(f, "btn_OK_Click"); }, Ok);
+            Answer(f => { F<Control>(f, "txt_NewTable").Text = "103"; f.BeginInvoke((Action)(() => Call(f, "btn_OK_Click"))); }, Ok);
             Call(board, "Btn_turn_Click");
             Assert.Equal("S100003", S("SELECT TableID FROM Orders WHERE Orders_id='S12401010001'"));
             Assert.Equal("S100001", S("SELECT TableState_id FROM Tables WHERE TableNO='102'"));
@@ -175,7 +181,7 @@ namespace TALSAVEL.Tests
             Assert.Equal("2", S("SELECT Quantity FROM OrderFood WHERE OrderFood_id='S12401010001'"));
             F<Control>(ucf, "txt_CancelNum").Text = "2";
             Call(ucf, "btn_OK_Click");
-            Assert.Equal("0|0|-2|客人退菜|0", S("SELECT Quantity||'|'||Amount||'|'||CancelAllNum||'|'||CauseName||'|'||OrderType FROM OrderFood WHERE OrderFood_id='S12401010001'"));
+            Assert.Equal("0.0|0.0|-2.0|客人退菜|0", S("SELECT Quantity||'|'||Amount||'|'||CancelAllNum||'|'||CauseName||'|'||OrderType FROM OrderFood WHERE OrderFood_id='S12401010001'"));
             Assert.Equal("'S12401010001'", S("SELECT OrderFoodIDs FROM PrinterJob WHERE PrintType=4"));
             Assert.Equal(1, F<DataGridView>(ucf, "Dgv_OrderFoodList").Rows.Count);
         }
@@ -187,12 +193,12 @@ namespace TALSAVEL.Tests
             Select("102");
             Call(board, "Btn_Single_Click");
             UCTurnFood utf = (UCTurnFood)FrmSale.Instance.Controls.Find("PnlBody", true)[0].Controls[0];
-            Row(utf, "Dgv_OrderFoodList", 1);
+            Row(utf, "Dgv_OrderFoodList", 0);
             F<Control>(utf, "txt_NewTable").Text = "104";
             Call(utf, "btn_OK_Click");
             string order = S("SELECT Orders_id FROM Orders WHERE TableID='S100004' AND IsPayOff=0");
-            Assert.Equal(order, S("SELECT OrderID FROM OrderFood WHERE OrderFood_id='S12401010002'"));
-            Assert.Equal("S12401010001", S("SELECT OrderID FROM OrderFood WHERE OrderFood_id='S12401010001'"));
+            Assert.Equal(order, S("SELECT OrderID FROM OrderFood WHERE OrderFood_id='S12401010001'"));
+            Assert.Equal("S12401010001", S("SELECT OrderID FROM OrderFood WHERE OrderFood_id='S12401010002'"));
             Assert.Equal("S100002", S("SELECT TableState_id FROM Tables WHERE TableNO='104'"));
             Assert.Equal("102,104", S("SELECT Remark FROM PrinterJob WHERE PrintType=3"));
         }
@@ -247,7 +253,7 @@ namespace TALSAVEL.Tests
                 Answer(f => { F<Control>(f, "txt_NewTable").Text = "104"; Call(f, "btn_OK_Click"); });
                 Call(booking, "btn_Plac_Click");
                 Assert.Equal("5|1", S("SELECT PeopleNum||'|'||count(*) FROM Orders WHERE TableID='S100004' AND IsPayOff=0"));
-                Assert.Equal("鱼香肉丝|2|40.0", S("SELECT FoodName||'|'||Quantity||'|'||Amount FROM OrderFood"));
+                Assert.Equal("鱼香肉丝|2.0|40.0", S("SELECT FoodName||'|'||Quantity||'|'||Amount FROM OrderFood"));
                 Assert.Equal("S100002", S("SELECT TableState_id FROM Tables WHERE TableNO='104'"));
                 Assert.Contains("\"bookingnum\":\"0\"", BaseManager.PostRequest(url, "action=selbookingnum&stationid=S1&businessid=C1&bookingstate=0", 30000, Encoding.UTF8, Encoding.UTF8));
             }

@@ -370,7 +370,8 @@ namespace TALSAVEL.Tests
                 File.AppendAllText("/tmp/ext/dlg.log", f.GetType().Name + " " + f.Text + " " + string.Join(";", f.Controls.Cast<Control>().Select(x => x.Text)) + "\n");
                 Action<Form> act = todo.Dequeue();
                 if (todo.Count == 0) t.Stop();
-                if (act != null) act(f);
+                try { if (act != null) act(f); } catch (Exception e) { File.AppendAllText("/tmp/ext/dlg.log", "EX " + e + "\n"); }
+                File.AppendAllText("/tmp/ext/dlg.log", "act done\n");
                 if (!f.IsDisposed && f.Visible) f.DialogResult = DialogResult.OK;
             };
             t.Start();

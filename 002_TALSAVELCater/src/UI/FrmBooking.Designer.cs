@@ -144,6 +144,7 @@ namespace TALSAVEL.Cater.UI
             this.Name = "FrmBooking";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "预定管理";
+            this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FrmBooking_FormClosed);
             ((System.ComponentModel.ISupportInitialize)(this.Dgv_BookingTable)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.Dgv_BookingFood)).EndInit();

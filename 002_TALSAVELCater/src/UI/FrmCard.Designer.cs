@@ -88,6 +88,7 @@ namespace TALSAVEL.Cater.UI
             this.Name = "FrmCard";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "会员卡";
+            this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Load += new System.EventHandler(this.FrmCard_Load);
             ((System.ComponentModel.ISupportInitialize)(this.Dgv_Card)).EndInit();
             this.ResumeLayout(false);

@@ -113,7 +113,7 @@ namespace TALSAVEL.Cater.UI
                 if (orderFoodBLL.EditObj(model).Equals("ok"))
                 {
                     //打印取消菜单
-                    PrintJobHelper.PrintJob("'" + model.OrderFood_id + "',", EnumHelper.PrintType.cancelFood, OrderId, model.AddNum, model.CauseName);
+                    PrintJobHelper.PrintJob("''" + model.OrderFood_id + "'',", EnumHelper.PrintType.cancelFood, OrderId, model.AddNum, model.CauseName);
                     LogActionHelper.AddAction("取消菜品", model.FoodNO, model.FoodName, OrderId, model.CauseName + "," + cancelNum);
                     BindDgv();
                     txt_CancelNum.Text = string.Empty;

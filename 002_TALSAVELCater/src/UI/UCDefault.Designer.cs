@@ -256,70 +256,70 @@ namespace TALSAVEL.Cater.UI
             this.Pnl_Print.Size = new System.Drawing.Size(294, 564);
             this.Pnl_Print.Name = "Pnl_Print";
             // btn_Refresh
-            this.btn_Refresh.Location = new System.Drawing.Point(92, 620);
+            this.btn_Refresh.Location = new System.Drawing.Point(10, 620);
             this.btn_Refresh.Size = new System.Drawing.Size(108, 40);
             this.btn_Refresh.Name = "btn_Refresh";
             this.btn_Refresh.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.btn_Refresh.Text = "刷新";
             this.btn_Refresh.Click += new System.EventHandler(this.btn_Refresh_Click);
             // Btn_OrderList
-            this.Btn_OrderList.Location = new System.Drawing.Point(207, 620);
+            this.Btn_OrderList.Location = new System.Drawing.Point(125, 620);
             this.Btn_OrderList.Size = new System.Drawing.Size(108, 40);
             this.Btn_OrderList.Name = "Btn_OrderList";
             this.Btn_OrderList.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.Btn_OrderList.Text = "消费清单";
             this.Btn_OrderList.Click += new System.EventHandler(this.Btn_OrderList_Click);
             // Btn_Card
-            this.Btn_Card.Location = new System.Drawing.Point(322, 620);
+            this.Btn_Card.Location = new System.Drawing.Point(240, 620);
             this.Btn_Card.Size = new System.Drawing.Size(108, 40);
             this.Btn_Card.Name = "Btn_Card";
             this.Btn_Card.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.Btn_Card.Text = "闪卡";
             this.Btn_Card.Click += new System.EventHandler(this.Btn_Card_Click);
             // Btn_Booking
-            this.Btn_Booking.Location = new System.Drawing.Point(437, 620);
+            this.Btn_Booking.Location = new System.Drawing.Point(355, 620);
             this.Btn_Booking.Size = new System.Drawing.Size(108, 40);
             this.Btn_Booking.Name = "Btn_Booking";
             this.Btn_Booking.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.Btn_Booking.Text = "预定";
             this.Btn_Booking.Click += new System.EventHandler(this.Btn_Booking_Click);
             // Btn_Background
-            this.Btn_Background.Location = new System.Drawing.Point(552, 620);
+            this.Btn_Background.Location = new System.Drawing.Point(470, 620);
             this.Btn_Background.Size = new System.Drawing.Size(108, 40);
             this.Btn_Background.Name = "Btn_Background";
             this.Btn_Background.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.Btn_Background.Text = "进入后台";
             this.Btn_Background.Click += new System.EventHandler(this.Btn_Background_Click);
             // Btn_Logout
-            this.Btn_Logout.Location = new System.Drawing.Point(667, 620);
+            this.Btn_Logout.Location = new System.Drawing.Point(585, 620);
             this.Btn_Logout.Size = new System.Drawing.Size(108, 40);
             this.Btn_Logout.Name = "Btn_Logout";
             this.Btn_Logout.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.Btn_Logout.Text = "注销";
             this.Btn_Logout.Click += new System.EventHandler(this.Btn_Logout_Click);
             // Btn_Restart
-            this.Btn_Restart.Location = new System.Drawing.Point(782, 620);
+            this.Btn_Restart.Location = new System.Drawing.Point(700, 620);
             this.Btn_Restart.Size = new System.Drawing.Size(108, 40);
             this.Btn_Restart.Name = "Btn_Restart";
             this.Btn_Restart.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.Btn_Restart.Text = "微信重启";
             this.Btn_Restart.Click += new System.EventHandler(this.Btn_Restart_Click);
             // Btn_Link
-            this.Btn_Link.Location = new System.Drawing.Point(897, 620);
+            this.Btn_Link.Location = new System.Drawing.Point(815, 620);
             this.Btn_Link.Size = new System.Drawing.Size(108, 40);
             this.Btn_Link.Name = "Btn_Link";
             this.Btn_Link.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.Btn_Link.Text = "远程协助";
             this.Btn_Link.Click += new System.EventHandler(this.Btn_Link_Click);
             // IBtn_ShowTakePnl
-            this.IBtn_ShowTakePnl.Location = new System.Drawing.Point(10, 620);
+            this.IBtn_ShowTakePnl.Location = new System.Drawing.Point(936, 620);
             this.IBtn_ShowTakePnl.Size = new System.Drawing.Size(36, 40);
             this.IBtn_ShowTakePnl.Name = "IBtn_ShowTakePnl";
             this.IBtn_ShowTakePnl.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.IBtn_ShowTakePnl.Text = ">";
             this.IBtn_ShowTakePnl.Click += new System.EventHandler(this.IBtn_ShowTakePnl_Click);
             // IBtn_ShowCallPnl
-            this.IBtn_ShowCallPnl.Location = new System.Drawing.Point(50, 620);
+            this.IBtn_ShowCallPnl.Location = new System.Drawing.Point(978, 620);
             this.IBtn_ShowCallPnl.Size = new System.Drawing.Size(36, 40);
             this.IBtn_ShowCallPnl.Name = "IBtn_ShowCallPnl";
             this.IBtn_ShowCallPnl.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
@@ -498,6 +498,11 @@ namespace TALSAVEL.Cater.UI
             this.lbl_Cancel.Text = "重置";
             this.lbl_Cancel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lbl_Cancel.Click += new System.EventHandler(this.Pnl_Cancel_Click);
+            this.Lbl_TabNo.Visible = false;
+            this.lbl_OdrNo.Visible = false;
+            this.Dgv_FoodList.Visible = false;
+            this.lbl_ListTotalPrice.Visible = false;
+            this.GBox_BtnList.Visible = false;
             // UCDefault
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;

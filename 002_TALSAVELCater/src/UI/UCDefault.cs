@@ -217,6 +217,10 @@ namespace TALSAVEL.Cater.UI
         /// </summary>
         public void HookMethod(KeyEventArgs e)
         {
+            if (txt_Phone.Focused || txt_Num.Focused)
+            {
+                return;     //  取号输入中
+            }
             if (e.KeyCode >= Keys.D0 && e.KeyCode <= Keys.D9 || e.KeyCode >= Keys.NumPad0 && e.KeyCode <= Keys.NumPad9)
             {
                 inputTableNo += (e.KeyCode >= Keys.NumPad0 ? e.KeyCode - Keys.NumPad0 : e.KeyCode - Keys.D0).ToString();
