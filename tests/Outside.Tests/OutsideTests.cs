@@ -27,6 +27,7 @@ namespace TALSAVEL.Tests
         static readonly string[] Configs = { "BaseConfig.xml", "UploadConfig.xml" };
         static readonly string[] Settings = Configs.Select(c => File.ReadAllText(Dir + "Config/" + c)).ToArray();
         static bool logging;
+        static Exception failure;   // of an action on a dialog
 
         // today: a paid bill (62 sold, 2 off, 60 paid) and an open one on table 101 (宫保鸡丁 x2 and rice x3: 62)
         const string Day = "insert into Orders(Orders_id,OrderTime,CheckOutTime,TableID,PeopleNum,TotalAmount,DiscountAmount,FactAmount,IsPayOff,StationID) values"
@@ -167,8 +168,6 @@ namespace TALSAVEL.Tests
             stops.Add(cards.Stop);
             Q("insert into Card(Card_id,CardName,ShopId,PosId,Url,CardStr1) values('YK','会员卡','ST1','P1','http://127.0.0.1:" + port + "/card/','pw');");
             UCOrderClose uoc = Checkout();
-            var g = F<DataGridView>(uoc, "Dgv_OrderFoodList");
-            File.AppendAllText("/tmp/ext/dlg.log", "after checkout rows=" + g.Rows.Count + " vis=" + g.Visible + " h=" + g.IsHandleCreated + " ds=" + (g.DataSource == null) + " bc=" + (g.BindingContext == null) + " cols=" + g.Columns.Count + "\n");
 
             Dialogs(f => Fill(f, "8800001"));
             Call(uoc, "Btn_Member_Click");
@@ -180,7 +179,6 @@ namespace TALSAVEL.Tests
             Call(uoc, "Btn_Member_Click");
             Assert.Equal(new[] { "62.00|" + "http://127.0.0.1:" + port + "/card/" }, Rows("select OrderFoodStr2,Brief from OrderFood where KindNo='YK'"));
 
-            File.AppendAllText("/tmp/ext/dlg.log", "CCS=" + F<string>(uoc, "CardConsumeStr") + " use=" + F<bool>(uoc, "IsUseCard") + " rows=" + F<DataGridView>(uoc, "Dgv_OrderFoodList").Rows.Count + "\n");
             // a wrong SMS code, then cancel: nothing is charged
             Dialogs(null, f => { Call(f, "Btn_SendPWD_Click"); Fill(f, "000000"); Call(f, "btn_OK_Click"); Call(f, "btn_Cancel_Click"); });
             Call(uoc, "Btn_Statement_Click");
@@ -197,25 +195,43 @@ namespace TALSAVEL.Tests
         public void AlipayUnpaidLeavesTheBillOpenAndPaidSettlesIt()
         {
             Alipay.Service ali = new Alipay.Service();
+            File.AppendAllText("/tmp/ext/trace.log", "2\n");
             int port = FreePort();
+            File.AppendAllText("/tmp/ext/trace.log", "3\n");
             ali.Start(port);
+            File.AppendAllText("/tmp/ext/trace.log", "4\n");
             stops.Add(ali.Stop);
+            File.AppendAllText("/tmp/ext/trace.log", "5\n");
             File.WriteAllText(BaseManager.privateKeyPem = Dir + "cater_private_key.pem", Key);
+            File.AppendAllText("/tmp/ext/trace.log", "6\n");
             BaseManager.AlipayServerUrl = "http://127.0.0.1:" + port + "/gateway.do?charset=utf-8";
+            File.AppendAllText("/tmp/ext/trace.log", "7\n");
             BaseManager.AlipayAPPID = "2016000000000001";
+            File.AppendAllText("/tmp/ext/trace.log", "8\n");
             UCOrderClose uoc = Checkout();
+            File.AppendAllText("/tmp/ext/trace.log", "9\n");
 
             Dialogs(f => Fill(f, "287634438256643"), null);
+            File.AppendAllText("/tmp/ext/trace.log", "11\n");
             Call(uoc, "Btn_Alipay_Click");
+            File.AppendAllText("/tmp/ext/trace.log", "12\n");
             Assert.Equal(new[] { "alipay.trade.pay" }, ali.Requests);
+            File.AppendAllText("/tmp/ext/trace.log", "13\n");
             Assert.Equal(0L, V("select count(*) from OrderFood where KindNo='ZFB'"));
+            File.AppendAllText("/tmp/ext/trace.log", "14\n");
             Assert.Equal(0, V("select IsPayOff from Orders where Orders_id='S10002'"));
+            File.AppendAllText("/tmp/ext/trace.log", "15\n");
 
             ali.SetPaid("287634438256643");
+            File.AppendAllText("/tmp/ext/trace.log", "17\n");
             Dialogs(f => Fill(f, "287634438256643"), null);
+            File.AppendAllText("/tmp/ext/trace.log", "18\n");
             Call(uoc, "Btn_Alipay_Click");
+            File.AppendAllText("/tmp/ext/trace.log", "19\n");
             Assert.Equal(new[] { "62.00|62.00" }, Rows("select OrderFoodStr2,OrderFoodStr3 from OrderFood where KindNo='ZFB'"));
+            File.AppendAllText("/tmp/ext/trace.log", "20\n");
             Assert.Equal(1, V("select IsPayOff from Orders where Orders_id='S10002'"));
+            File.AppendAllText("/tmp/ext/trace.log", "21\n");
         }
 
         [Fact]
@@ -342,6 +358,9 @@ namespace TALSAVEL.Tests
         {
             o.GetType().GetMethod(name, All).Invoke(o, args.Length == 0 ? new object[] { null, null } : args);
             Application.DoEvents();
+            Exception e = failure;
+            failure = null;
+            if (e != null) throw e;
         }
 
         /// <summary>Types into the dialog's first text box.</summary>
@@ -356,8 +375,9 @@ namespace TALSAVEL.Tests
             return c.Controls.Cast<Control>().SelectMany(x => x is TextBox ? new[] { (TextBox)x } : Boxes(x));
         }
 
-        /// <summary>Answers the next modal dialogs in turn: each action (null: none) works its dialog, which is then confirmed unless the action closed it.</summary>
-        static void Dialogs(params Action<Form>[] acts)
+        /// <summary>Answers the next modal dialogs in turn: each action (null: none) works its dialog, which is then confirmed unless the action closed it.
+        /// The timer goes on ticking: Mono's modal loop notices a disposed dialog only at its next message.</summary>
+        void Dialogs(params Action<Form>[] acts)
         {
             Queue<Action<Form>> todo = new Queue<Action<Form>>(acts ?? new Action<Form>[] { null });
             Form last = null;
@@ -365,16 +385,16 @@ namespace TALSAVEL.Tests
             t.Tick += delegate
             {
                 Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal && x.Visible);
-                if (f == null || f == last) return;
+                if (f == null || f == last || todo.Count == 0) return;
                 last = f;
-                File.AppendAllText("/tmp/ext/dlg.log", f.GetType().Name + " " + f.Text + " " + string.Join(";", f.Controls.Cast<Control>().Select(x => x.Text)) + "\n");
+                File.AppendAllText("/tmp/ext/trace.log", "dlg " + f.Text + "\n");
                 Action<Form> act = todo.Dequeue();
-                if (todo.Count == 0) t.Stop();
-                try { if (act != null) act(f); } catch (Exception e) { File.AppendAllText("/tmp/ext/dlg.log", "EX " + e + "\n"); }
-                File.AppendAllText("/tmp/ext/dlg.log", "act done\n");
-                if (!f.IsDisposed && f.Visible) f.DialogResult = DialogResult.OK;
+                try { if (act != null) act(f); }
+                catch (Exception e) { failure = e; }
+                if (!f.IsDisposed && f.Visible) f.DialogResult = failure == null ? DialogResult.OK : DialogResult.Cancel;
             };
             t.Start();
+            stops.Add(t.Dispose);
         }
 
         static DataTable Q(string sql)
