@@ -324,7 +324,7 @@ namespace TALSAVEL.Cater.DAL
         /// 在一个事务中执行多条sql语句
         /// </summary>
         /// <param name="list">
-        /// 要执行的sql语句，空语句将被跳过
+        /// 要执行的sql语句，空语句将被跳过; 一项为 object[] 时,首个是sql,其后依次为参数 @p0,@p1...的值
         /// </param>
         public override string Edit(params object[] list)
         {
@@ -339,7 +339,15 @@ namespace TALSAVEL.Cater.DAL
                 {
                     for (int i = 0; i < list.Length; i++)
                     {
-                        if (!string.IsNullOrEmpty(list[i].ToString()))
+                        object[] sqlParams = list[i] as object[];
+                        if (sqlParams != null)
+                        {
+                            DbCommand dbCommand = db.GetSqlStringCommand(sqlParams[0].ToString());
+                            for (int k = 1; k < sqlParams.Length; k++)
+                                db.AddInParameter(dbCommand, "@p" + (k - 1), DbType.Object, sqlParams[k]);
+                            db.ExecuteNonQuery(dbCommand, dbTrans);
+                        }
+                        else if (!string.IsNullOrEmpty(list[i].ToString()))
                         {
                             DbCommand dbCommand = db.GetSqlStringCommand(list[i].ToString());
                             db.ExecuteNonQuery(dbCommand, dbTrans);

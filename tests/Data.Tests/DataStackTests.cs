@@ -55,8 +55,10 @@ namespace TALSAVEL.Tests
         {
             var bll = new OrdersBLL();
             Assert.Equal("ok", bll.Edit("insert into Orders(Orders_id,TableID,TotalAmount) values('T92412140001','T1',88)",
-                "update Orders set IsPayOff=1 where Orders_id='T92412140001'"));
-            Assert.Equal(1, bll.GetSingleItem(new Orders { Orders_id = "T92412140001" }).IsPayOff);
+                new object[] { "update Orders set IsPayOff=@p1, TurnDescribe=@p2 where Orders_id=@p0", "T92412140001", 1, "A'1" }));
+            Orders o = bll.GetSingleItem(new Orders { Orders_id = "T92412140001" });
+            Assert.Equal(1, o.IsPayOff);
+            Assert.Equal("A'1", o.TurnDescribe);
 
             Assert.ThrowsAny<SQLiteException>(() => bll.Edit(
                 "insert into Orders(Orders_id) values('T92412140002')", "insert into NoSuchTable values(1)"));
