@@ -51,17 +51,17 @@ namespace TALSAVEL.Cater.ModalFormSale
                 }
                 string oldId = BaseManager.StationID + currentorderID;
                 newOrdersId = BaseManager.GetTabCurrentID("Orders");
-                List<string> al = new List<string>();
-                al.Add(string.Format("insert into Orders (Orders_id,OrderTime,TableID,PeopleNum,TotalAmount,OrderEmpNo,OrderEmpName,OrderType,IsPayOff,IsInvoice,StationID,IsUpload,PrintNum,RePayOrderID) select '{0}',OrderTime,TableID,PeopleNum,TotalAmount,OrderEmpNo,OrderEmpName,1,0,0,StationID,0,1,'{1}' from Orders where Orders_id = '{2}'",
-                    newOrdersId, currentorderID.Replace("'", "''"), oldId.Replace("'", "''")));
+                List<object> al = new List<object>();
+                al.Add(new object[] { "insert into Orders (Orders_id,OrderTime,TableID,PeopleNum,TotalAmount,OrderEmpNo,OrderEmpName,OrderType,IsPayOff,IsInvoice,StationID,IsUpload,PrintNum,RePayOrderID) select @p0,OrderTime,TableID,PeopleNum,TotalAmount,OrderEmpNo,OrderEmpName,1,0,0,StationID,0,1,@p1 from Orders where Orders_id = @p2",
+                    newOrdersId, currentorderID, oldId });
                 //复制菜品
                 string cols = "AddNum,FoodNO,FoodName,KindNo,KindName,FoodUnitName,Price,Quantity,DisCount,Amount,Describe,CanDisCount,OrderTime,OrderEmpNo,OrderEmpName,OrderType,CauseNo,CauseName,CancelCurrentNum,CancelAllNum,StationID,Brief,OrderFoodStr1,OrderFoodStr2,OrderFoodStr3,OrderFoodInt1,OrderFoodInt2,OrderFoodInt3";
                 foreach (OrderFood of in new OrderFoodBLL().GetAllItems(2, new OrderFood() { OrderID = oldId }))
                 {
-                    al.Add(string.Format("insert into OrderFood (OrderFood_id,OrderID,OldOrderID,{0}) select '{1}','{2}',OldOrderID,{0} from OrderFood where OrderFood_id = '{3}'",
-                        cols, BaseManager.GetTabCurrentID("OrderFood"), newOrdersId, of.OrderFood_id.Replace("'", "''")));
+                    al.Add(new object[] { string.Format("insert into OrderFood (OrderFood_id,OrderID,OldOrderID,{0}) select @p0,@p1,OldOrderID,{0} from OrderFood where OrderFood_id = @p2", cols),
+                        BaseManager.GetTabCurrentID("OrderFood"), newOrdersId, of.OrderFood_id });
                 }
-                al.Add("update Orders set OrderType = " + (int)EnumHelper.OrderType.rePay + ", RePayDescribe = '" + cause.Replace("'", "''") + "' where Orders_id = '" + oldId.Replace("'", "''") + "'");
+                al.Add(new object[] { "update Orders set OrderType = @p0, RePayDescribe = @p1 where Orders_id = @p2", (int)EnumHelper.OrderType.rePay, cause, oldId });
                 if (ordersBLL.Edit(al.ToArray()).Equals("ok"))
                 {
                     LogActionHelper.AddAction("反结账", "", "", oldId, cause);

@@ -752,22 +752,12 @@ namespace TALSAVEL.Cater.UI
         /// </summary>
         private void Btn_Restart_Click(object sender, EventArgs e)
         {
-            Process[] allProcess = Process.GetProcesses();
-            int iProcess;
-            for (iProcess = 0; iProcess < allProcess.Length; iProcess++)
+            foreach (string name in new string[] { "WX", "TALSAVEL.Service" })
             {
                 // Only the first process with each name is killed.
-                if (allProcess[iProcess].ProcessName == "WX")
+                foreach (Process p in Process.GetProcessesByName(name))
                 {
-                    allProcess[iProcess].Kill();
-                    break ;
-                }
-            }
-            for (iProcess = 0; iProcess < allProcess.Length; iProcess++)
-            {
-                if (allProcess[iProcess].ProcessName == "TALSAVEL.Service")
-                {
-                    allProcess[iProcess].Kill();
+                    p.Kill();
                     break;
                 }
             }

@@ -319,16 +319,7 @@ namespace TALSAVEL.Cater.UI
                         // 第三方平台需要的上传操作
                         if (type.Equals("1"))
                         {
-                            bool flagOfAllRun = false;
-                            Process[] proceStart = System.Diagnostics.Process.GetProcesses();
-                            for (int i = 0; i < proceStart.Length; i++)
-                            {
-                                if (proceStart[i].ProcessName == "TALSAVEL.UploadData")
-                                {
-                                    flagOfAllRun = true;
-                                    break;
-                                }
-                            }
+                            bool flagOfAllRun = System.Diagnostics.Process.GetProcessesByName("TALSAVEL.UploadData").Length > 0;
 
                             if (flagOfAllRun == false)
                             {
@@ -533,15 +524,15 @@ namespace TALSAVEL.Cater.UI
         /// </summary>
         private void PayMent()
         {
-            List<string> sqls = new List<string>();
+            List<object> sqls = new List<object>();
             string payWayDescribe = string.Empty;
             for (int i = 0; i < billPayKindRowList.Length; i++)
             {
                 double payValue;
                 if (double.TryParse(pnlPayModeList[i].Txt_PayMode.Text.Trim(), out payValue) && payValue != 0)
                 {
-                    sqls.Add(string.Format("insert into OrderPayWay (OrderID,BillPayKind_id,PayValue,StationID) values ('{0}','{1}',{2},'{3}')",
-                        SqlText(OrderId), SqlText(pnlPayModeList[i].Tag.ToString()), payValue, BaseManager.StationID));
+                    sqls.Add(new object[] { "insert into OrderPayWay (OrderID,BillPayKind_id,PayValue,StationID) values (@p0,@p1,@p2,@p3)",
+                        OrderId, pnlPayModeList[i].Tag.ToString(), payValue, BaseManager.StationID });
                     payWayDescribe += billPayKindRowList[i]["PayKindName"].ToString() + ":" + payValue.ToString("0.00") + ";";
                 }
             }
@@ -553,16 +544,16 @@ namespace TALSAVEL.Cater.UI
             double invoiceAmount = double.Parse(PMP_BillPrice.TextRemark);
             //签单时备注为 客户情况|同意领导
             string orderBrief = PMP_OrderBrief.TextRemark.Trim() + (IsUseQD ? "|" + PMP_OrderBriefQD.TextRemark.Trim() : "");
-            sqls.Insert(0, string.Format("update Orders set CheckOutTime='{0}',CheckOutEmpNo='{1}',CheckOutEmpName='{2}',IsPayOff=1,PeopleNum={3},TotalAmount={4},DisTotalAmount={5},NoDisTotalAmount={6},Discount={7},DiscountAmount={8},Oddment={9},Change={10},FactAmount={11},IsInvoice={12},InvoiceCode='{13}',InvoiceAmount={14},PayWayDescribe='{15}',OrderStr1='{16}',OrderStr2='{17}',OrderStr3='{18}' where Orders_id='{19}'",
-                DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), SqlText(BaseManager.UserID), SqlText(BaseManager.UserName), Convert.ToInt32(Txt_PersonNo.Text),
+            sqls.Insert(0, new object[] { "update Orders set CheckOutTime=@p0,CheckOutEmpNo=@p1,CheckOutEmpName=@p2,IsPayOff=1,PeopleNum=@p3,TotalAmount=@p4,DisTotalAmount=@p5,NoDisTotalAmount=@p6,Discount=@p7,DiscountAmount=@p8,Oddment=@p9,Change=@p10,FactAmount=@p11,IsInvoice=@p12,InvoiceCode=@p13,InvoiceAmount=@p14,PayWayDescribe=@p15,OrderStr1=@p16,OrderStr2=@p17,OrderStr3=@p18 where Orders_id=@p19",
+                DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), BaseManager.UserID, BaseManager.UserName, Convert.ToInt32(Txt_PersonNo.Text),
                 _totalPrice.ToString("0.00"), _disCount.ToString("0.00"), _notDisCount.ToString("0.00"), Convert.ToInt32(PMP_DisCount.TextRemark),
                 double.Parse(PMP_DiscountPrice.TextRemark).ToString("0.00"), (double.Parse(PMP_GoZero.TextRemark) + double.Parse(PMP_DoubleGoZero.TextRemark)).ToString("0.00"),
-                change.ToString("0.00"), double.Parse(PMP_Total.TextRemark).ToString("0.00"), invoiceAmount > 0 ? 1 : 0, SqlText(PMP_BillNo.TextRemark.Trim()),
-                invoiceAmount.ToString("0.00"), SqlText(payWayDescribe), SqlText(orderBrief), SqlText(CardNo), SqlText(TransSerial), SqlText(OrderId)));
+                change.ToString("0.00"), double.Parse(PMP_Total.TextRemark).ToString("0.00"), invoiceAmount > 0 ? 1 : 0, PMP_BillNo.TextRemark.Trim(),
+                invoiceAmount.ToString("0.00"), payWayDescribe, orderBrief, CardNo, TransSerial, OrderId });
             //结账后房台状态(反结账生成的账单不占用房台)
             if (string.IsNullOrEmpty(orders.RePayOrderID))
-                sqls.Add("update Tables set TableState_id = '" + BaseManager.GetWholeID(Rdo_Null.Checked ? EnumHelper.TabState.emptyTable : EnumHelper.TabState.knotTable) +
-                    "',TableInt1=0 where Tables_id = '" + SqlText(TabId) + "'");
+                sqls.Add(new object[] { "update Tables set TableState_id = @p0,TableInt1=0 where Tables_id = @p1",
+                    BaseManager.GetWholeID(Rdo_Null.Checked ? EnumHelper.TabState.emptyTable : EnumHelper.TabState.knotTable), TabId });
             if (ordersBLL.Edit(sqls.ToArray()).Equals("ok"))
             {
                 PrintJobHelper.PrintJob(_ofPrintNOStr, EnumHelper.PrintType.orderClose, OrderId, 0, (Chk_AllDisCount.Checked ? "1" : "0") + "$" + ConsumeReturnJson);
@@ -642,11 +633,6 @@ namespace TALSAVEL.Cater.UI
         private void Btn_CashBox_Click(object sender, EventArgs e)
         {
             PrintJobHelper.PrintJob("", EnumHelper.PrintType.cashBox, OrderId, 0, "");
-        }
-
-        private static string SqlText(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
         }
         #endregion
     }

@@ -1007,11 +1007,6 @@ namespace TALSAVEL.Cater.UI
             }
         }
 
-        private static string SqlText(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
-
         /// <summary>
         /// 送单:新开账单或在原账单上加菜(AddNum加1),写入菜品,开台,打印厨房及吧台点菜单,返回桌台
         /// </summary>
@@ -1030,39 +1025,39 @@ namespace TALSAVEL.Cater.UI
             bool isSent = false;
             try
             {
-                DataRow[] addRows = isNew ? new DataRow[0] : ordersBLL.GetAllItems(null).Select("Orders_id='" + SqlText(OrderId) + "'");
+                DataRow[] addRows = isNew ? new DataRow[0] : ordersBLL.GetAllItems(null).Select("Orders_id='" + OrderId.Replace("'", "''") + "'");
                 int addNum = addRows.Length > 0 ? Convert.ToInt32(addRows[0]["AddNum"]) + 1 : addStationNum;
                 string now = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-                string empNo = SqlText(cbo_psnNo.SelectedValue.ToString());
-                string empName = SqlText(cbo_psnNo.Text);
+                string empNo = cbo_psnNo.SelectedValue.ToString();
+                string empName = cbo_psnNo.Text;
                 int psnSum = int.Parse(txt_psnSum.Text.Trim());
                 if (isNew)
                 {
                     OrderId = BaseManager.GetTabCurrentID("Orders");
                 }
-                List<string> sqls = new List<string>();
+                List<object> sqls = new List<object>();
                 string foodNOs = string.Empty;
                 double total = 0;
                 foreach (DataRow dr in foodTemporaryTable.Rows)
                 {
                     total += Convert.ToDouble(dr["Clm_Total"]);
                     foodNOs += "'" + dr["Clm_FoodNO"] + "',";
-                    sqls.Add(string.Format("insert into OrderFood (OrderFood_id,OrderID,AddNum,FoodNO,FoodName,KindNo,KindName,FoodUnitName,Price,Quantity,DisCount,Amount,Describe,CanDisCount,OrderTime,OrderEmpNo,OrderEmpName,OrderType,StationID,CancelCurrentNum,CancelAllNum,Brief,OrderFoodStr1,OrderFoodInt1,OrderFoodInt2) values ('{0}','{1}',{2},'{3}','{4}','{5}','{6}','{7}',{8},{9},{10},{11},'{12}',{13},'{14}','{15}','{16}',1,'{17}',0,0,'{18}','{19}',0,{20})",
-                        BaseManager.GetTabCurrentID("OrderFood"), OrderId, addNum, SqlText(dr["Clm_FoodNO"].ToString()), SqlText(dr["Clm_FoodName"].ToString()),
-                        SqlText(dr["Clm_KindNo"].ToString()), SqlText(dr["Clm_KindName"].ToString()), SqlText(dr["Clm_FoodUnit"].ToString()),
+                    sqls.Add(new object[] { "insert into OrderFood (OrderFood_id,OrderID,AddNum,FoodNO,FoodName,KindNo,KindName,FoodUnitName,Price,Quantity,DisCount,Amount,Describe,CanDisCount,OrderTime,OrderEmpNo,OrderEmpName,OrderType,StationID,CancelCurrentNum,CancelAllNum,Brief,OrderFoodStr1,OrderFoodInt1,OrderFoodInt2) values (@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,@p9,@p10,@p11,@p12,@p13,@p14,@p15,@p16,1,@p17,0,0,@p18,@p19,0,@p20)",
+                        BaseManager.GetTabCurrentID("OrderFood"), OrderId, addNum, dr["Clm_FoodNO"].ToString(), dr["Clm_FoodName"].ToString(),
+                        dr["Clm_KindNo"].ToString(), dr["Clm_KindName"].ToString(), dr["Clm_FoodUnit"].ToString(),
                         Convert.ToDouble(dr["Clm_Price"]), Convert.ToDouble(dr["Clm_FoodNum"]), Convert.ToInt32(dr["Clm_DisCount"]), Convert.ToDouble(dr["Clm_Total"]),
-                        SqlText(dr["Clm_Remark"].ToString()), Convert.ToInt32(dr["Clm_CanDisCount"]), now, empNo, empName, BaseManager.StationID,
-                        SqlText(dr["Clm_FoodFeel"].ToString()), Convert.ToDouble(dr["Clm_presentUnitPrice"]), Convert.ToInt32(dr["Clm_OrderFoodInt2"])));
+                        dr["Clm_Remark"].ToString(), Convert.ToInt32(dr["Clm_CanDisCount"]), now, empNo, empName, BaseManager.StationID,
+                        dr["Clm_FoodFeel"].ToString(), Convert.ToDouble(dr["Clm_presentUnitPrice"]).ToString(), Convert.ToInt32(dr["Clm_OrderFoodInt2"]) });
                 }
                 if (isNew)
                 {
-                    sqls.Insert(0, string.Format("insert into Orders (Orders_id,OrderTime,TableID,PeopleNum,TotalAmount,OrderEmpNo,OrderEmpName,OrderType,IsPayOff,IsInvoice,StationID,IsUpload,PrintNum) values ('{0}','{1}','{2}',{3},{4},'{5}','{6}',1,0,0,'{7}',0,1)",
-                        OrderId, now, SqlText(TabId), psnSum, total, empNo, empName, BaseManager.StationID));
-                    sqls.Add("update Tables set TableState_id = '" + BaseManager.GetWholeID(EnumHelper.TabState.openTable) + "' where Tables_id = '" + SqlText(TabId) + "'");
+                    sqls.Insert(0, new object[] { "insert into Orders (Orders_id,OrderTime,TableID,PeopleNum,TotalAmount,OrderEmpNo,OrderEmpName,OrderType,IsPayOff,IsInvoice,StationID,IsUpload,PrintNum) values (@p0,@p1,@p2,@p3,@p4,@p5,@p6,1,0,0,@p7,0,1)",
+                        OrderId, now, TabId, psnSum, total, empNo, empName, BaseManager.StationID });
+                    sqls.Add(new object[] { "update Tables set TableState_id = @p0 where Tables_id = @p1", BaseManager.GetWholeID(EnumHelper.TabState.openTable), TabId });
                 }
                 else
                 {
-                    sqls.Insert(0, string.Format("update Orders set PeopleNum={0},TotalAmount=TotalAmount+{1} where Orders_id = '{2}'", psnSum, total, SqlText(OrderId)));
+                    sqls.Insert(0, new object[] { "update Orders set PeopleNum=@p0,TotalAmount=TotalAmount+@p1 where Orders_id = @p2", psnSum, total, OrderId });
                 }
                 if (ordersBLL.Edit(sqls.ToArray()).Equals("ok"))
                 {
@@ -1096,7 +1091,7 @@ namespace TALSAVEL.Cater.UI
             {
                 return;
             }
-            DataRow[] addRows = string.IsNullOrEmpty(OrderId) ? new DataRow[0] : ordersBLL.GetAllItems(null).Select("Orders_id='" + SqlText(OrderId) + "'");
+            DataRow[] addRows = string.IsNullOrEmpty(OrderId) ? new DataRow[0] : ordersBLL.GetAllItems(null).Select("Orders_id='" + OrderId.Replace("'", "''") + "'");
             FrmValiGroupBuy frm = new FrmValiGroupBuy();
             frm.Vial_GBType = "1";
             frm.Vial_OrderId = OrderId;

@@ -143,25 +143,13 @@ namespace TALSAVEL.Cater.UI
                             pbStatus.Value = 100;
                             System.Threading.Thread.Sleep(100);
                             lblStatus.Text = "还原成功！";
-                            // This one process snapshot serves both loops. Each loop kills only
-                            // the first matching process.
-                            System.Diagnostics.Process[] pro = System.Diagnostics.Process.GetProcesses();
-                            for (int j = 0; j < pro.Length; j++)
+                            // Each name kills only the first matching process.
+                            //打开的外部进程及微信服务程序
+                            foreach (string name in new string[] { "WX", "TALSAVEL.Service" })
                             {
-                                //打开的外部进程
-                                if (pro[j].ProcessName == "WX")
+                                foreach (System.Diagnostics.Process p in System.Diagnostics.Process.GetProcessesByName(name))
                                 {
-                                    pro[j].Kill();
-                                    break;
-                                }
-                            }
-                            //关闭微信服务程序
-                            for (int i = 0; i < pro.Length; i++)
-                            {
-                                //打开的外部进程
-                                if (pro[i].ProcessName == "TALSAVEL.Service")
-                                {
-                                    pro[i].Kill();
+                                    p.Kill();
                                     break;
                                 }
                             }
