@@ -11,7 +11,6 @@ using System.Linq;
 using System.Net;
 using System.Text;
 using System.Threading;
-using System.Web;
 using Newtonsoft.Json;
 
 namespace Alipay
@@ -41,7 +40,9 @@ namespace Alipay
                     HttpListenerContext c;
                     try { c = http.GetContext(); } catch (Exception) { return; }
                     string raw = c.Request.HttpMethod == "GET" ? c.Request.Url.Query.TrimStart('?') : new StreamReader(c.Request.InputStream, Encoding.UTF8).ReadToEnd();
-                    var f = HttpUtility.ParseQueryString(raw);
+                    Dictionary<string, string> f = new Dictionary<string, string>();
+                    foreach (string kv in raw.Split('&'))
+                        if (kv.IndexOf('=') > 0) f[kv.Substring(0, kv.IndexOf('='))] = Uri.UnescapeDataString(kv.Substring(kv.IndexOf('=') + 1).Replace('+', ' '));
                     object answer;
                     lock (Trades) answer = Answer(c.Request.Url.Segments.Last(), f);
                     byte[] r = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(answer));
@@ -53,18 +54,24 @@ namespace Alipay
 
         public void Stop() { http.Stop(); }
 
-        object Answer(string action, System.Collections.Specialized.NameValueCollection f)
+        static string Get(Dictionary<string, string> f, string key)
+        {
+            string v;
+            return f.TryGetValue(key, out v) ? v : "";
+        }
+
+        object Answer(string action, Dictionary<string, string> f)
         {
             if (action == "setpaid")
             {
                 PaidCodes.Add(f["auth_code"]);
                 return new { code = "10000" };
             }
-            string method = f["method"] ?? "";
+            string method = Get(f, "method");
             Requests.Add(method);
-            Hashtable biz = JsonConvert.DeserializeObject<Hashtable>(f["biz_content"] ?? "{}");
+            Hashtable biz = JsonConvert.DeserializeObject<Hashtable>(Get(f, "biz_content") == "" ? "{}" : Get(f, "biz_content"));
             object response;
-            if (string.IsNullOrEmpty(f["app_id"]) || string.IsNullOrEmpty(f["sign"]))
+            if (Get(f, "app_id") == "" || Get(f, "sign") == "")
                 response = new { code = "40002", msg = "Invalid Arguments", sub_msg = "缺少app_id或签名" };
             else if (method == "alipay.trade.pay")
             {
@@ -98,7 +105,7 @@ namespace Alipay
         static void Main(string[] args)
         {
             Service s = new Service();
-            int port = args.Length > 0 ? int.Parse(args[0]) : 8744;
+            int port = args.Length > 0 ? int.Parse(args[0]) : 8738;
             s.Start(port);
             Console.WriteLine("Alipay on http://127.0.0.1:" + port + "/gateway.do");
             Thread.Sleep(Timeout.Infinite);

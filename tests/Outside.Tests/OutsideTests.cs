@@ -36,7 +36,7 @@ namespace TALSAVEL.Tests
             + "('S1F1','S10001','1001','宫保鸡丁','01','热菜','份',28,2,56,1,datetime('now','localtime'),'管理员',''),('S1F2','S10001','1002','米饭','01','热菜','份',2,3,6,0,datetime('now','localtime'),'管理员',''),"
             + "('S1F3','S10002','1001','宫保鸡丁','01','热菜','份',28,2,56,1,datetime('now','localtime'),'管理员',''),('S1F4','S10002','1002','米饭','01','热菜','份',2,3,6,0,datetime('now','localtime'),'管理员','');"
             + "insert into OrderPayWay(OrderID,BillPayKind_id,PayValue,StationID) values('S10001','S100001',60,'S1');"
-            + "insert into BillPayKind values('S100003','04','会员卡','S1',1,3,''),('S100004','05','支付宝','S1',1,4,'');"
+            + "insert into BillPayKind values('S100003','04','会员卡','S1',1,3,''),('S100004','05','支付宝','S1',1,4,''),('S100005','06','大众闪惠','S1',1,5,''),('S100006','07','大众券','S1',1,6,'');"
             + "update Tables set TableState_id='S100002' where Tables_id='S100001';";
 
         const string Key = "-----BEGIN RSA PRIVATE KEY-----\nMIIBOgIBAAJBANubjc0PsQQUDSlj95muvLtzI6I9zXROnBoflboEbM7jcdK5zxQvfoXKlSDixv6ni9Y+g2ZzZqjh4fs20e2CzQ8CAwEAAQJAHINE1PQNmqbz0oTtN+HtFTVs0frOOySdtfKV4RIEApRdlhlqMMuR45KGhEDOPn5WytJ6D1v3PZR0zCVtP0RH2QIhAP0l6q5ZaXXpKkLkitcV8WkrHvU2EcEj1x3I5jRxwLFtAiEA3hTn6OoD9a7/B1QpaNhMEwyQI9c01K2EPdC1uMAY5usCIQDIK+lMgCsiL4NZbbpTpWhFTvGl2GFlpd9+D9PoeGJ0aQIgVFVOB8WuAUMV93t/SiAxK16u8d1MY6MMv8ic6W6RRkcCIGfgdhY9sQNwamGcg7cVn+etU5899f9qpigO4403Gq6g\n-----END RSA PRIVATE KEY-----\n";
@@ -134,13 +134,15 @@ namespace TALSAVEL.Tests
         public void ValidCouponIsConsumedOnceAndItsVoucherLandsOnTheBill()
         {
             GroupBuy.Service gb = Coupons("APP1");
-            Assert.Equal(DialogResult.OK, VerifyDianping());
+            UCOrderClose uoc = Checkout();
+            Assert.True(VerifyDianping(uoc));
             Assert.True(gb.Coupons[0].Used);
             Assert.Equal(new[] { "S10002|DZ88100|DZ|0|100|1|88抵100,1234567890" },
                 Rows("select OrderID,FoodNO,KindNo,Amount,OrderFoodStr3,OrderFoodInt1,Describe from OrderFood where KindNo='DZ'"));
+            Assert.Equal(100d, F<double>(uoc, "DZAmount"));
 
             // the same coupon again: the platform says used, the register already has it
-            Assert.NotEqual(DialogResult.OK, VerifyDianping());
+            Assert.False(VerifyDianping(uoc));
             Assert.Equal(1L, V("select count(*) from OrderFood where KindNo='DZ'"));
         }
 
@@ -148,14 +150,19 @@ namespace TALSAVEL.Tests
         public void MeituanCouponSignedWithAWrongSecretIsRefused()
         {
             GroupBuy.Service gb = Coupons("WRONG");
-            FrmValiGroupBuy f = GroupBuyForm();
-            F<RadioButton>(f, "rdo_MT").Checked = true;
-            F<Control>(f, "txt_MTBatchSerial1").Text = "123456789012";
-            Assert.Equal("签名错误", F<Control>(f, "lblMTBatchInfo1").Text);
-            Call(f, "IBtn_MTBatchVerify_Click");
+            string info = null;
+            Dialogs(f =>
+            {
+                F<RadioButton>(f, "rdo_MT").Checked = true;
+                F<Control>(f, "txt_MTBatchSerial1").Text = "123456789012";
+                info = F<Control>(f, "lblMTBatchInfo1").Text;
+                Call(f, "IBtn_MTBatchVerify_Click");
+                Call(f, "IBtn_MTBatchVerifyCancel_Click");
+            });
+            Call(Checkout(), "Btn_GroupBuy_Click");
+            Assert.Equal("签名错误", info);
             Assert.False(gb.Coupons[1].Used);
             Assert.Equal(0L, V("select count(*) from OrderFood where KindNo='MT'"));
-            f.Dispose();
         }
 
         [Fact]
@@ -179,9 +186,18 @@ namespace TALSAVEL.Tests
             Call(uoc, "Btn_Member_Click");
             Assert.Equal(new[] { "62.00|" + "http://127.0.0.1:" + port + "/card/" }, Rows("select OrderFoodStr2,Brief from OrderFood where KindNo='YK'"));
 
-            // a wrong SMS code, then cancel: nothing is charged
-            Dialogs(null, f => { Call(f, "Btn_SendPWD_Click"); Fill(f, "000000"); Call(f, "btn_OK_Click"); Call(f, "btn_Cancel_Click"); });
+            // a wrong SMS code is refused and charges nothing (the dialog cancelled), the right one pays
+            string refused = null;
+            Dialogs(null, f =>
+            {
+                Call(f, "Btn_SendPWD_Click");
+                Fill(f, "000000");
+                Call(f, "btn_OK_Click");
+                refused = F<Control>(f, "lblInfo").Text;
+                Call(f, "btn_Cancel_Click");
+            });
             Call(uoc, "Btn_Statement_Click");
+            Assert.Equal("消费密码错误,请重新输入.", refused);
             Assert.Equal(100m, cards.Cards[0].Balance);
             Assert.Equal(0, V("select IsPayOff from Orders where Orders_id='S10002'"));
 
@@ -195,43 +211,25 @@ namespace TALSAVEL.Tests
         public void AlipayUnpaidLeavesTheBillOpenAndPaidSettlesIt()
         {
             Alipay.Service ali = new Alipay.Service();
-            File.AppendAllText("/tmp/ext/trace.log", "2\n");
             int port = FreePort();
-            File.AppendAllText("/tmp/ext/trace.log", "3\n");
             ali.Start(port);
-            File.AppendAllText("/tmp/ext/trace.log", "4\n");
             stops.Add(ali.Stop);
-            File.AppendAllText("/tmp/ext/trace.log", "5\n");
             File.WriteAllText(BaseManager.privateKeyPem = Dir + "cater_private_key.pem", Key);
-            File.AppendAllText("/tmp/ext/trace.log", "6\n");
             BaseManager.AlipayServerUrl = "http://127.0.0.1:" + port + "/gateway.do?charset=utf-8";
-            File.AppendAllText("/tmp/ext/trace.log", "7\n");
             BaseManager.AlipayAPPID = "2016000000000001";
-            File.AppendAllText("/tmp/ext/trace.log", "8\n");
             UCOrderClose uoc = Checkout();
-            File.AppendAllText("/tmp/ext/trace.log", "9\n");
 
             Dialogs(f => Fill(f, "287634438256643"), null);
-            File.AppendAllText("/tmp/ext/trace.log", "11\n");
             Call(uoc, "Btn_Alipay_Click");
-            File.AppendAllText("/tmp/ext/trace.log", "12\n");
             Assert.Equal(new[] { "alipay.trade.pay" }, ali.Requests);
-            File.AppendAllText("/tmp/ext/trace.log", "13\n");
             Assert.Equal(0L, V("select count(*) from OrderFood where KindNo='ZFB'"));
-            File.AppendAllText("/tmp/ext/trace.log", "14\n");
             Assert.Equal(0, V("select IsPayOff from Orders where Orders_id='S10002'"));
-            File.AppendAllText("/tmp/ext/trace.log", "15\n");
 
             ali.SetPaid("287634438256643");
-            File.AppendAllText("/tmp/ext/trace.log", "17\n");
             Dialogs(f => Fill(f, "287634438256643"), null);
-            File.AppendAllText("/tmp/ext/trace.log", "18\n");
             Call(uoc, "Btn_Alipay_Click");
-            File.AppendAllText("/tmp/ext/trace.log", "19\n");
             Assert.Equal(new[] { "62.00|62.00" }, Rows("select OrderFoodStr2,OrderFoodStr3 from OrderFood where KindNo='ZFB'"));
-            File.AppendAllText("/tmp/ext/trace.log", "20\n");
             Assert.Equal(1, V("select IsPayOff from Orders where Orders_id='S10002'"));
-            File.AppendAllText("/tmp/ext/trace.log", "21\n");
         }
 
         [Fact]
@@ -293,24 +291,19 @@ namespace TALSAVEL.Tests
             return gb;
         }
 
-        /// <summary>Checkout's 团购 button as a voucher for the open bill: the serial typed, 验证消费, then OK.</summary>
-        DialogResult VerifyDianping()
+        /// <summary>Checkout's 团购 button: the serial typed, 验证消费, then OK when it was taken.</summary>
+        bool VerifyDianping(UCOrderClose uoc)
         {
-            FrmValiGroupBuy f = GroupBuyForm();
-            F<Control>(f, "txt_DZBatchSerial1").Text = "1234567890";
-            Call(f, "IBtn_DZBatchVerify_Click");
-            if (F<Control>(f, "IBtn_DZBatchVerifyOK").Visible) Call(f, "IBtn_VerifyOK_Click");
-            DialogResult r = f.DialogResult;
-            f.Dispose();
-            return r;
-        }
-
-        static FrmValiGroupBuy GroupBuyForm()
-        {
-            FrmValiGroupBuy f = new FrmValiGroupBuy { Vial_OrderId = "S10002", Vial_TabId = "S100001", Vial_GBType = "0", Vial_AddNum = 1, Vial_PeopleNum = 2, Vial_SendType = "现做" };
-            f.Show();
-            Application.DoEvents();
-            return f;
+            bool taken = false;
+            Dialogs(f =>
+            {
+                F<Control>(f, "txt_DZBatchSerial1").Text = "1234567890";
+                Call(f, "IBtn_DZBatchVerify_Click");
+                taken = F<Control>(f, "IBtn_DZBatchVerifyOK").Visible;
+                Call(f, taken ? "IBtn_VerifyOK_Click" : "IBtn_VerifyCancel_Click");
+            });
+            Call(uoc, "Btn_GroupBuy_Click");
+            return taken;
         }
 
         UCOrderClose Checkout()
@@ -357,7 +350,8 @@ namespace TALSAVEL.Tests
         static void Call(object o, string name, params object[] args)
         {
             o.GetType().GetMethod(name, All).Invoke(o, args.Length == 0 ? new object[] { null, null } : args);
-            Application.DoEvents();
+            // not after a dialog closed itself: Mono's modal loop would miss its end
+            if (!((Control)o).IsDisposed) Application.DoEvents();
             Exception e = failure;
             failure = null;
             if (e != null) throw e;
@@ -387,7 +381,6 @@ namespace TALSAVEL.Tests
                 Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal && x.Visible);
                 if (f == null || f == last || todo.Count == 0) return;
                 last = f;
-                File.AppendAllText("/tmp/ext/trace.log", "dlg " + f.Text + "\n");
                 Action<Form> act = todo.Dequeue();
                 try { if (act != null) act(f); }
                 catch (Exception e) { failure = e; }

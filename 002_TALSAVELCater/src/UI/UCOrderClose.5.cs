@@ -393,7 +393,7 @@ namespace TALSAVEL.Cater.UI
                 return null;
             }
             param.Add("sign", sign);
-            string strResult = BaseManager.PostRequest(BaseManager.AlipayServerUrl, string.Join("&", param.Select(p => p.Key + "=" + System.Web.HttpUtility.UrlEncode(p.Value))), 30000, System.Text.Encoding.UTF8, System.Text.Encoding.UTF8);
+            string strResult = BaseManager.PostRequest(BaseManager.AlipayServerUrl, string.Join("&", param.Select(p => p.Key + "=" + Uri.EscapeDataString(p.Value))), 30000, System.Text.Encoding.UTF8, System.Text.Encoding.UTF8);
             if (strResult == "")
             {
                 TalsavelMsgBox.Show(null, "支付宝服务器访问有误,请稍后再试！", "提示", TalsavelMsgBoxIcon.Error);
