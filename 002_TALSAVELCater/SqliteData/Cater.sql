@@ -61,6 +61,8 @@ INSERT INTO Sys_Station VALUES('S1','总店','00','2024-01-01','addr','000','','
 INSERT INTO Sys_Role(Sys_Role_id,Rname,Rbrief) VALUES(1,'管理员','');
 -- admin / password "admin": EmpPwd = lower-case hex MD5 (BaseManager.Encrypt)
 INSERT INTO Sys_Employee VALUES('S100001','admin','管理员','21232f297a57a5a743894a0e4a801fc3',0,'1',100,0,0,0,'','S1',1,0,'');
+-- the test account FrmLogin shows (测试账号: 001 / 123456)
+INSERT INTO Sys_Employee VALUES('S100002','001','测试','e10adc3949ba59abbe56e057f20f883e',0,'1',100,0,0,0,'','S1',1,0,'');
 INSERT INTO Sys_WorkTime VALUES('S100001','中市','06:00:00','14:00:00',1,'S1');
 INSERT INTO Sys_WorkTime VALUES('S100002','晚市','14:00:00','22:00:00',2,'S1');
 INSERT INTO Sys_WorkTime VALUES('S100003','夜市','22:00:00','06:00:00',3,'S1');
@@ -69,7 +71,7 @@ INSERT INTO TableState VALUES('S100002','00002','开台','#00FF00','', 'S1',1,2,
 INSERT INTO TableState VALUES('S100003','00003','结账完成','#0000FF','', 'S1',1,3,'');
 INSERT INTO TableState VALUES('S100004','00004','已下账','#FF0000','', 'S1',1,4,'');
 INSERT INTO BillPayKind VALUES('S100001','01','现金','S1',1,1,'');
-INSERT INTO SerialList(SerialList_id,SQ) VALUES('orders',0),('orderfood',0),('orderpeople',0),('drinkpurchases',0),('lineuser',0),('tables',0),('tablekind',0),('billcause',0),('sys_worktime',3),('sys_employee',1),('foodfeelgroup',0),('foodfeel',0),('food',0),('sys_station',0);
+INSERT INTO SerialList(SerialList_id,SQ) VALUES('orders',0),('orderfood',0),('orderpeople',0),('drinkpurchases',0),('lineuser',0),('tables',0),('tablekind',0),('billcause',0),('sys_worktime',3),('sys_employee',2),('foodfeelgroup',0),('foodfeel',0),('food',0),('sys_station',0);
 INSERT INTO Sale_Role_Power(Sys_Role_id,UCName,UCControlName,Power) VALUES
  (1,'UCOrderClose','Btn_Statement',1),(1,'UCOrderClose','Btn_CFoodCancel',1),(1,'UCOrderClose','Btn_CashBox',1),
  (1,'UCOrderDishes','Btn_FoodOK',1),(1,'UCOrderDishes','btn_orderDishes',1),(1,'UCOrderDishes','btn_sendOrder',1),(1,'UCOrderDishes','btn_gift',1),

@@ -34,7 +34,7 @@ namespace TALSAVEL.Tests
             + "insert into PrinterFood(PrinterID,FoodID) values(1,'1001'),(1,'1002'),(1,'2001'),(2,'1001'),(2,'1002');"
             + "insert into BillPayKind values('S100002','02','银联卡','S1',1,2,'');"
             + "update Sys_Employee set DiscAllPercent=80,MaxDiscAmt=100,MaxOddment=5;"
-            + "insert into Sys_Employee(Sys_Employee_id,EmpNo,EmpName,RoleIds,StationID,IsRevoked) values('S100002','101','小王','3','S1',1);";
+            + "insert into Sys_Employee(Sys_Employee_id,EmpNo,EmpName,RoleIds,StationID,IsRevoked) values('S100009','101','小王','3','S1',1);";
 
         // an open bill on table 101: 宫保鸡丁 x2 (56, discountable) and rice x3 (6, not)
         const string Open = "insert into Orders(Orders_id,OrderTime,TableID,PeopleNum,StationID) values('S10001',datetime('now','localtime'),'S100001',2,'S1');"
