@@ -271,5 +271,20 @@ namespace TALSAVEL.Tests
             Assert.False(F<Control>(board, "Btn_Inc").Enabled);
             Assert.Equal("false", F<Control>(board, "Btn_Inc").Tag);
         }
+
+        [Fact]
+        public void HandheldOrderMessageRefreshesTheBoardAndTheOpenOrder()
+        {
+            Login();
+            Select("102");                      // an empty table: the till opens ordering on it
+            UCOrderDishes uod = board.uod;
+            Q(OpenOrder);                       // meanwhile a handheld orders two dishes on 102
+            // the print service posts 2000 with "1"+table number to the window titled FrmSaleName (stubs/winapi)
+            UCOrderClose.PostMessage((int)UCOrderClose.FindWindow(null, XmlHelper.GetXmlValue("FrmSaleName")), 2000, 1102, 0);
+            for (int i = 0; i < 50 && uod.OrderId == null; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(100); }
+            Assert.Equal("S100002", Tile("102").TabStateNo);
+            Assert.Equal(2, F<DataGridView>(board, "Dgv_FoodList").Rows.Count);
+            Assert.Equal("S12401010001|1|账单号:2401010001", uod.OrderId + "|" + uod.addStationNum + "|" + uod.lbl_billNo.Text);
+        }
     }
 }
