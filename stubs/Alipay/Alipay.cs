@@ -1,5 +1,5 @@
 // Plain stand-in for the Alipay gateway (a billing service): alipay.trade.pay answers every payment
-// code unpaid unless SetPaid (or /setpaid?auth_code=) marked it paid, and then keeps the trade;
+// code unpaid unless a test's own SetPaid call marked it paid, and then keeps the trade;
 // alipay.trade.cancel cancels a kept trade. Requests without app_id or sign are refused; the
 // signature itself is not checked.
 // Usage: Alipay.exe PORT   (gateway at http://127.0.0.1:PORT/gateway.do)
@@ -62,11 +62,6 @@ namespace Alipay
 
         object Answer(string action, Dictionary<string, string> f)
         {
-            if (action == "setpaid")
-            {
-                PaidCodes.Add(f["auth_code"]);
-                return new { code = "10000" };
-            }
             string method = Get(f, "method");
             Requests.Add(method);
             Hashtable biz = JsonConvert.DeserializeObject<Hashtable>(Get(f, "biz_content") == "" ? "{}" : Get(f, "biz_content"));

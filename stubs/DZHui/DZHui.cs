@@ -1,6 +1,6 @@
 // Plain stand-in for Dianping's 闪惠 payment service (a billing service): requests carry the token
 // (the DZHUI appId) and an AES-encrypted content (key: the DZHUI appKey). /query answers every order
-// unpaid unless SetPaid (or /setpaid?dpOrderCode=&totalAmount=&receiptAmount=) marked it paid;
+// unpaid unless a test's own SetPaid call marked it paid;
 // /refund refunds a paid order once.
 // Usage: DZHui.exe PORT TOKEN APPKEY
 using System;
@@ -58,11 +58,6 @@ namespace DZHui
 
         object Answer(string action, Dictionary<string, string> f)
         {
-            if (action == "setpaid")
-            {
-                Paid[f["dpOrderCode"]] = new[] { f["totalAmount"], f["receiptAmount"] };
-                return new { code = "1350" };
-            }
             if (!f.ContainsKey("token") || f["token"] != Token) return new { code = "304", msg = "无效的token" };
             Hashtable body;
             try { body = JsonConvert.DeserializeObject<Hashtable>(Aes.Decrypt(f["content"])); }
