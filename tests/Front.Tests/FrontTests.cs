@@ -44,7 +44,7 @@ namespace TALSAVEL.Tests
         {
             File.WriteAllText(Config, Settings);
             TestDb.Reset();
-            if (sql != null) Q(sql);
+            if (sql != null) TestDb.Value(sql);
             XmlHelper.SetXmlValue("OrderDaySTime", DateTime.Now.AddHours(-1).ToString("yyyy-MM-dd HH:mm:ss"));   // the business day, as FrmStart sets it
             XmlHelper.SetXmlValue("OrderDayETime", DateTime.Now.AddHours(23).ToString("yyyy-MM-dd HH:mm:ss"));
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
@@ -112,20 +112,10 @@ namespace TALSAVEL.Tests
 
         static readonly Action<Form> Ok = f => f.DialogResult = DialogResult.OK;
 
-        static object Q(string sql)
-        {
-            using (SQLiteConnection c = new SQLiteConnection("Data Source=" + Path.Combine(Dir, "test.db3")))
-            {
-                c.Open();
-                SQLiteCommand cmd = c.CreateCommand();
-                cmd.CommandText = sql;
-                return cmd.ExecuteScalar();
-            }
-        }
 
         static string S(string sql)
         {
-            return Convert.ToString(Q(sql));
+            return Convert.ToString(TestDb.Value(sql));
         }
 
         [Fact]
@@ -210,7 +200,7 @@ namespace TALSAVEL.Tests
             Select("102");
             Call(board, "Btn_Consum_Click");
             Assert.Equal("S100004|1", S("SELECT TableState_id||'|'||TableInt1 FROM Tables WHERE TableNO='102'"));
-            Assert.Equal(1L, Q("SELECT count(*) FROM PrinterJob WHERE PrintType=1 AND OrderID='S12401010001'"));
+            Assert.Equal(1L, TestDb.Value("SELECT count(*) FROM PrinterJob WHERE PrintType=1 AND OrderID='S12401010001'"));
         }
 
         [Fact]
@@ -278,7 +268,7 @@ namespace TALSAVEL.Tests
             Login();
             Select("102");                      // an empty table: the till opens ordering on it
             UCOrderDishes uod = board.uod;
-            Q(OpenOrder);                       // meanwhile a handheld orders two dishes on 102
+            TestDb.Value(OpenOrder);                       // meanwhile a handheld orders two dishes on 102
             // the print service posts 2000 with "1"+table number to the window titled FrmSaleName (stubs/winapi)
             UCOrderClose.PostMessage((int)UCOrderClose.FindWindow(null, XmlHelper.GetXmlValue("FrmSaleName")), 2000, 1102, 0);
             for (int i = 0; i < 50 && uod.OrderId == null; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(100); }

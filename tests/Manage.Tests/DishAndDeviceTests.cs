@@ -24,9 +24,9 @@ namespace TALSAVEL.Tests
             Ui.Pick(s, "cbo_FoodUnit", 1);
             Ui.Type(s, "txt_FoodNO", "101", "txt_FoodName", "宫保鸡丁", "txt_Price", "28");
             Ui.Btn(s, "talsavelBtnList1", "OK");
-            Ui.Row(s, "dgv_Food", "Food_id", Ui.Q("select Food_id from Food where FoodNO='101'"));
+            Ui.Row(s, "dgv_Food", "Food_id", TestDb.Value("select Food_id from Food where FoodNO='101'"));
             Ui.Save(s, "talsavelBtnList1", "Edit", "txt_Price", "30");
-            Assert.Equal(30.0, Ui.Q("select Price from Food"));
+            Assert.Equal(30.0, TestDb.Value("select Price from Food"));
             Ui.Del(s, "talsavelBtnList1");
             Assert.Equal(0, Ui.N("select count(*) from Food"));
         }
@@ -57,7 +57,7 @@ namespace TALSAVEL.Tests
             Ui.Set(s, "picPath", pic);   // as the file dialog of Btn_SelPic leaves them
             Ui.Set(s, "picSuffix", ".png");
             Ui.Click(s, "Btn_OK");
-            string url = (string)Ui.Q("select ResUrl from Rescource where Id='S100001'");
+            string url = (string)TestDb.Value("select ResUrl from Rescource where Id='S100001'");
             Assert.True(File.Exists(Ui.Dir + "Rescource/" + url));
             Assert.True(File.Exists(Ui.Dir + "Rescource/s_" + url));
         }
@@ -69,7 +69,7 @@ namespace TALSAVEL.Tests
             var s = Ui.Open("UCPrintFood");
             Ui.Click(Ui.F<Panel>(s, "Pnl_PrintList").Controls[0]);
             Ui.F<TreeView>(s, "Tv_FoodTypeList").Nodes[0].Checked = true;
-            Assert.Equal("101", Ui.Q("select FoodID from PrinterFood"));
+            Assert.Equal("101", TestDb.Value("select FoodID from PrinterFood"));
 
             var t = Ui.Open("UCPrintTable");
             Ui.Click(Ui.F<Panel>(t, "Pnl_PrintList").Controls[0]);

@@ -17,11 +17,11 @@ namespace TALSAVEL.Tests
             Ui.F<Control>(s, "txt_AreaParent").Tag = "00";
             Ui.Type(s, "txt_AreaName", "华东", "txtSort", "1");
             Ui.Btn(s, "BtnAreaList", "OK");
-            Assert.Equal("01", Ui.Q("select Sys_Area_id from Sys_Area where AreaName='华东'"));
+            Assert.Equal("01", TestDb.Value("select Sys_Area_id from Sys_Area where AreaName='华东'"));
 
             Ui.Row(s, "dgv_AreaList", "Sys_Area_id", "01");
             Ui.Save(s, "BtnAreaList", "Edit", "txt_AreaName", "华南");
-            Assert.Equal("华南", Ui.Q("select AreaName from Sys_Area where Sys_Area_id='01'"));
+            Assert.Equal("华南", TestDb.Value("select AreaName from Sys_Area where Sys_Area_id='01'"));
             Ui.Row(s, "dgv_AreaList", "Sys_Area_id", "01");
             Ui.Del(s, "BtnAreaList");
             Assert.Equal(0, Ui.N("select count(*) from Sys_Area where Sys_Area_id='01'"));
@@ -33,10 +33,10 @@ namespace TALSAVEL.Tests
             Ui.Login();
             var s = Ui.Open("UCBillCause");
             Ui.Save(s, "BtnListBillCause", "Add", "TxtBillCauseNo", "09", "TxtBillCauseName", "催菜", "txtSort", "9");
-            string id = (string)Ui.Q("select BillCause_id from BillCause where CauseName='催菜'");
+            string id = (string)TestDb.Value("select BillCause_id from BillCause where CauseName='催菜'");
             Ui.Row(s, "DgvBillCauseList", "BillCause_id", id);
             Ui.Save(s, "BtnListBillCause", "Edit", "TxtBillCauseName", "客人取消");
-            Assert.Equal("客人取消", Ui.Q("select CauseName from BillCause where BillCause_id='" + id + "'"));
+            Assert.Equal("客人取消", TestDb.Value("select CauseName from BillCause where BillCause_id='" + id + "'"));
             Ui.Row(s, "DgvBillCauseList", "BillCause_id", id);
             Ui.Del(s, "BtnListBillCause");
             Assert.Equal(0, Ui.N("select count(*) from BillCause where BillCause_id='" + id + "'"));
@@ -76,13 +76,13 @@ namespace TALSAVEL.Tests
             Ui.Click(s, "btn_RoleIdsSO");
             Ui.Type(s, "txt_EmpNo", "1001", "txt_EmpName", "张三");
             Ui.Btn(s, "talsavelBtnList1", "OK");
-            Assert.Equal("1", Ui.Q("select RoleIds from Sys_Employee where EmpNo='1001'"));
+            Assert.Equal("1", TestDb.Value("select RoleIds from Sys_Employee where EmpNo='1001'"));
 
-            Ui.Q("update Sys_Employee set EmpPwd='x' where EmpNo='1001'");
+            TestDb.Value("update Sys_Employee set EmpPwd='x' where EmpNo='1001'");
             Ui.Row(s, "dgv_Employee", "EmpNo", "1001");
             Ui.Answer(Ui.Ok);
             Ui.Click(s, "btn_ResetPwd");
-            Assert.Equal(BaseManager.Encrypt("123456"), Ui.Q("select EmpPwd from Sys_Employee where EmpNo='1001'"));
+            Assert.Equal(BaseManager.Encrypt("123456"), TestDb.Value("select EmpPwd from Sys_Employee where EmpNo='1001'"));
         }
 
         [Fact]
@@ -92,7 +92,7 @@ namespace TALSAVEL.Tests
             var s = Ui.Open("UCChgPwd");
             Ui.Type(s, "txt_OPwd", "admin", "txt_NPwd", "8888", "txt_OKPwd", "8888");
             Ui.Click(s, "IBtn_Update");
-            Assert.Equal(BaseManager.Encrypt("8888"), Ui.Q("select EmpPwd from Sys_Employee where EmpNo='admin'"));
+            Assert.Equal(BaseManager.Encrypt("8888"), TestDb.Value("select EmpPwd from Sys_Employee where EmpNo='admin'"));
         }
 
         [Fact]
@@ -105,7 +105,7 @@ namespace TALSAVEL.Tests
             Ui.F<DateTimePicker>(s, "dtpETime").Value = DateTime.Today.AddHours(10);
             Ui.Type(s, "TxtSys_WorkTimeName", "早市");
             Ui.Btn(s, "BtnListSys_WorkTime", "OK");
-            string id = (string)Ui.Q("select Sys_WorkTime_id from Sys_WorkTime where WorkTimeName='早市'");
+            string id = (string)TestDb.Value("select Sys_WorkTime_id from Sys_WorkTime where WorkTimeName='早市'");
             Ui.Row(s, "DgvSys_WorkTimeList", "Sys_WorkTime_id", id);
             Ui.Del(s, "BtnListSys_WorkTime");
             Assert.Equal(3, Ui.N("select count(*) from Sys_WorkTime"));
@@ -126,7 +126,7 @@ namespace TALSAVEL.Tests
             Ui.Btn(s, "BtnListTables", "OK");
             const string kind = " from Tables join TableKind using(TableKind_id) where KindName='雅座'";
             Assert.Equal(12, Ui.N("select count(*)" + kind));
-            Assert.Equal("012", Ui.Q("select max(TableNO)" + kind));
+            Assert.Equal("012", TestDb.Value("select max(TableNO)" + kind));
         }
 
         [Fact]
@@ -159,8 +159,8 @@ namespace TALSAVEL.Tests
         {
             Ui.Login();
             Ui.Save(Ui.Open("UCOtherIncome"), "BtnListOrders", "Add", "txtTotalAmount", "66", "TxtRemark", "场地费");
-            Assert.Equal(66.0, Ui.Q("select TotalAmount from Orders where OrderType=5"));
-            Assert.Equal("00QXT00011", Ui.Q("select BillPayKind_id from OrderPayWay"));
+            Assert.Equal(66.0, TestDb.Value("select TotalAmount from Orders where OrderType=5"));
+            Assert.Equal("00QXT00011", TestDb.Value("select BillPayKind_id from OrderPayWay"));
         }
 
         [Fact]
@@ -185,14 +185,14 @@ namespace TALSAVEL.Tests
                 Ui.Click(f, "ImgBtn_AddStation");
             });
             Ui.Click(s, "Btn_AddStation");
-            string id = (string)Ui.Q("select Sys_Station_id from Sys_StationAll where StationName='西湖店'");
+            string id = (string)TestDb.Value("select Sys_Station_id from Sys_StationAll where StationName='西湖店'");
             Assert.StartsWith("0101", id);
 
             Ui.Pick(s, "cboArea", 2);
             Ui.Pick(s, "cboStation", 1);
             Ui.Type(s, "txtTelephone", "0571");
             Ui.Btn(s, "BtnListRole", "OK");
-            Assert.Equal("0571", Ui.Q("select Telephone from Sys_Station where Sys_Station_id='" + id + "'"));
+            Assert.Equal("0571", TestDb.Value("select Telephone from Sys_Station where Sys_Station_id='" + id + "'"));
             Assert.Equal(id, XmlHelper.GetXmlValue("StationID"));
         }
     }

@@ -18,11 +18,11 @@ namespace TALSAVEL.Tests
             Ui.Type(s, "txt_CompanyName", "湘味馆", "Txt_DefPwd", "654321");
             Ui.Click(s, "Btn_Ok");
             Assert.Equal("654321", XmlHelper.GetXmlValue("DefPwd"));
-            Assert.Equal("湘味馆", Ui.Q("select AreaName from Sys_Area where Sys_Area_id='00'"));
+            Assert.Equal("湘味馆", TestDb.Value("select AreaName from Sys_Area where Sys_Area_id='00'"));
 
             Ui.Type(s, "txt_sql", "insert into TableFloor(TableFloor_id) values('F9');update TableFloor set FloorName='二楼' where TableFloor_id='F9'");
             Ui.Click(s, "Btn_ExecuteSQL");
-            Assert.Equal("二楼", Ui.Q("select FloorName from TableFloor where TableFloor_id='F9'"));
+            Assert.Equal("二楼", TestDb.Value("select FloorName from TableFloor where TableFloor_id='F9'"));
         }
 
         [Fact]

@@ -35,7 +35,7 @@ namespace TALSAVEL.Tests
             if (pending != null) pending.Stop();
             File.WriteAllText(Config, Settings);
             TestDb.Reset();
-            if (sql != null) Q(sql);
+            if (sql != null) TestDb.Value(sql);
             LogErrorHelper.Exit();
             LogErrorHelper.InitLogError();   // as the program starts (a restore closes it)
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
@@ -145,17 +145,7 @@ namespace TALSAVEL.Tests
 
         public static readonly Action<Form> Ok = f => f.DialogResult = DialogResult.OK;
 
-        public static object Q(string sql, string db = null)
-        {
-            using (SQLiteConnection c = new SQLiteConnection("Data Source=" + (db ?? Path.Combine(Dir, "test.db3"))))
-            {
-                c.Open();
-                SQLiteCommand cmd = c.CreateCommand();
-                cmd.CommandText = sql;
-                return cmd.ExecuteScalar();
-            }
-        }
 
-        public static long N(string sql, string db = null) => Convert.ToInt64(Q(sql, db));
+        public static long N(string sql, string db = null) => Convert.ToInt64(TestDb.Value(sql, db));
     }
 }

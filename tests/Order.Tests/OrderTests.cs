@@ -51,7 +51,7 @@ namespace TALSAVEL.Tests
             // the program's folder ends with a separator; under Mono xunit's domain base does not
             BaseManager.rootPath = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "/";
             TestDb.Reset();
-            Q(Data);
+            TestDb.Table(Data);
             if (!logging)
             {
                 // as Program.Main does
@@ -99,12 +99,12 @@ namespace TALSAVEL.Tests
             Call(uod, "btn_sendOrderNow_Click");
 
             string id = "S1" + Convert.ToDateTime(XmlHelper.GetXmlValue("OrderDaySTime")).ToString("yyMMdd") + "0001";
-            Assert.Equal(new[] { id + "|S100001|1|62|0|1" }, Rows("select Orders_id,TableID,PeopleNum,TotalAmount,IsPayOff,OrderType from Orders"));
+            Assert.Equal(new[] { id + "|S100001|1|62|0|1" }, TestDb.Rows("select Orders_id,TableID,PeopleNum,TotalAmount,IsPayOff,OrderType from Orders"));
             Assert.Equal(new[] { "1001|30|2|60|0|11,加辣,+,2;|加辣|0", "1002|2|1|2|0|||0" },
-                Rows("select FoodNO,Price,Quantity,Amount,AddNum,Brief,Describe,OrderFoodStr1 from OrderFood order by FoodNO"));
-            Assert.Equal("S100002", V("select TableState_id from Tables where Tables_id='S100001'"));
+                TestDb.Rows("select FoodNO,Price,Quantity,Amount,AddNum,Brief,Describe,OrderFoodStr1 from OrderFood order by FoodNO"));
+            Assert.Equal("S100002", TestDb.Value("select TableState_id from Tables where Tables_id='S100001'"));
             Assert.Equal(new[] { "1|0|" + id + "|'1001','1002'|0|现做", "2|0|" + id + "|'1001','1002'|0|现做" },
-                Rows("select Printer_id,PrintType,OrderID,OrderFoodIDs,AddNum,Remark from PrinterJob order by Printer_id"));
+                TestDb.Rows("select Printer_id,PrintType,OrderID,OrderFoodIDs,AddNum,Remark from PrinterJob order by Printer_id"));
         }
 
         [Fact]
@@ -113,14 +113,14 @@ namespace TALSAVEL.Tests
             UCOrderDishes uod = Dishes();
             Add(uod, "1002", "1");
             Call(uod, "btn_sendOrderNow_Click");
-            string id = (string)V("select Orders_id from Orders");
+            string id = (string)TestDb.Value("select Orders_id from Orders");
 
             uod = Dishes(id);
             Add(uod, "2001", "2");
             Call(uod, "btn_sendOrderNow_Click");
-            Assert.Equal(new[] { id + "|18" }, Rows("select Orders_id,TotalAmount from Orders"));
-            Assert.Equal(new[] { "1002|0", "2001|1" }, Rows("select FoodNO,AddNum from OrderFood order by FoodNO"));
-            Assert.Equal(new[] { "'2001'|1" }, Rows("select OrderFoodIDs,AddNum from PrinterJob where OrderFoodIDs like '%2001%'"));
+            Assert.Equal(new[] { id + "|18" }, TestDb.Rows("select Orders_id,TotalAmount from Orders"));
+            Assert.Equal(new[] { "1002|0", "2001|1" }, TestDb.Rows("select FoodNO,AddNum from OrderFood order by FoodNO"));
+            Assert.Equal(new[] { "'2001'|1" }, TestDb.Rows("select OrderFoodIDs,AddNum from PrinterJob where OrderFoodIDs like '%2001%'"));
         }
 
         [Fact]
@@ -133,7 +133,7 @@ namespace TALSAVEL.Tests
             Assert.Equal("1", F<Control>(uod, "txt_FoodNum").Text);
             Add(uod, null, "0");
             Assert.Equal(1, F<DataTable>(uod, "foodTemporaryTable").Rows.Count);
-            Assert.Equal(0L, V("select count(*) from Orders"));
+            Assert.Equal(0L, TestDb.Value("select count(*) from Orders"));
         }
 
         [Fact]
@@ -144,44 +144,44 @@ namespace TALSAVEL.Tests
             Call(uod, "Dgv_TemporaryFoodList_CellClick", null, new DataGridViewCellEventArgs(2, 0));
             Call(uod, "btn_gift_Click");
             Call(uod, "btn_sendOrderNow_Click");
-            Assert.Equal(new[] { "0|3|0|2|赠送" }, Rows("select Price,Quantity,Amount,OrderFoodStr1,Describe from OrderFood"));
+            Assert.Equal(new[] { "0|3|0|2|赠送" }, TestDb.Rows("select Price,Quantity,Amount,OrderFoodStr1,Describe from OrderFood"));
         }
 
         [Fact]
         public void CashWithDiscountAndRoundingSavesThePaidBill()
         {
-            Q(Open);
+            TestDb.Table(Open);
             UCOrderClose uoc = Checkout("S10001", "UCDefault");
             F<TalsavelPayModePnl>(uoc, "PMP_DisCount").Txt_PayMode.Text = "87";   // 13% off the 56 discountable: 7.28
             Pay(uoc, 0, "100");
             Settle(uoc);
             Assert.Equal(new[] { "1|2|62|56|6|87|7.28|0.02|45.3|54.7|0|现金:100.00;找零:45.30;|admin" },
-                Rows("select IsPayOff,PeopleNum,TotalAmount,DisTotalAmount,NoDisTotalAmount,Discount,DiscountAmount,Oddment,Change,FactAmount,IsInvoice,PayWayDescribe,CheckOutEmpNo from Orders"));
-            Assert.Equal(new[] { "S10001|S100001|100" }, Rows("select OrderID,BillPayKind_id,PayValue from OrderPayWay"));
-            Assert.Equal("S100001", V("select TableState_id from Tables where Tables_id='S100001'"));
-            Assert.Equal(new[] { "1|16|", "1|2|0$" }, Rows("select Printer_id,PrintType,Remark from PrinterJob order by PrinterJob_id"));
+                TestDb.Rows("select IsPayOff,PeopleNum,TotalAmount,DisTotalAmount,NoDisTotalAmount,Discount,DiscountAmount,Oddment,Change,FactAmount,IsInvoice,PayWayDescribe,CheckOutEmpNo from Orders"));
+            Assert.Equal(new[] { "S10001|S100001|100" }, TestDb.Rows("select OrderID,BillPayKind_id,PayValue from OrderPayWay"));
+            Assert.Equal("S100001", TestDb.Value("select TableState_id from Tables where Tables_id='S100001'"));
+            Assert.Equal(new[] { "1|16|", "1|2|0$" }, TestDb.Rows("select Printer_id,PrintType,Remark from PrinterJob order by PrinterJob_id"));
         }
 
         [Fact]
         public void SplitPaymentIsSavedPerKindAndPayingLessIsRefused()
         {
-            Q(Open);
+            TestDb.Table(Open);
             UCOrderClose uoc = Checkout("S10001", "UCDefault");
             Pay(uoc, 0, "30");
             Call(uoc, "Btn_Statement_Click");
-            Assert.Equal(0, V("select IsPayOff from Orders"));
-            Assert.Equal(0L, V("select count(*) from OrderPayWay"));
+            Assert.Equal(0, TestDb.Value("select IsPayOff from Orders"));
+            Assert.Equal(0L, TestDb.Value("select count(*) from OrderPayWay"));
 
             Pay(uoc, 1, "32");
             Settle(uoc);
-            Assert.Equal(new[] { "1|62|0|现金:30.00;银联卡:32.00;" }, Rows("select IsPayOff,FactAmount,Change,PayWayDescribe from Orders"));
-            Assert.Equal(new[] { "S100001|30", "S100002|32" }, Rows("select BillPayKind_id,PayValue from OrderPayWay order by BillPayKind_id"));
+            Assert.Equal(new[] { "1|62|0|现金:30.00;银联卡:32.00;" }, TestDb.Rows("select IsPayOff,FactAmount,Change,PayWayDescribe from Orders"));
+            Assert.Equal(new[] { "S100001|30", "S100002|32" }, TestDb.Rows("select BillPayKind_id,PayValue from OrderPayWay order by BillPayKind_id"));
         }
 
         [Fact]
         public void CancellingABillKeepsItsCauseAndFreesTheTable()
         {
-            Q(Open);
+            TestDb.Table(Open);
             UCDefault.Instance.uol = Show(new UCOrderList());
             FrmOrderCancel frm = new FrmOrderCancel { currentTableNo = "101", currentTableId = "S100001", currentorderID = "0001" };
             frm.Show();
@@ -189,16 +189,16 @@ namespace TALSAVEL.Tests
             F<ComboBox>(frm, "cbo_Cause").SelectedIndex = 1;
             OnDialog(null);
             Call(frm, "btn_OK_Click");
-            Assert.Equal(new[] { "2|1|62|客人退菜" }, Rows("select OrderType,IsPayOff,TotalAmount,CancelDescribe from Orders"));
-            Assert.Equal("S100001", V("select TableState_id from Tables where Tables_id='S100001'"));
-            Assert.Equal(new[] { "1|5|客人退菜" }, Rows("select Printer_id,PrintType,Remark from PrinterJob"));
+            Assert.Equal(new[] { "2|1|62|客人退菜" }, TestDb.Rows("select OrderType,IsPayOff,TotalAmount,CancelDescribe from Orders"));
+            Assert.Equal("S100001", TestDb.Value("select TableState_id from Tables where Tables_id='S100001'"));
+            Assert.Equal(new[] { "1|5|客人退菜" }, TestDb.Rows("select Printer_id,PrintType,Remark from PrinterJob"));
         }
 
         [Fact]
         public void ReSettlingMakesANewBillThatPaysWithoutTakingTheTable()
         {
             // a paid bill; new guests have since opened the table
-            Q(Open + "update Orders set IsPayOff=1,FactAmount=62,CheckOutTime=datetime('now','localtime');");
+            TestDb.Table(Open + "update Orders set IsPayOff=1,FactAmount=62,CheckOutTime=datetime('now','localtime');");
             UCDefault.Instance.uol = Show(new UCOrderList());
             FrmOrderRePay frm = new FrmOrderRePay { currentorderID = "0001" };
             frm.Show();
@@ -207,20 +207,20 @@ namespace TALSAVEL.Tests
             Call(frm, "btn_OK_Click");
             string id = frm.newOrdersId;
             Assert.Equal(new[] { "S10001|4|1|少收酒水|", id + "|1|0||0001" },
-                Rows("select Orders_id,OrderType,IsPayOff,ifnull(RePayDescribe,''),ifnull(RePayOrderID,'') from Orders order by Orders_id"));
-            Assert.Equal(new[] { "1001|56", "1002|6" }, Rows("select FoodNO,Amount from OrderFood where OrderID='" + id + "' order by FoodNO"));
+                TestDb.Rows("select Orders_id,OrderType,IsPayOff,ifnull(RePayDescribe,''),ifnull(RePayOrderID,'') from Orders order by Orders_id"));
+            Assert.Equal(new[] { "1001|56", "1002|6" }, TestDb.Rows("select FoodNO,Amount from OrderFood where OrderID='" + id + "' order by FoodNO"));
 
             UCOrderClose uoc = Checkout(id, "UCOrderList");
             Pay(uoc, 0, "62");
             Settle(uoc);
-            Assert.Equal(1, V("select IsPayOff from Orders where Orders_id='" + id + "'"));
-            Assert.Equal("S100002", V("select TableState_id from Tables where Tables_id='S100001'"));
+            Assert.Equal(1, TestDb.Value("select IsPayOff from Orders where Orders_id='" + id + "'"));
+            Assert.Equal("S100002", TestDb.Value("select TableState_id from Tables where Tables_id='S100001'"));
         }
 
         [Fact]
         public void DayIncomeTotalsTheListedBillsAndTheOpenDishes()
         {
-            Q(Open + "insert into Orders(Orders_id,OrderTime,CheckOutTime,TableID,PeopleNum,TotalAmount,DiscountAmount,Oddment,FactAmount,IsPayOff,StationID)"
+            TestDb.Table(Open + "insert into Orders(Orders_id,OrderTime,CheckOutTime,TableID,PeopleNum,TotalAmount,DiscountAmount,Oddment,FactAmount,IsPayOff,StationID)"
                 + " values('S10002',datetime('now','localtime'),datetime('now','localtime'),'S100001',3,100,10,0.5,89.5,1,'S1');");
             UCOrderList uol = Show(new UCOrderList());
             string[] seen = null;
@@ -233,10 +233,10 @@ namespace TALSAVEL.Tests
         [Fact]
         public void ListReprintsTheSelectedBillAndLinksPeopleToIt()
         {
-            Q(Open);
+            TestDb.Table(Open);
             UCOrderList uol = Show(new UCOrderList());
             Call(uol, "btn_PrintOrder_Click");
-            Assert.Equal(new[] { "1|1|S10001|'1001','1002'|管理员" }, Rows("select Printer_id,PrintType,OrderID,OrderFoodIDs,Remark from PrinterJob"));
+            Assert.Equal(new[] { "1|1|S10001|'1001','1002'|管理员" }, TestDb.Rows("select Printer_id,PrintType,OrderID,OrderFoodIDs,Remark from PrinterJob"));
 
             FrmOrderPeople frm = new FrmOrderPeople();
             frm.Show();
@@ -244,7 +244,7 @@ namespace TALSAVEL.Tests
             F<Control>(frm, "txt_PeopleName").Text = "张三";
             Call(frm, "btn_OK_Click");
             Assert.Equal("张三", frm.ScanPeopleName);
-            Assert.Equal(new[] { "S10001|张三" }, Rows("select OrderID,Uname from OrderPeople"));
+            Assert.Equal(new[] { "S10001|张三" }, TestDb.Rows("select OrderID,Uname from OrderPeople"));
         }
 
         /// <summary>The ordering screen on table 101, as the board's 点餐 opens it.</summary>
@@ -323,24 +323,7 @@ namespace TALSAVEL.Tests
             t.Start();
         }
 
-        static DataTable Q(string sql)
-        {
-            using (SQLiteConnection c = new SQLiteConnection("Data Source=" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "test.db3")))
-            {
-                DataTable dt = new DataTable();
-                new SQLiteDataAdapter(sql, c).Fill(dt);
-                return dt;
-            }
-        }
 
-        static object V(string sql)
-        {
-            return Q(sql).Rows[0][0];
-        }
 
-        static string[] Rows(string sql)
-        {
-            return Q(sql).Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)).ToArray();
-        }
     }
 }

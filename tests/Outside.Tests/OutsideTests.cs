@@ -49,7 +49,7 @@ namespace TALSAVEL.Tests
             BaseManager.rootPath = Dir;
             for (int i = 0; i < Configs.Length; i++) File.WriteAllText(Dir + "Config/" + Configs[i], Settings[i]);
             TestDb.Reset();
-            Q(Day);
+            TestDb.Table(Day);
             if (!logging)
             {
                 LogErrorHelper.InitLogError();
@@ -91,9 +91,9 @@ namespace TALSAVEL.Tests
 
             F<RadioButton>(uc, "cRdo_Day").Checked = true;   // 全天
             Call(uc, "GBtn_TurnReportAndClear_Click");
-            Assert.Equal(new[] { "1|9" }, Rows("select Printer_id,PrintType from PrinterJob"));
-            Assert.StartsWith("全天,", (string)V("select Remark from PrinterJob"));
-            Assert.Equal(new[] { "S10001|1", "S10002|0" }, Rows("select Orders_id,IsUpload from Orders order by Orders_id"));
+            Assert.Equal(new[] { "1|9" }, TestDb.Rows("select Printer_id,PrintType from PrinterJob"));
+            Assert.StartsWith("全天,", (string)TestDb.Value("select Remark from PrinterJob"));
+            Assert.Equal(new[] { "S10001|1", "S10002|0" }, TestDb.Rows("select Orders_id,IsUpload from Orders order by Orders_id"));
         }
 
         [Fact]
@@ -112,7 +112,7 @@ namespace TALSAVEL.Tests
 
             DataTable orders = center.Uploads.Single().Value.Tables["Orders"];
             Assert.Equal(new[] { "S10001" }, orders.Rows.Cast<DataRow>().Select(r => r["Orders_id"]));
-            Assert.Equal(new[] { "S10001|1|1", "S10002|0|0" }, Rows("select Orders_id,IsUpload,OrderInt2 from Orders order by Orders_id"));
+            Assert.Equal(new[] { "S10001|1|1", "S10002|0|0" }, TestDb.Rows("select Orders_id,IsUpload,OrderInt2 from Orders order by Orders_id"));
             MallSales.Sale sale = mall.Sales.Single();
             Assert.Equal(new[] { 1m, 62m, 60m, 60m }, new[] { sale.Netqty, sale.Sellingamount, sale.Netamount, sale.Paidamount });
             Assert.Equal("数据上传至商城完毕！", F<Control>(uc, "lblThirdUploadInfo").Text);
@@ -127,7 +127,7 @@ namespace TALSAVEL.Tests
             uc.ImgBtn_Connection_Click(null, null);
             Assert.Equal("网络连接失败,数据未上传,请稍后重试！", F<Control>(uc, "lblConnectInfo").Text);
             Assert.Equal("会员号、用户或密码错误(1)", F<Control>(uc, "lblThirdUploadInfo").Text);
-            Assert.Equal(new[] { "0|0" }, Rows("select distinct IsUpload,OrderInt2 from Orders"));
+            Assert.Equal(new[] { "0|0" }, TestDb.Rows("select distinct IsUpload,OrderInt2 from Orders"));
         }
 
         [Fact]
@@ -138,12 +138,12 @@ namespace TALSAVEL.Tests
             Assert.True(VerifyDianping(uoc));
             Assert.True(gb.Coupons[0].Used);
             Assert.Equal(new[] { "S10002|DZ88100|DZ|0|100|1|88抵100,1234567890" },
-                Rows("select OrderID,FoodNO,KindNo,Amount,OrderFoodStr3,OrderFoodInt1,Describe from OrderFood where KindNo='DZ'"));
+                TestDb.Rows("select OrderID,FoodNO,KindNo,Amount,OrderFoodStr3,OrderFoodInt1,Describe from OrderFood where KindNo='DZ'"));
             Assert.Equal(100d, F<double>(uoc, "DZAmount"));
 
             // the same coupon again: the platform says used, the register already has it
             Assert.False(VerifyDianping(uoc));
-            Assert.Equal(1L, V("select count(*) from OrderFood where KindNo='DZ'"));
+            Assert.Equal(1L, TestDb.Value("select count(*) from OrderFood where KindNo='DZ'"));
         }
 
         [Fact]
@@ -162,7 +162,7 @@ namespace TALSAVEL.Tests
             Call(Checkout(), "Btn_GroupBuy_Click");
             Assert.Equal("签名错误", info);
             Assert.False(gb.Coupons[1].Used);
-            Assert.Equal(0L, V("select count(*) from OrderFood where KindNo='MT'"));
+            Assert.Equal(0L, TestDb.Value("select count(*) from OrderFood where KindNo='MT'"));
         }
 
         [Fact]
@@ -173,18 +173,18 @@ namespace TALSAVEL.Tests
             int port = FreePort();
             cards.Start(port);
             stops.Add(cards.Stop);
-            Q("insert into Card(Card_id,CardName,ShopId,PosId,Url,CardStr1) values('YK','会员卡','ST1','P1','http://127.0.0.1:" + port + "/card/','pw');");
+            TestDb.Table("insert into Card(Card_id,CardName,ShopId,PosId,Url,CardStr1) values('YK','会员卡','ST1','P1','http://127.0.0.1:" + port + "/card/','pw');");
             UCOrderClose uoc = Checkout();
 
             Dialogs(f => Fill(f, "8800001"));
             Call(uoc, "Btn_Member_Click");
             Dialogs((Action<Form>)null);
             Call(uoc, "Btn_CardCancel_Click");
-            Assert.Equal(0L, V("select count(*) from OrderFood where KindNo='YK'"));
+            Assert.Equal(0L, TestDb.Value("select count(*) from OrderFood where KindNo='YK'"));
 
             Dialogs(f => Fill(f, "8800001"));
             Call(uoc, "Btn_Member_Click");
-            Assert.Equal(new[] { "62.00|" + "http://127.0.0.1:" + port + "/card/" }, Rows("select OrderFoodStr2,Brief from OrderFood where KindNo='YK'"));
+            Assert.Equal(new[] { "62.00|" + "http://127.0.0.1:" + port + "/card/" }, TestDb.Rows("select OrderFoodStr2,Brief from OrderFood where KindNo='YK'"));
 
             // a wrong SMS code is refused and charges nothing (the dialog cancelled), the right one pays
             string refused = null;
@@ -199,12 +199,12 @@ namespace TALSAVEL.Tests
             Call(uoc, "Btn_Statement_Click");
             Assert.Equal("消费密码错误,请重新输入.", refused);
             Assert.Equal(100m, cards.Cards[0].Balance);
-            Assert.Equal(0, V("select IsPayOff from Orders where Orders_id='S10002'"));
+            Assert.Equal(0, TestDb.Value("select IsPayOff from Orders where Orders_id='S10002'"));
 
             Dialogs(null, f => { Call(f, "Btn_SendPWD_Click"); Fill(f, cards.Sms["13800000000"]); Call(f, "btn_OK_Click"); });
             Call(uoc, "Btn_Statement_Click");
             Assert.Equal(38m, cards.Cards[0].Balance);
-            Assert.Equal(new[] { "1|8800001|T000001" }, Rows("select IsPayOff,OrderStr2,OrderStr3 from Orders where Orders_id='S10002'"));
+            Assert.Equal(new[] { "1|8800001|T000001" }, TestDb.Rows("select IsPayOff,OrderStr2,OrderStr3 from Orders where Orders_id='S10002'"));
         }
 
         [Fact]
@@ -222,14 +222,14 @@ namespace TALSAVEL.Tests
             Dialogs(f => Fill(f, "287634438256643"), null);
             Call(uoc, "Btn_Alipay_Click");
             Assert.Equal(new[] { "alipay.trade.pay" }, ali.Requests);
-            Assert.Equal(0L, V("select count(*) from OrderFood where KindNo='ZFB'"));
-            Assert.Equal(0, V("select IsPayOff from Orders where Orders_id='S10002'"));
+            Assert.Equal(0L, TestDb.Value("select count(*) from OrderFood where KindNo='ZFB'"));
+            Assert.Equal(0, TestDb.Value("select IsPayOff from Orders where Orders_id='S10002'"));
 
             ali.SetPaid("287634438256643");
             Dialogs(f => Fill(f, "287634438256643"), null);
             Call(uoc, "Btn_Alipay_Click");
-            Assert.Equal(new[] { "62.00|62.00" }, Rows("select OrderFoodStr2,OrderFoodStr3 from OrderFood where KindNo='ZFB'"));
-            Assert.Equal(1, V("select IsPayOff from Orders where Orders_id='S10002'"));
+            Assert.Equal(new[] { "62.00|62.00" }, TestDb.Rows("select OrderFoodStr2,OrderFoodStr3 from OrderFood where KindNo='ZFB'"));
+            Assert.Equal(1, TestDb.Value("select IsPayOff from Orders where Orders_id='S10002'"));
         }
 
         [Fact]
@@ -239,19 +239,19 @@ namespace TALSAVEL.Tests
             int port = FreePort();
             dz.Start(port);
             stops.Add(dz.Stop);
-            Q("insert into GroupBuy(GroupBuy_id,GBName,appId,appKey,SpeedQueryUrl,SpeedVerifyUrl) values('DZHUI','大众闪惠','DZTOKEN','0123456789abcdef','http://127.0.0.1:" + port + "/dzhui/query','http://127.0.0.1:" + port + "/dzhui/refund');");
+            TestDb.Table("insert into GroupBuy(GroupBuy_id,GBName,appId,appKey,SpeedQueryUrl,SpeedVerifyUrl) values('DZHUI','大众闪惠','DZTOKEN','0123456789abcdef','http://127.0.0.1:" + port + "/dzhui/query','http://127.0.0.1:" + port + "/dzhui/refund');");
             typeof(FrmDZHui).Assembly.GetType("TALSAVEL.Cater.Program").GetField("myAESHelper").SetValue(null, new AESHelper("0123456789abcdef"));
             UCOrderClose uoc = Checkout();
 
             Dialogs(f => { Fill(f, "900001"); Call(f, "btn_OK_Click"); Assert.Equal("顾客尚未完成闪惠支付！", F<Control>(f, "lblInfo").Text); Call(f, "btn_Cancel_Click"); });
             Call(uoc, "Btn_DZHUI_Click");
-            Assert.Equal(0L, V("select count(*) from OrderFood where KindNo='DZHUI'"));
+            Assert.Equal(0L, TestDb.Value("select count(*) from OrderFood where KindNo='DZHUI'"));
 
             dz.SetPaid("900001", "62.00", "50.00");
             Dialogs(f => { Fill(f, "900001"); Call(f, "btn_OK_Click"); }, null);
             Call(uoc, "Btn_DZHUI_Click");
-            Assert.Equal(new[] { "62.00|50.00|大众闪惠订单号900001|1" }, Rows("select OrderFoodStr2,OrderFoodStr3,Describe,OrderType from OrderFood where KindNo='DZHUI'"));
-            Assert.Equal(1, V("select IsPayOff from Orders where Orders_id='S10002'"));
+            Assert.Equal(new[] { "62.00|50.00|大众闪惠订单号900001|1" }, TestDb.Rows("select OrderFoodStr2,OrderFoodStr3,Describe,OrderType from OrderFood where KindNo='DZHUI'"));
+            Assert.Equal(1, TestDb.Value("select IsPayOff from Orders where Orders_id='S10002'"));
         }
 
         MallSales.Service Mall(string key)
@@ -285,7 +285,7 @@ namespace TALSAVEL.Tests
             gb.Start(port);
             stops.Add(gb.Stop);
             string url = "http://127.0.0.1:" + port;
-            Q("insert into GroupBuy(GroupBuy_id,GBName,shopId,shopName,appId,appKey,VerifyUrl,SpeedQueryUrl,SpeedVerifyUrl,GroupBuyStr1,GroupBuyStr3,GroupBuyStr4) values"
+            TestDb.Table("insert into GroupBuy(GroupBuy_id,GBName,shopId,shopName,appId,appKey,VerifyUrl,SpeedQueryUrl,SpeedVerifyUrl,GroupBuyStr1,GroupBuyStr3,GroupBuyStr4) values"
                 + "('DZ','大众点评','SHOP1','总店','APP1','KEY1','" + url + "/dz/verify','" + url + "/dz/speedquery','" + url + "/dz/speedverify','','" + url + "/dz/query',''),"
                 + "('MT','美团','','总店','" + meituanSecret + "','MTKEY','" + url + "/mt/verify','" + url + "/mt/query','','POI1','','');");
             return gb;
@@ -390,24 +390,7 @@ namespace TALSAVEL.Tests
             stops.Add(t.Dispose);
         }
 
-        static DataTable Q(string sql)
-        {
-            using (SQLiteConnection c = new SQLiteConnection("Data Source=" + Dir + "test.db3"))
-            {
-                DataTable dt = new DataTable();
-                new SQLiteDataAdapter(sql, c).Fill(dt);
-                return dt;
-            }
-        }
 
-        static object V(string sql)
-        {
-            return Q(sql).Rows[0][0];
-        }
 
-        static string[] Rows(string sql)
-        {
-            return Q(sql).Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)).ToArray();
-        }
     }
 }
