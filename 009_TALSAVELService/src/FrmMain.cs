@@ -434,34 +434,22 @@ namespace TALSAVEL.Service
                     printOldStatew = 0;
                     printOldStatel = 0;
                 }
-                // 平板服务不可用时只记日志，打印任务继续；出错的客户端已失效，换新的
-                try
+                if (BaseManager.Tablet.Equals("1"))
                 {
-                    if (BaseManager.Tablet.Equals("1"))
-                    {
-                        BaseManager.wints.WinSetPrintState(Convert.ToString(printStatew) + Convert.ToString(printStatel));
-                        BaseManager.wints.WinSetKCKZFoodKind(BaseManager.KCKZFoodKind);
-                    }
-                    else if (BaseManager .Tablet.Equals ("2"))
-                    {
-                        BaseManager.iosts.SetPrintState(Convert.ToString(printStatew) + Convert.ToString(printStatel));
-                        BaseManager.iosts.SetKCKZFoodKind(BaseManager.KCKZFoodKind);
-                    }
-                    else if (BaseManager.Tablet.Equals("3"))
-                    {
-                        BaseManager.wints.WinSetPrintState(Convert.ToString(printStatew) + Convert.ToString(printStatel));
-                        BaseManager.wints.WinSetKCKZFoodKind(BaseManager.KCKZFoodKind);
-                        BaseManager.iosts.SetPrintState(Convert.ToString(printStatew) + Convert.ToString(printStatel));
-                        BaseManager.iosts.SetKCKZFoodKind(BaseManager.KCKZFoodKind);
-                    }
+                    BaseManager.wints.WinSetPrintState(Convert.ToString(printStatew) + Convert.ToString(printStatel));
+                    BaseManager.wints.WinSetKCKZFoodKind(BaseManager.KCKZFoodKind);
                 }
-                catch (Exception er)
+                else if (BaseManager .Tablet.Equals ("2"))
                 {
-                    LogPrintErrorHelper.Add(er);
-                    BaseManager.wints.Abort();
-                    BaseManager.wints = new TabletClient("MyTalsavelTabletWCF");
-                    BaseManager.iosts.Abort();
-                    BaseManager.iosts = new TabletIOSClient("MyTalsavelTabletWCFIOS");
+                    BaseManager.iosts.SetPrintState(Convert.ToString(printStatew) + Convert.ToString(printStatel));
+                    BaseManager.iosts.SetKCKZFoodKind(BaseManager.KCKZFoodKind);
+                }
+                else if (BaseManager.Tablet.Equals("3"))
+                {
+                    BaseManager.wints.WinSetPrintState(Convert.ToString(printStatew) + Convert.ToString(printStatel));
+                    BaseManager.wints.WinSetKCKZFoodKind(BaseManager.KCKZFoodKind);
+                    BaseManager.iosts.SetPrintState(Convert.ToString(printStatew) + Convert.ToString(printStatel));
+                    BaseManager.iosts.SetKCKZFoodKind(BaseManager.KCKZFoodKind);
                 }
                 #endregion
                 whileTime = 0;

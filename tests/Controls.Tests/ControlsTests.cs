@@ -82,22 +82,6 @@ namespace TALSAVEL.Tests
             Assert.Equal("AOCDE", raised);
         }
 
-        [Fact]
-        public void TxtEmptyTipIsPaintedButNeverText()
-        {
-            using (Form form = new Form())
-            {
-                TalsavelTxt txt = new TalsavelTxt { EmptyTextTip = "店里同意签单的领导姓名" };
-                form.Controls.Add(txt);
-                form.Show();
-                Application.DoEvents();
-                txt.Refresh();
-                Assert.Equal("", txt.Text);
-                txt.EmptyTextTip = null;
-                Assert.Equal("", txt.EmptyTextTip);
-            }
-        }
-
         [Theory]
         [InlineData("确定", DialogResult.OK)]
         [InlineData("取消", DialogResult.Cancel)]

@@ -52,16 +52,19 @@ namespace TALSAVEL.Tests
         }
 
         [Fact]
-        public void BillSearchOnTheOnlineSourceShowsTheBillsDishes()
+        public void BillSearchOnTheOnlineSourceShowsTheBillsDishesAndPayKinds()
         {
             Ui.Login("1", "insert into OrdersB(OrdersB_id,OrderTime,TableID,OrderType,IsPayOff,TotalAmount) values('S12401010001','2024-01-01 12:00','T1',1,1,50);"
-                + "insert into OrderFoodB(OrderFoodB_id,OrderID,FoodNO,FoodName) values('S12401010001','S12401010001','101','宫保鸡丁')");
+                + "insert into OrderFoodB(OrderFoodB_id,OrderID,FoodNO,FoodName) values('S12401010001','S12401010001','101','宫保鸡丁');"
+                + "insert into BillPayKind(BillPayKind_id,PayKindName) values('K9','挂账');"
+                + "insert into OrderPayWayB(OrderID,BillPayKind_id,PayValue,StationID) values('S12401010001','K9',50,'S1')");
             XmlHelper.SetXmlValue("OrderSource", "B");
             var s = Ui.Open("UCSearchBill");
             Ui.Type(s, "dtpSTime", "2024-01-01 00:00", "dtpETime", "2024-01-02 00:00");
             Ui.Click(s, "btn_WhereSel");
             Ui.Row(s, "Dgv_Order", "OrderFrom", "B");
             Assert.Equal(1, Ui.F<DataGridView>(s, "Dgv_OdrFood").Rows.Count);
+            Assert.Equal("挂账", Ui.F<DataGridView>(s, "Dgv_PayWay").Rows[0].Cells["PayKindName"].Value);
         }
     }
 }

@@ -129,15 +129,14 @@ INSERT INTO PrinterFood VALUES(1,'101'),(1,'102');");
             };
             try
             {
+                hosts = TabletService.Open("http://127.0.0.1:8743/TabletWCF", "http://127.0.0.1:8743/TabletWCFIOS");
                 sale.Show();
                 main.Show(); // selects the printer node, which binds the printers and starts the job loop
-                // the tablet services are not up yet: their failed pushes don't stop the printing
                 Assert.True(wait(() => sale.WParam != 0 && Count("PrinterJob") == 1));
                 Assert.Contains("(测试单)", Printed(1));
                 Assert.Equal(1, Count("PrinterJob where Printer_id=2"));
                 Assert.Equal(501u, sale.WParam); // printer 2 (off) then printer 1 (ready), by Sort
                 Assert.Equal(5u, sale.LParam);
-                hosts = TabletService.Open("http://127.0.0.1:8743/TabletWCF", "http://127.0.0.1:8743/TabletWCFIOS");
                 Assert.True(wait(() => TabletService.FoodKinds != null));
                 Assert.Equal("5015", TabletService.WinPrintState);
                 Assert.Equal("5015", TabletService.PrintState);

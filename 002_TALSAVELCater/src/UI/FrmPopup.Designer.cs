@@ -52,7 +52,7 @@ namespace TALSAVEL.Cater.UI
             this.Controls.Add(this.btn_Close);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
             this.Name = "FrmPopup";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "预定提醒";
             this.TopMost = true;
             this.ShowInTaskbar = false;

@@ -57,10 +57,10 @@ namespace TALSAVEL.Update
             {
                 try
                 {
-                    this.BeginInvoke(new EventHandler(UpdateUI), (lblLink as object));
+                    this.BeginInvoke(new EventHandler(UpdateUI), (lblLink as object), EventArgs.Empty);
                     if (double.Parse(BaseManager.m_strLocalVer) < double.Parse(BaseManager.m_strServerVer))
                     {
-                        this.BeginInvoke(new EventHandler(UpdateUI), (lblDownLoad as object));
+                        this.BeginInvoke(new EventHandler(UpdateUI), (lblDownLoad as object), EventArgs.Empty);
                         m_Files = BaseManager.ws.NewFiles();  //文件列表                
 
                         if (m_Files != null)
@@ -83,7 +83,7 @@ namespace TALSAVEL.Update
                 {
                     LogErrorHelper.Add(ex);
                 }
-                this.BeginInvoke(new EventHandler(UpdateUI), (lblStartExe as object));
+                this.BeginInvoke(new EventHandler(UpdateUI), (lblStartExe as object), EventArgs.Empty);
 
                 SoftWareSetup setup = StartSetup;
                 setup.BeginInvoke(new AsyncCallback(TalsavelMainStarted), setup);
