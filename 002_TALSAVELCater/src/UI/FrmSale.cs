@@ -322,17 +322,7 @@ namespace TALSAVEL.Cater.UI
             LoadNewControl(UCDefault.Instance);
 
             #region 启动Czr.Service服务程序
-            bool isStartServer = false;
-            Process[] myProcess = System.Diagnostics.Process.GetProcesses();
-            for (int i = 0; i < myProcess.Length; i++)
-            {
-                //获取或设置与此进程资源关联的进程的名称  
-                if (myProcess[i].ProcessName == "TALSAVEL.Service")
-                {
-                    isStartServer = true;
-                    break;
-                }
-            }
+            bool isStartServer = Process.GetProcessesByName("TALSAVEL.Service").Length > 0;
 
             if (!isStartServer)
             {
