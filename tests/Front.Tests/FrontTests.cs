@@ -191,6 +191,8 @@ namespace TALSAVEL.Tests
             Assert.Equal("S12401010001", S("SELECT OrderID FROM OrderFood WHERE OrderFood_id='S12401010002'"));
             Assert.Equal("S100002", S("SELECT TableState_id FROM Tables WHERE TableNO='104'"));
             Assert.Equal("102,104", S("SELECT Remark FROM PrinterJob WHERE PrintType=3"));
+            Select("104");
+            Assert.Equal(1, F<DataGridView>(board, "Dgv_FoodList").Rows.Count);
         }
 
         [Fact]
@@ -245,6 +247,8 @@ namespace TALSAVEL.Tests
                 Assert.Equal("5|1", S("SELECT PeopleNum||'|'||count(*) FROM Orders WHERE TableID='S100004' AND IsPayOff=0"));
                 Assert.Equal("鱼香肉丝|2.0|40.0", S("SELECT FoodName||'|'||Quantity||'|'||Amount FROM OrderFood"));
                 Assert.Equal("S100002", S("SELECT TableState_id FROM Tables WHERE TableNO='104'"));
+                Select("104");
+                Assert.Equal(1, F<DataGridView>(board, "Dgv_FoodList").Rows.Count);
                 Assert.Contains("\"bookingnum\":\"0\"", BaseManager.PostRequest(url, "action=selbookingnum&stationid=S1&businessid=C1&bookingstate=0", 30000, Encoding.UTF8, Encoding.UTF8));
             }
             finally

@@ -133,16 +133,8 @@ namespace TALSAVEL.Cater.UI
                 Orders order = new Orders();
                 order.Orders_id = BaseManager.GetTabCurrentID("Orders");
                 order.OrderTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-                order.TableID = table.Tables_id;
-                order.PeopleNum = Convert.ToInt32(booking.Cells["peoplenum"].Value);
-                order.OrderEmpNo = BaseManager.UserID;
-                order.OrderEmpName = BaseManager.UserName;
-                order.OrderType = (int)EnumHelper.OrderType.normal;
-                order.Discount = 100;
-                order.StationID = BaseManager.StationID;
-                order.PrintNum = 1;
-                order.TurnDescribe = "预定" + booking.Cells["bookingid"].Value + ",";
-                new OrdersBLL().AddObj(order);
+                new OrdersBLL().Edit(new object[] { new object[] { "insert into Orders (Orders_id,OrderTime,TableID,PeopleNum,OrderEmpNo,OrderEmpName,OrderType,IsPayOff,IsInvoice,StationID,IsUpload,PrintNum,TurnDescribe) values (@p0,@p1,@p2,@p3,@p4,@p5,1,0,0,@p6,0,1,@p7)",
+                    order.Orders_id, order.OrderTime, table.Tables_id, Convert.ToInt32(booking.Cells["peoplenum"].Value), BaseManager.UserID, BaseManager.UserName, BaseManager.StationID, "预定" + booking.Cells["bookingid"].Value + "," } });
                 DataTable dtFood = CacheHelper.GetCache<DataTable>("dtFoodView");
                 if (dtFood == null)
                 {

@@ -103,18 +103,9 @@ namespace TALSAVEL.Cater.UI
                 }
                 else
                 {
-                    Orders order = new Orders();
-                    order.Orders_id = newOrderID = BaseManager.GetTabCurrentID("Orders");
-                    order.OrderTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-                    order.TableID = table.Tables_id;
-                    order.PeopleNum = 1;
-                    order.OrderEmpNo = BaseManager.UserID;
-                    order.OrderEmpName = BaseManager.UserName;
-                    order.OrderType = (int)EnumHelper.OrderType.normal;
-                    order.Discount = 100;
-                    order.StationID = BaseManager.StationID;
-                    order.PrintNum = 1;
-                    ordersBLL.AddObj(order);
+                    newOrderID = BaseManager.GetTabCurrentID("Orders");
+                    ordersBLL.Edit(new object[] { new object[] { "insert into Orders (Orders_id,OrderTime,TableID,PeopleNum,OrderEmpNo,OrderEmpName,OrderType,IsPayOff,IsInvoice,StationID,IsUpload,PrintNum) values (@p0,@p1,@p2,1,@p3,@p4,1,0,0,@p5,0,1)",
+                        newOrderID, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), table.Tables_id, BaseManager.UserID, BaseManager.UserName, BaseManager.StationID } });
                     table.TableState_id = BaseManager.GetWholeID(EnumHelper.TabState.openTable);
                     tablesBLL.EditObj(table);
                 }
