@@ -70,7 +70,7 @@ INSERT INTO TableState VALUES('S100001','00001','空台','#FFFFFF','', 'S1',1,1,
 INSERT INTO TableState VALUES('S100002','00002','开台','#00FF00','', 'S1',1,2,'');
 INSERT INTO TableState VALUES('S100003','00003','结账完成','#0000FF','', 'S1',1,3,'');
 INSERT INTO TableState VALUES('S100004','00004','已下账','#FF0000','', 'S1',1,4,'');
-INSERT INTO BillPayKind VALUES('S100001','01','现金','S1',1,1,'');
+INSERT INTO BillPayKind VALUES('S100001','01','人民币','S1',1,1,''),('S100002','02','银联卡','S1',1,2,''),('S100003','03','签单','S1',1,3,''),('S100004','04','会员卡','S1',1,4,''),('S100005','05','大众券','S1',1,5,''),('S100006','06','美团券','S1',1,6,''),('S100007','07','大众闪惠','S1',1,7,''),('S100008','08','支付宝','S1',1,8,'');
 INSERT INTO SerialList(SerialList_id,SQ) VALUES('orders',0),('orderfood',0),('orderpeople',0),('drinkpurchases',0),('lineuser',0),('tables',0),('tablekind',0),('billcause',0),('sys_worktime',3),('sys_employee',2),('foodfeelgroup',0),('foodfeel',0),('food',0),('sys_station',0);
 INSERT INTO Sale_Role_Power(Sys_Role_id,UCName,UCControlName,Power) VALUES
  (1,'UCOrderClose','Btn_Statement',1),(1,'UCOrderClose','Btn_CFoodCancel',1),(1,'UCOrderClose','Btn_CashBox',1),

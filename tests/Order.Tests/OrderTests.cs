@@ -24,7 +24,7 @@ namespace TALSAVEL.Tests
         const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
 
         // 宫保鸡丁 with the feel 加辣 (+2 a portion), rice that takes no discount, beer; bar printer 1 and kitchen
-        // printer 2 print them; a second pay kind; a cashier who may give 20% and 100 off; waiter 小王 (tables and causes are seeded).
+        // printer 2 print them; a cashier who may give 20% and 100 off; waiter 小王 (tables and causes are seeded).
         const string Data = "insert into FoodUnit(FoodUnit_id,FoodUnitNO,FoodUnitName,StationID) values('S100001','01','份','S1');"
             + "insert into FoodKind(FoodKind_id,KindNo,KindName,StationID,IsRevoked,Sort) values('S100001','01','热菜','S1',1,1),('S100002','02','酒水','S1',1,2);"
             + "insert into FoodFeelGroup(FoodFeelGroup_id,FeelGroupNO,FeelGroupName,StationID) values('S100001','01','口味','S1');"
@@ -32,7 +32,6 @@ namespace TALSAVEL.Tests
             + "insert into Food(Food_id,FoodNO,FoodName,FoodKind_id,FoodUnit_id,Price,FeelGroup,CanDisCount,DisCount,IsRevoked) values"
             + "('S100001','1001','宫保鸡丁','S100001','S100001',28,'S100001',1,100,0),('S100002','1002','米饭','S100001','S100001',2,'0',0,100,0),('S100003','2001','啤酒','S100002','S100001',8,'0',1,100,0);"
             + "insert into PrinterFood(PrinterID,FoodID) values(1,'1001'),(1,'1002'),(1,'2001'),(2,'1001'),(2,'1002');"
-            + "insert into BillPayKind values('S100002','02','银联卡','S1',1,2,'');"
             + "update Sys_Employee set DiscAllPercent=80,MaxDiscAmt=100,MaxOddment=5;"
             + "insert into Sys_Employee(Sys_Employee_id,EmpNo,EmpName,RoleIds,StationID,IsRevoked) values('S100009','101','小王','3','S1',1);";
 
@@ -155,15 +154,15 @@ namespace TALSAVEL.Tests
             F<TalsavelPayModePnl>(uoc, "PMP_DisCount").Txt_PayMode.Text = "87";   // 13% off the 56 discountable: 7.28
             Pay(uoc, 0, "100");
             Settle(uoc);
-            Assert.Equal(new[] { "1|2|62|56|6|87|7.28|0.02|45.3|54.7|0|现金:100.00;找零:45.30;|admin" },
+            Assert.Equal(new[] { "1|2|62|56|6|87|7.28|0.02|45.3|54.7|0|人民币:100.00;找零:45.30;|admin" },
                 TestDb.Rows("select IsPayOff,PeopleNum,TotalAmount,DisTotalAmount,NoDisTotalAmount,Discount,DiscountAmount,Oddment,Change,FactAmount,IsInvoice,PayWayDescribe,CheckOutEmpNo from Orders"));
-            Assert.Equal(new[] { "S10001|S100001|100" }, TestDb.Rows("select OrderID,BillPayKind_id,PayValue from OrderPayWay"));
+            Assert.Equal(new[] { "S10001|S100001|54.7" }, TestDb.Rows("select OrderID,BillPayKind_id,PayValue from OrderPayWay"));
             Assert.Equal("S100001", TestDb.Value("select TableState_id from Tables where Tables_id='S100001'"));
             Assert.Equal(new[] { "1|16|", "1|2|0$" }, TestDb.Rows("select Printer_id,PrintType,Remark from PrinterJob order by PrinterJob_id"));
         }
 
         [Fact]
-        public void SplitPaymentIsSavedPerKindAndPayingLessIsRefused()
+        public void SplitPaymentWithChangeAddsUpToTheBillAndPayingLessIsRefused()
         {
             TestDb.Table(Open);
             UCOrderClose uoc = Checkout("S10001", "UCDefault");
@@ -173,9 +172,23 @@ namespace TALSAVEL.Tests
             Assert.Equal(0L, TestDb.Value("select count(*) from OrderPayWay"));
 
             Pay(uoc, 1, "32");
+            Pay(uoc, 0, "50");
             Settle(uoc);
-            Assert.Equal(new[] { "1|62|0|现金:30.00;银联卡:32.00;" }, TestDb.Rows("select IsPayOff,FactAmount,Change,PayWayDescribe from Orders"));
+            Assert.Equal(new[] { "1|62|20|人民币:50.00;银联卡:32.00;找零:20.00;" }, TestDb.Rows("select IsPayOff,FactAmount,Change,PayWayDescribe from Orders"));
             Assert.Equal(new[] { "S100001|30", "S100002|32" }, TestDb.Rows("select BillPayKind_id,PayValue from OrderPayWay order by BillPayKind_id"));
+            Assert.Equal(TestDb.Value("select FactAmount from Orders"), TestDb.Value("select sum(PayValue) from OrderPayWay"));
+        }
+
+        [Fact]
+        public void RoundingOffTakesADecimalTypedKeyByKey()
+        {
+            TestDb.Table(Open);
+            UCOrderClose uoc = Checkout("S10001", "UCDefault");
+            TextBox box = F<TalsavelPayModePnl>(uoc, "PMP_GoZero").Txt_PayMode;
+            box.Text = "0";
+            box.Text += ".";
+            box.Text += "8";
+            Assert.Equal("61.20", F<TalsavelPayModePnl>(uoc, "PMP_Total").TextRemark);
         }
 
         [Fact]

@@ -36,7 +36,6 @@ namespace TALSAVEL.Tests
             + "('S1F1','S10001','1001','宫保鸡丁','01','热菜','份',28,2,56,1,datetime('now','localtime'),'管理员',''),('S1F2','S10001','1002','米饭','01','热菜','份',2,3,6,0,datetime('now','localtime'),'管理员',''),"
             + "('S1F3','S10002','1001','宫保鸡丁','01','热菜','份',28,2,56,1,datetime('now','localtime'),'管理员',''),('S1F4','S10002','1002','米饭','01','热菜','份',2,3,6,0,datetime('now','localtime'),'管理员','');"
             + "insert into OrderPayWay(OrderID,BillPayKind_id,PayValue,StationID) values('S10001','S100001',60,'S1');"
-            + "insert into BillPayKind values('S100003','04','会员卡','S1',1,3,''),('S100004','05','支付宝','S1',1,4,''),('S100005','06','大众闪惠','S1',1,5,''),('S100006','07','大众券','S1',1,6,'');"
             + "update Tables set TableState_id='S100002' where Tables_id='S100001';";
 
         const string Key = "-----BEGIN RSA PRIVATE KEY-----\nMIIBOgIBAAJBANubjc0PsQQUDSlj95muvLtzI6I9zXROnBoflboEbM7jcdK5zxQvfoXKlSDixv6ni9Y+g2ZzZqjh4fs20e2CzQ8CAwEAAQJAHINE1PQNmqbz0oTtN+HtFTVs0frOOySdtfKV4RIEApRdlhlqMMuR45KGhEDOPn5WytJ6D1v3PZR0zCVtP0RH2QIhAP0l6q5ZaXXpKkLkitcV8WkrHvU2EcEj1x3I5jRxwLFtAiEA3hTn6OoD9a7/B1QpaNhMEwyQI9c01K2EPdC1uMAY5usCIQDIK+lMgCsiL4NZbbpTpWhFTvGl2GFlpd9+D9PoeGJ0aQIgVFVOB8WuAUMV93t/SiAxK16u8d1MY6MMv8ic6W6RRkcCIGfgdhY9sQNwamGcg7cVn+etU5899f9qpigO4403Gq6g\n-----END RSA PRIVATE KEY-----\n";

@@ -34,7 +34,7 @@ namespace TALSAVEL.Tests
             Sql(@"INSERT INTO FoodKind(FoodKind_id,KindNo,KindName,CanChgQty,IsRevoked) VALUES('K1','01','热菜',1,1);
 INSERT INTO Tables(Tables_id,TableNO,TableName) VALUES('T1','01','A1');
 INSERT INTO Orders(Orders_id,OrderTime,CheckOutTime,TableID,PeopleNum,TotalAmount,FactAmount,OrderEmpName,CheckOutEmpName,IsPayOff,PayWayDescribe,OrderStr1,OrderInt1)
- VALUES('S1261214001','2026-12-14 12:00:00','2026-12-14 13:00:00','T1',2,38,38,'admin','admin',1,'现金:38','',1);
+ VALUES('S1261214001','2026-12-14 12:00:00','2026-12-14 13:00:00','T1',2,38,38,'admin','admin',1,'人民币:38','',1);
 INSERT INTO OrderFood(OrderFood_id,OrderID,AddNum,FoodNO,FoodName,KindNo,KindName,FoodUnitName,Price,Quantity,Amount,OrderEmpName,OrderType,Describe) VALUES
  ('OF1','S1261214001',0,'101','宫保鸡丁','01','热菜','份',18,1,18,'admin',1,''),('OF2','S1261214001',0,'102','米饭','01','热菜','碗',10,2,20,'admin',1,'');
 INSERT INTO PrinterFood VALUES(1,'101'),(1,'102');");

@@ -526,17 +526,17 @@ namespace TALSAVEL.Cater.UI
         {
             List<object> sqls = new List<object>();
             string payWayDescribe = string.Empty;
+            double change = double.Parse(PMP_SeekZero.TextRemark);
             for (int i = 0; i < billPayKindRowList.Length; i++)
             {
                 double payValue;
                 if (double.TryParse(pnlPayModeList[i].Txt_PayMode.Text.Trim(), out payValue) && payValue != 0)
                 {
                     sqls.Add(new object[] { "insert into OrderPayWay (OrderID,BillPayKind_id,PayValue,StationID) values (@p0,@p1,@p2,@p3)",
-                        OrderId, pnlPayModeList[i].Tag.ToString(), payValue, BaseManager.StationID });
+                        OrderId, pnlPayModeList[i].Tag.ToString(), billPayKindRowList[i]["PayKindName"].ToString().Trim() == "人民币" ? payValue - change : payValue, BaseManager.StationID });
                     payWayDescribe += billPayKindRowList[i]["PayKindName"].ToString() + ":" + payValue.ToString("0.00") + ";";
                 }
             }
-            double change = double.Parse(PMP_SeekZero.TextRemark);
             if (change > 0)
             {
                 payWayDescribe += "找零:" + change.ToString("0.00") + ";";

@@ -540,8 +540,6 @@ namespace TALSAVEL.Cater.UI
             }
             else
             {
-                PMP_GoZero.TextRemark = num.ToString();
-
                 // A discounted price of 0 or less means no discount applies, so the rounding-off
                 // is taken from the pre-discount total.
                 if (_currentPrice <= 0)
