@@ -71,7 +71,7 @@ INSERT INTO TableState VALUES('S100002','00002','开台','#00FF00','', 'S1',1,2,
 INSERT INTO TableState VALUES('S100003','00003','结账完成','#0000FF','', 'S1',1,3,'');
 INSERT INTO TableState VALUES('S100004','00004','已下账','#FF0000','', 'S1',1,4,'');
 INSERT INTO BillPayKind VALUES('S100001','01','现金','S1',1,1,'');
-INSERT INTO SerialList(SerialList_id,SQ) VALUES('orders',0),('orderfood',0),('orderpeople',0),('drinkpurchases',0),('lineuser',0),('tables',0),('tablekind',0),('billcause',0),('sys_worktime',3),('sys_employee',2),('foodfeelgroup',0),('foodfeel',0),('food',0),('sys_station',0);
+INSERT INTO SerialList(SerialList_id,SQ) VALUES('orders',0),('orderfood',0),('orderpeople',0),('drinkpurchases',0),('lineuser',0),('tables',0),('tablekind',0),('billcause',0),('sys_worktime',3),('sys_employee',2),('foodfeelgroup',0),('foodfeel',0),('food',0),('foodkind',0),('sys_station',0);
 INSERT INTO Sale_Role_Power(Sys_Role_id,UCName,UCControlName,Power) VALUES
  (1,'UCOrderClose','Btn_Statement',1),(1,'UCOrderClose','Btn_CFoodCancel',1),(1,'UCOrderClose','Btn_CashBox',1),
  (1,'UCOrderDishes','Btn_FoodOK',1),(1,'UCOrderDishes','btn_orderDishes',1),(1,'UCOrderDishes','btn_sendOrder',1),(1,'UCOrderDishes','btn_gift',1),
@@ -85,6 +85,7 @@ INSERT INTO Sys_Menu(Sys_Menu_id,Mname,Mpic,MShortcut,Murl,Mtarget,Msort,Misleaf
  (11,'员工管理','','','UCEmployee','0',5,1,2),(12,'营业时段','','','UCWorkTime','0',6,1,2),(13,'取消原因','','','UCBillCause','0',7,1,2),
  (14,'房台类型','','','UCTableKind','0',1,1,3),(15,'房台信息','','','UCTables','0',2,1,3),(16,'菜品信息','','','UCFood','0',3,1,3),
  (17,'口味管理','','','UCFoodFeel','0',4,1,3),(18,'菜品图片','','','UCFoodPictrue','0',5,1,3),(19,'菜品沽清','','','UCSoldOut','0',6,1,3),
+ (32,'菜品类别','','','UCFoodKind','0',2,1,3),
  (20,'菜品打印','','','UCPrintFood','0',1,1,4),(21,'房台打印','','','UCPrintTable','0',2,1,4),(22,'点菜器','','','UCWifiPalm','0',3,1,4),(23,'平板数据','','','UCIOSData','0',4,1,4),
  (24,'账单查询','','','UCSearchBill','0',1,1,5),(25,'额外收入','','','UCOtherIncome','0',2,1,5),(26,'报表打印','','','UCReportPrint','0',3,1,5),(27,'交接班','','','UCShift','0',4,1,5),
  (28,'系统设置','','','UCConfig','0',1,1,6),(29,'菜单管理','','','UCMenu','0',2,1,6),(30,'修改密码','','','UCChgPwd','0',3,1,6),(31,'数据备份','','','UCdbBackup','0',4,1,6);

@@ -16,7 +16,7 @@ namespace TALSAVEL.Tests
             Ui.Login("1", DishAndDeviceTests.Kind);   // the picture screen lists the dishes of a category
             Assert.IsType<FrmDefault>(Ui.Body());
             var entries = Ui.Entries().ToList();
-            Assert.Equal(25, entries.Count);
+            Assert.Equal(26, entries.Count);
             foreach (ToolStripMenuItem item in entries)
             {
                 string murl = ((V_SysRoleMenu)item.Tag).Murl;

@@ -130,6 +130,33 @@ namespace TALSAVEL.Tests
         }
 
         [Fact]
+        public void FoodKindAddEditDeleteThenOfferedForANewDish()
+        {
+            Ui.Login("1", "insert into Sys_Dept(DeptNo,DeptName,Sys_DeptType_id) values('01','热菜部',0)");
+            Ui.Open("UCFood");   // opened before the categories exist
+            var s = Ui.Open("UCFoodKind");
+            Ui.Save(s, "BtnListFoodKind", "Add", "TxtFoodKindNo", "01");   // no name: refused
+            Assert.Equal(0, Ui.N("select count(*) from FoodKind"));
+            Ui.Pick(s, "cboDept", 1);
+            Ui.F<CheckBox>(s, "chkCanChgQty").Checked = true;
+            Ui.Type(s, "TxtFoodKindName", "热菜");
+            Ui.Btn(s, "BtnListFoodKind", "OK");
+            Assert.Equal(1, Ui.N("select count(*) from FoodKind join Sys_Dept using(Sys_Dept_id) where KindName='热菜' and CanChgQty=1"));
+            Ui.Save(s, "BtnListFoodKind", "Add", "TxtFoodKindNo", "02", "TxtFoodKindName", "凉菜");
+            string id = (string)TestDb.Value("select FoodKind_id from FoodKind where KindName='凉菜'");
+            Ui.Row(s, "DgvFoodKindList", "FoodKind_id", id);
+            Ui.Save(s, "BtnListFoodKind", "Edit", "TxtFoodKindName", "冷菜");
+            Assert.Equal("冷菜", TestDb.Value("select KindName from FoodKind where FoodKind_id='" + id + "'"));
+            Ui.Row(s, "DgvFoodKindList", "FoodKind_id", id);
+            Ui.Del(s, "BtnListFoodKind");
+            Assert.Equal(0, Ui.N("select count(*) from FoodKind where FoodKind_id='" + id + "'"));
+
+            ComboBox kinds = Ui.F<ComboBox>(Ui.Open("UCFood"), "cbo_FoodKind");   // 请选择, 热菜
+            Assert.Equal(2, kinds.Items.Count);
+            Assert.Equal(1, kinds.FindStringExact("热菜"));
+        }
+
+        [Fact]
         public void FoodFeelGroupAndFeelAdd()
         {
             Ui.Login();
