@@ -10,8 +10,7 @@ namespace TALSAVEL.Tests
     /// <summary>Dishes, their pictures and sold-out state, printer routing, reports and the tablet package.</summary>
     public class DishAndDeviceTests
     {
-        public const string Kind = "insert into FoodKind(FoodKind_id,KindNo,KindName,StationID,IsRevoked,CanChgQty) values('S100001','01','热菜','S1',1,1);"
-            + "insert into FoodUnit(FoodUnit_id,FoodUnitNO,FoodUnitName,StationID) values('S100001','01','份','S1');";
+        public const string Kind = "insert into FoodKind(FoodKind_id,KindNo,KindName,StationID,IsRevoked,CanChgQty) values('S100001','01','热菜','S1',1,1);";
         const string Dish = Kind + "insert into Food(Food_id,FoodNO,FoodName,FoodKind_id,FoodUnit_id,Price,IsRevoked) values('S100001','101','宫保鸡丁','S100001','S100001',28,0);";
 
         [Fact]

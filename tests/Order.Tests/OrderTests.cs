@@ -24,9 +24,8 @@ namespace TALSAVEL.Tests
         const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
 
         // 宫保鸡丁 with the feel 加辣 (+2 a portion), rice that takes no discount, beer; bar printer 1 and kitchen
-        // printer 2 print them; a cashier who may give 20% and 100 off; waiter 小王 (tables and causes are seeded).
-        const string Data = "insert into FoodUnit(FoodUnit_id,FoodUnitNO,FoodUnitName,StationID) values('S100001','01','份','S1');"
-            + "insert into FoodKind(FoodKind_id,KindNo,KindName,StationID,IsRevoked,Sort) values('S100001','01','热菜','S1',1,1),('S100002','02','酒水','S1',1,2);"
+        // printer 2 print them; a cashier who may give 20% and 100 off; waiter 小王 (tables, causes and the unit 份 are seeded).
+        const string Data = "insert into FoodKind(FoodKind_id,KindNo,KindName,StationID,IsRevoked,Sort) values('S100001','01','热菜','S1',1,1),('S100002','02','酒水','S1',1,2);"
             + "insert into FoodFeelGroup(FoodFeelGroup_id,FeelGroupNO,FeelGroupName,StationID) values('S100001','01','口味','S1');"
             + "insert into FoodFeel(FoodFeel_id,FeelNO,FeelName,FoodFeelGroup_id,CalcType,CalcAmt,StationID,IsRevoked) values('S100001','11','加辣','S100001','+',2,'S1',1);"
             + "insert into Food(Food_id,FoodNO,FoodName,FoodKind_id,FoodUnit_id,Price,FeelGroup,CanDisCount,DisCount,IsRevoked) values"
