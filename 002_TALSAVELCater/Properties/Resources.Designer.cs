@@ -4,7 +4,7 @@ using System.Resources;
 namespace TALSAVEL.Cater.Properties
 {
     /// <summary>
-    /// The client's images and icon (Resources.resx; every one a blank placeholder).
+    /// The client's images and icon (Resources.resx; each image a placeholder showing its name, textures a blank sheet).
     /// </summary>
     internal class Resources
     {

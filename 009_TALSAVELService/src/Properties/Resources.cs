@@ -3,7 +3,7 @@ namespace TALSAVEL.Service.Properties
     using System.Drawing;
 
     /// <summary>
-    /// 服务窗口用到的图片资源。原图不在源码中，每个资源是空白占位图；图标取自嵌入的 service.ico。
+    /// 服务窗口用到的图片资源。原图不在源码中：wifi、printer 四张是显示自身名称的占位图（嵌入的 png），bg 是空白图；图标取自嵌入的 service.ico。
     /// </summary>
     internal class Resources
     {
@@ -19,22 +19,22 @@ namespace TALSAVEL.Service.Properties
 
         internal static Image wifi_on
         {
-            get { return new Bitmap(156, 68); }
+            get { return new Bitmap(typeof(Resources), "wifi_on.png"); }
         }
 
         internal static Image wifi_off
         {
-            get { return new Bitmap(156, 68); }
+            get { return new Bitmap(typeof(Resources), "wifi_off.png"); }
         }
 
         internal static Image printer_on
         {
-            get { return new Bitmap(156, 50); }
+            get { return new Bitmap(typeof(Resources), "printer_on.png"); }
         }
 
         internal static Image printer_off
         {
-            get { return new Bitmap(156, 50); }
+            get { return new Bitmap(typeof(Resources), "printer_off.png"); }
         }
     }
 }
