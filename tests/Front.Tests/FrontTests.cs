@@ -25,7 +25,7 @@ namespace TALSAVEL.Tests
         static readonly string Settings = File.ReadAllText(Config);
         // an open order on table 102 (S100002) with two portions of one dish and one of another
         const string OpenOrder = "UPDATE Tables SET TableState_id='S100002' WHERE Tables_id='S100002';"
-            + "INSERT INTO Orders(Orders_id,OrderTime,TableID,PeopleNum,OrderType,IsPayOff,StationID) VALUES('S12401010001','2024-01-01 12:00:00','S100002',3,1,0,'S1');"
+            + "INSERT INTO Orders(Orders_id,OrderTime,TableID,PeopleNum,TotalAmount,OrderType,IsPayOff,StationID) VALUES('S12401010001','2024-01-01 12:00:00','S100002',3,42,1,0,'S1');"
             + "INSERT INTO OrderFood(OrderFood_id,OrderID,AddNum,FoodNO,FoodName,Price,Quantity,Amount,OrderTime,OrderType,CancelAllNum,StationID) VALUES"
             + "('S12401010001','S12401010001',0,'F01','鱼香肉丝',20,2,40,'2024-01-01 12:00:00',1,0,'S1'),('S12401010002','S12401010001',0,'F02','米饭',2,1,2,'2024-01-01 12:00:00',1,0,'S1');"
             + "INSERT INTO PrinterFood VALUES(1,'F01');";
@@ -172,6 +172,7 @@ namespace TALSAVEL.Tests
             F<Control>(ucf, "txt_CancelNum").Text = "2";
             Call(ucf, "btn_OK_Click");
             Assert.Equal("0.0|0.0|-2.0|客人退菜|0", S("SELECT Quantity||'|'||Amount||'|'||CancelAllNum||'|'||CauseName||'|'||OrderType FROM OrderFood WHERE OrderFood_id='S12401010001'"));
+            Assert.Equal("2", S("SELECT TotalAmount FROM Orders WHERE Orders_id='S12401010001'"));
             Assert.Equal("'S12401010001'", S("SELECT OrderFoodIDs FROM PrinterJob WHERE PrintType=4"));
             Assert.Equal(1, F<DataGridView>(ucf, "Dgv_OrderFoodList").Rows.Count);
         }
@@ -191,6 +192,7 @@ namespace TALSAVEL.Tests
             Assert.Equal("S12401010001", S("SELECT OrderID FROM OrderFood WHERE OrderFood_id='S12401010002'"));
             Assert.Equal("S100002", S("SELECT TableState_id FROM Tables WHERE TableNO='104'"));
             Assert.Equal("102,104", S("SELECT Remark FROM PrinterJob WHERE PrintType=3"));
+            Assert.Equal("2.0|40.0", S("SELECT group_concat(TotalAmount,'|') FROM (SELECT TotalAmount FROM Orders ORDER BY TableID)"));
             Select("104");
             Assert.Equal(1, F<DataGridView>(board, "Dgv_FoodList").Rows.Count);
         }
@@ -242,9 +244,11 @@ namespace TALSAVEL.Tests
                 Assert.Equal(1, F<DataGridView>(booking, "Dgv_BookingTable").Rows.Count);
                 Row(booking, "Dgv_BookingTable", 0);
                 Call(booking, "Dgv_BookingTable_SelectionChanged");
-                Answer(f => { F<Control>(f, "txt_NewTable").Text = "104"; Call(f, "btn_OK_Click"); });
+                Answer(f => Call(f, "btn_Cancel_Click"), f => { F<Control>(f, "txt_NewTable").Text = "104"; Call(f, "btn_OK_Click"); });
                 Call(booking, "btn_Plac_Click");
-                Assert.Equal("5|1", S("SELECT PeopleNum||'|'||count(*) FROM Orders WHERE TableID='S100004' AND IsPayOff=0"));
+                Assert.True(booking.Enabled);      // cancelling 落单 leaves the booking screen usable
+                Call(booking, "btn_Plac_Click");
+                Assert.Equal("5|40.0|1", S("SELECT PeopleNum||'|'||TotalAmount||'|'||count(*) FROM Orders WHERE TableID='S100004' AND IsPayOff=0"));
                 Assert.Equal("鱼香肉丝|2.0|40.0", S("SELECT FoodName||'|'||Quantity||'|'||Amount FROM OrderFood"));
                 Assert.Equal("S100002", S("SELECT TableState_id FROM Tables WHERE TableNO='104'"));
                 Select("104");

@@ -143,6 +143,7 @@ namespace TALSAVEL.Cater.UI
                 }
                 OrderFoodBLL orderFoodBLL = new OrderFoodBLL();
                 string foodNOs = string.Empty;
+                double total = 0;
                 foreach (DataGridViewRow row in Dgv_BookingFood.Rows)
                 {
                     OrderFood of = new OrderFood();
@@ -170,7 +171,9 @@ namespace TALSAVEL.Cater.UI
                     }
                     orderFoodBLL.AddObj(of);
                     foodNOs += "'" + of.FoodNO + "',";
+                    total += Convert.ToDouble(of.Amount);
                 }
+                new OrdersBLL().Edit(new object[] { new object[] { "update Orders set TotalAmount=@p0 where Orders_id = @p1", total, order.Orders_id } });
                 table.TableState_id = BaseManager.GetWholeID(EnumHelper.TabState.openTable);
                 tablesBLL.EditObj(table);
                 PrintJobHelper.PrintJob(foodNOs, EnumHelper.PrintType.orderDishes, order.Orders_id, 0, "预定");

@@ -111,14 +111,14 @@ namespace TALSAVEL.Cater.UI
         /// <param name="e"></param>
         private void btn_Cancel_Click(object sender, EventArgs e)
         {
-            this.Dispose();
+            this.Close();
         }
         #endregion
 
         #region btn_Exit_Click(退出菜品描述维护)
         private void btn_Exit_Click(object sender, EventArgs e)
         {
-            this.Dispose();
+            this.Close();
         }
         #endregion
     }

@@ -70,12 +70,12 @@ namespace TALSAVEL.Cater.UI
         #region 退出
         private void btn_Cancel_Click(object sender, EventArgs e)
         {
-            Dispose();
+            Close();
         }
 
         private void btn_Exit_Click(object sender, EventArgs e)
         {
-            Dispose();
+            Close();
         }
         #endregion
         #region 检验控件

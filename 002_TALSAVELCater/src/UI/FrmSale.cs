@@ -322,7 +322,7 @@ namespace TALSAVEL.Cater.UI
             LoadNewControl(UCDefault.Instance);
 
             #region 启动Czr.Service服务程序
-            bool isStartServer = Process.GetProcessesByName("TALSAVEL.Service").Length > 0;
+            bool isStartServer = Process.GetProcessesByName("TALSAVEL.Service").Length > 0 || UCOrderClose.FindWindow(null, XmlHelper.GetXmlValue("FrmServiceName")) != IntPtr.Zero;
 
             if (!isStartServer)
             {

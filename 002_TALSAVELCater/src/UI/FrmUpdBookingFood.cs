@@ -155,12 +155,12 @@ namespace TALSAVEL.Cater.UI
 
         private void btn_Cancel_Click(object sender, EventArgs e)
         {
-            this.Dispose();
+            this.Close();
         }
 
         private void btn_Exit_Click(object sender, EventArgs e)
         {
-            this.Dispose();
+            this.Close();
         }
 
         /// <summary>

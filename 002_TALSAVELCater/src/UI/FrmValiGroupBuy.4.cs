@@ -17,8 +17,8 @@ namespace TALSAVEL.Cater.UI
         #region 页面事件
         private void IBtn_VerifyCancel_Click(object sender, EventArgs e)
         {
-            // Closing this way leaves DialogResult unset, so the caller does not see OK.
-            this.Dispose();
+            // Closing leaves DialogResult at Cancel, so the caller does not see OK.
+            this.Close();
         }
 
         private void IBtn_VerifyOK_Click(object sender, EventArgs e)
@@ -163,8 +163,8 @@ namespace TALSAVEL.Cater.UI
 
         private void IBtn_SpeedVerifyCancel_Click(object sender, EventArgs e)
         {
-            // Closes without setting a result, whatever state the redemption is in.
-            this.Dispose();
+            // Closes with the result Cancel, whatever state the redemption is in.
+            this.Close();
         }
 
         private void IBtn_SpeedVerify_Click(object sender, EventArgs e)

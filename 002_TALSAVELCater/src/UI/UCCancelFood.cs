@@ -100,7 +100,9 @@ namespace TALSAVEL.Cater.UI
                     BaseManager.ControlWarning(txt_CancelNum, "取消数量不能大于点菜数量！");
                     return;
                 }
+                double cancelAmount = Convert.ToDouble(model.Amount);
                 model.Amount = (Convert.ToDouble(model.Amount) * (quantity - cancelNum) / quantity).ToString("0.00");
+                cancelAmount -= Convert.ToDouble(model.Amount);
                 model.Quantity = (quantity - cancelNum).ToString();
                 model.CancelCurrentNum = cancelNum.ToString();
                 model.CancelAllNum = (Convert.ToDouble(string.IsNullOrEmpty(model.CancelAllNum) ? "0" : model.CancelAllNum) - cancelNum).ToString();
@@ -112,6 +114,7 @@ namespace TALSAVEL.Cater.UI
                 }
                 if (orderFoodBLL.EditObj(model).Equals("ok"))
                 {
+                    new OrdersBLL().Edit(new object[] { new object[] { "update Orders set TotalAmount=TotalAmount-@p0 where Orders_id = @p1", cancelAmount, OrderId } });
                     //打印取消菜单
                     PrintJobHelper.PrintJob("''" + model.OrderFood_id + "'',", EnumHelper.PrintType.cancelFood, OrderId, model.AddNum, model.CauseName);
                     LogActionHelper.AddAction("取消菜品", model.FoodNO, model.FoodName, OrderId, model.CauseName + "," + cancelNum);

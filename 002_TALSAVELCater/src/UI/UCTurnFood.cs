@@ -110,6 +110,7 @@ namespace TALSAVEL.Cater.UI
                     tablesBLL.EditObj(table);
                 }
                 string foodNOs = string.Empty;
+                double moved = 0;
                 foreach (DataGridViewRow row in Dgv_OrderFoodList.SelectedRows)
                 {
                     OrderFood model = new OrderFood();
@@ -120,7 +121,10 @@ namespace TALSAVEL.Cater.UI
                     model.AddNum = addNum;
                     orderFoodBLL.EditObj(model);
                     foodNOs += "'" + model.FoodNO + "',";
+                    moved += Convert.ToDouble(model.Amount);
                 }
+                ordersBLL.Edit(new object[] { new object[] { "update Orders set TotalAmount=TotalAmount-@p0 where Orders_id = @p1", moved, oldOrderID },
+                    new object[] { "update Orders set TotalAmount=TotalAmount+@p0 where Orders_id = @p1", moved, newOrderID } });
                 //打印分单
                 PrintJobHelper.PrintJob(foodNOs, EnumHelper.PrintType.turnFood, newOrderID, addNum, oldTableNo + "," + newTableNo);
                 LogActionHelper.AddAction("转菜", "", "", oldOrderID, oldTableNo + "桌 转菜至 " + newTableNo + "桌(" + newOrderID + ")");
