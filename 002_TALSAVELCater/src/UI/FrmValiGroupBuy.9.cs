@@ -22,7 +22,7 @@ namespace TALSAVEL.Cater.UI
 
         private void IBtn_MTBatchVerifyCancel_Click(object sender, EventArgs e)
         {
-            base.Dispose();
+            this.Close();
         }
 
         private void IBtn_MTBatchVerifyOK_Click(object sender, EventArgs e)
