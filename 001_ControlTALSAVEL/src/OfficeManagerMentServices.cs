@@ -32,13 +32,15 @@ namespace ControlTALSAVEL
             objsvedig.FileName=setName+DateTime.Now.ToString("yyyy-MM-dd");
             if (objsvedig.ShowDialog() == DialogResult.OK)
             {
-                Stream objStream = objsvedig.OpenFile();
-                // Code page 0 is the system's default ANSI encoding, so the file is written in the
-                // local code page without a byte order mark.
-                StreamWriter objStrwrite = new StreamWriter(objStream, System.Text.Encoding.GetEncoding(0));
+                Stream objStream = null;
+                StreamWriter objStrwrite = null;
                 string strline = "";
                 try
                 {
+                    objStream = objsvedig.OpenFile();
+                    // Code page 0 is the system's default ANSI encoding, so the file is written in the
+                    // local code page without a byte order mark.
+                    objStrwrite = new StreamWriter(objStream, System.Text.Encoding.GetEncoding(0));
                     // Hidden columns are written too, in collection order rather than display
                     // order.
                     for (int i = 0; i < dgv.ColumnCount; i++)
@@ -80,8 +82,14 @@ namespace ControlTALSAVEL
                 finally
                 {
                     // Runs on both paths, so the file is released even when writing fails.
-                    objStrwrite.Close();
-                    objStream.Close();
+                    if (objStrwrite != null)
+                    {
+                        objStrwrite.Close();
+                    }
+                    if (objStream != null)
+                    {
+                        objStream.Close();
+                    }
                 }
                
             }
