@@ -178,6 +178,21 @@ namespace TALSAVEL.Tests
         }
 
         [Fact]
+        public void CancelTicketReachesEachPrinterOnceWithThreeFrontPrinters()
+        {
+            Login(OpenOrder);
+            CacheHelper.Add("printIDStr", new[] { "1:true:前台,2:true:吧台,3:true:收银,", "4:true:厨房," });
+            Select("102");
+            Call(board, "Btn_FoodCancel_Click");
+            UCCancelFood ucf = (UCCancelFood)FrmSale.Instance.Controls.Find("PnlBody", true)[0].Controls[0];
+            Row(ucf, "Dgv_OrderFoodList", 0);
+            F<ComboBox>(ucf, "cbo_Cause").SelectedIndex = 1;
+            F<Control>(ucf, "txt_CancelNum").Text = "1";
+            Call(ucf, "btn_OK_Click");
+            Assert.Equal("1,2,3,4", S("SELECT group_concat(Printer_id) FROM (SELECT Printer_id FROM PrinterJob WHERE PrintType=4 ORDER BY Printer_id)"));
+        }
+
+        [Fact]
         public void MoveDishOpensTheTargetTableWithANewOrder()
         {
             Login(OpenOrder);

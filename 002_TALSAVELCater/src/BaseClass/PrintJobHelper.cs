@@ -129,7 +129,7 @@ namespace TALSAVEL.Cater.BaseClass
                                 else if (pType == EnumHelper.PrintType.cancelFood)//(取消)打印菜肴确认单-包含厨房打印机
                                 {
                                     jobStr += string.Format(insertStr, pID, (int)pType, orderID, ofPrintNOStr.Substring(0, ofPrintNOStr.Length - 1), addNum, (string.IsNullOrEmpty(remark)) ? "" : remark);
-                                    if (i == 1) continue;
+                                    if (i != 0) continue;
                                     if (!string.IsNullOrEmpty(printIDStr[1]))
                                     {
                                         string[] pIDStrNoCook = printIDStr[1].Substring(0, printIDStr[1].Length - 1).Split(',');
