@@ -120,7 +120,20 @@ namespace TALSAVEL.Cater.UI
         #endregion
         private void Btn_SendPWD_Click(object sender, EventArgs e)
         {
-            SendMobilePwd();
+            try
+            {
+                SendMobilePwd();
+            }
+            catch (Exception ex)
+            {
+                pbWaiting.Visible = false;
+                if (pbWaiting.Parent != null)
+                {
+                    pbWaiting.Parent.Enabled = true;
+                }
+                LogErrorHelper.Add(ex);
+                MessageBox.Show(ex.Message);
+            }
         }
 
         private void btn_OK_Click(object sender, EventArgs e)
@@ -201,8 +214,8 @@ namespace TALSAVEL.Cater.UI
         private void SendMobilePwd()
         {
             // Disabling the parent of the waiting image blocks further clicks while the blocking
-            // request runs; an exception from the request leaves it disabled, since this method
-            // has no catch.
+            // request runs; this method has no catch, so an exception from the request is caught
+            // by the click handler, which enables it again.
             pbWaiting.Visible = true;
             pbWaiting.Parent.Enabled = false;
             lblInfo.Text = "";
