@@ -1439,28 +1439,57 @@ namespace TALSAVEL.Cater.UI
             //预约结束时间
             sb.Append("&eatedate=");
             sb.Append(OrderEndTime.Replace(" ", "$"));
-            try
+            string postData = sb.ToString();
+            ThreadPool.QueueUserWorkItem(delegate
             {
-                gbreturnJson = BaseManager.PostRequest(APPIFUrl, sb.ToString(), 30000, Encoding.UTF8, Encoding.UTF8);
-                if (gbreturnJson != "")
+                string returnJson = string.Empty;
+                Exception error = null;
+                try
                 {
-                    htBookingTable.Clear();
-                    htBookingTable = JsonConvert.DeserializeObject(gbreturnJson, typeof(Hashtable)) as Hashtable;
-                    if (htBookingTable["code"].ToString() == "10000")
-                    {
-                        if (htBookingTable["bookingnum"].ToString() != "0")
-                        {
-                            FrmPopup.Instance().Show();
-                        }
-                    }
+                    returnJson = BaseManager.PostRequest(APPIFUrl, postData, 30000, Encoding.UTF8, Encoding.UTF8);
                 }
-
-            }
-            catch (Exception ex)
-            {
-                LogErrorHelper.Add(ex);
-                MessageBox.Show(ex.Message);
-            }
+                catch (Exception ex)
+                {
+                    error = ex;
+                }
+                try
+                {
+                    BeginInvoke(new MethodInvoker(delegate
+                    {
+                        try
+                        {
+                            if (error != null)
+                            {
+                                LogErrorHelper.Add(error);
+                                MessageBox.Show(error.Message);
+                                return;
+                            }
+                            gbreturnJson = returnJson;
+                            if (gbreturnJson != "")
+                            {
+                                htBookingTable.Clear();
+                                htBookingTable = JsonConvert.DeserializeObject(gbreturnJson, typeof(Hashtable)) as Hashtable;
+                                if (htBookingTable["code"].ToString() == "10000")
+                                {
+                                    if (htBookingTable["bookingnum"].ToString() != "0")
+                                    {
+                                        FrmPopup.Instance().Show();
+                                    }
+                                }
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+                            LogErrorHelper.Add(ex);
+                            MessageBox.Show(ex.Message);
+                        }
+                    }));
+                }
+                catch (Exception ex)
+                {
+                    LogErrorHelper.Add(ex);
+                }
+            });
         }
         #endregion
     }
