@@ -129,9 +129,9 @@ namespace TALSAVEL.Cater.UI
                             smallTableOrder = ordersBLL.GetSingleItem((int)BaseClass.EnumHelper.GetSingleItemType.TableID, smallTableOrder);
 
                             System.Data.DataTable dt = (new BLL.OrdersBLL()).GetAllItems(null);
-                            System.Data.DataRow[] d = dt.Select("TableID='" + SqlEscape(newTableM.Tables_id) + "'");
-                            // Merged items are tagged as the next add round after the first order
-                            // row found for the target table; e.g. AddNum 2 gives 3. With no such
+                            System.Data.DataRow[] d = dt.Select("Orders_id='" + SqlEscape(smallTableOrder.Orders_id) + "'");
+                            // Merged items are tagged as the next add round after the target
+                            // table's current order; e.g. AddNum 2 gives 3. With no such
                             // row the tag is 0.
                             int addNum = d.Length > 0 ? System.Convert.ToInt32(d[0]["AddNum"]) + 1 : 0;
 
