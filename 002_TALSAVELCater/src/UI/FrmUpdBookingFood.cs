@@ -109,8 +109,8 @@ namespace TALSAVEL.Cater.UI
                         "action=updbookingfoodbyid&bookingfoodid=" + BookingFood_id +
                         "&quantity=" + txt_Quantity.Text.Trim(), 30000, Encoding.UTF8, Encoding.UTF8);
 
-                    // An empty response neither closes the dialog nor restores the controls, so
-                    // the waiting image and disabled buttons remain.
+                    // An empty response leaves the dialog open, hides the waiting image and
+                    // enables the buttons again.
                     if (strService != "")
                     {
                         Hashtable ht = new Hashtable();
@@ -135,6 +135,15 @@ namespace TALSAVEL.Cater.UI
                             btn_Cancel.Enabled = true;
                             btn_Cancel.Image = TALSAVEL.Cater.Properties.Resources.btn0_cancel;
                         }
+                    }
+                    else
+                    {
+                        pbWaiting.Visible = false;
+                        pbWaiting.Parent.Enabled = true;
+                        btn_OK.Enabled = true;
+                        btn_OK.Image = TALSAVEL.Cater.Properties.Resources.btn0_ok;
+                        btn_Cancel.Enabled = true;
+                        btn_Cancel.Image = TALSAVEL.Cater.Properties.Resources.btn0_cancel;
                     }
                 }
                 catch (Exception err)
