@@ -576,14 +576,18 @@ namespace TALSAVEL.Cater.UI
                                 }
                             }
                             // For type "0", only the OrderFood rows are written. InsertOrders and
-                            // UpdateTables are skipped, no ticket is printed, and the result of
-                            // Edit is not checked. For type "1", all three statements go in one
-                            // call, and printing and logging happen only when it returns "ok".
+                            // UpdateTables are skipped and no ticket is printed. For type "1", all
+                            // three statements go in one call, and printing and logging happen
+                            // only when it returns "ok". An Edit that does not return "ok" throws
+                            // into the catch block, so the batch is not shown as entered.
                             if (iBatchNum > 0)
                             {
                                 if (Vial_GBType == "0")
                                 {
-                                    gbBll.Edit(orderFoodSql);
+                                    if (!gbBll.Edit(orderFoodSql).Equals("ok"))
+                                    {
+                                        throw new Exception("团购券录入收银系统失败，请重新验证.");
+                                    }
                                     // The log entry uses Vial_OrderId, which may have just been
                                     // filled by the lookup above.
                                     LogActionHelper.AddAction("[大众]代金券验证送单", Vial_OrderId, "", "", "");
@@ -591,8 +595,7 @@ namespace TALSAVEL.Cater.UI
                                 else if (Vial_GBType == "1")
                                 {
                                     // Edit must return exactly "ok". Any other result skips both
-                                    // printing and logging, and the buttons below still switch to
-                                    // the completed state.
+                                    // printing and logging and throws into the catch block.
                                     if (gbBll.Edit(InsertOrders, orderFoodSql, UpdateTables).Equals("ok"))
                                     {
                                         // foodBatchPrice carries the quoted dish numbers that were
@@ -601,6 +604,10 @@ namespace TALSAVEL.Cater.UI
                                         // number.
                                         PrintJobHelper.PrintJob(foodBatchPrice, EnumHelper.PrintType.orderDishes, Vial_OrderId, Vial_AddNum, Vial_SendType);
                                         LogActionHelper.AddAction("[大众]团购菜品验证送单", Vial_OrderId, "", "", "");
+                                    }
+                                    else
+                                    {
+                                        throw new Exception("团购券录入收银系统失败，请重新验证.");
                                     }
                                 }
                                 // After at least one coupon is queued, the serial boxes, the brief
