@@ -397,9 +397,10 @@ namespace TALSAVEL.Cater.UI
                             {
                                 // Type "0" writes only the dish rows. It does not run the order
                                 // insert or the table update, and it prints no kitchen ticket.
+                                object editResult = "ok";
                                 if (this.Vial_GBType == "0")
                                 {
-                                    gbBll.Edit(new object[] { OrderFood_sqls });
+                                    editResult = gbBll.Edit(new object[] { OrderFood_sqls });
                                     LogActionHelper.AddAction("[大众]代金券极速验证送单", this.Vial_OrderId, "", "", "");
                                 }
                                 else if (this.Vial_GBType == "1")
@@ -407,16 +408,26 @@ namespace TALSAVEL.Cater.UI
                                     // Type "1" writes the order, the dishes and the table state in
                                     // one call. Tickets are printed and the action logged only
                                     // when that call returns "ok".
-                                    var s = gbBll.Edit(new object[] { this.InsertOrders, OrderFood_sqls, this.UpdateTables });
-                                    if (s.Equals("ok"))
+                                    editResult = gbBll.Edit(new object[] { this.InsertOrders, OrderFood_sqls, this.UpdateTables });
+                                    if ("ok".Equals(editResult))
                                     {
                                         PrintJobHelper.PrintJob(ssfoodNo.ToString(), EnumHelper.PrintType.orderDishes, this.Vial_OrderId, this.Vial_AddNum, this.Vial_SendType);
                                         LogActionHelper.AddAction("[大众]团购菜品极速验证送单", this.Vial_OrderId, "", "", "");
                                     }
                                 }
 
-                                this.IBtn_DZSpeedVerifyOK.Visible = true;
-                                tabControl1State = true;
+                                if ("ok".Equals(editResult))
+                                {
+                                    this.IBtn_DZSpeedVerifyOK.Visible = true;
+                                    tabControl1State = true;
+                                }
+                                else
+                                {
+                                    this.lblDZSpeedInfo1.Text = sbInfo.ToString() + "\n团购券已验证，但保存点餐记录失败！";
+                                    MessageBox.Show("团购券已验证，但保存点餐记录失败！");
+                                    this.IBtn_DZSpeedVerifyCancel.Visible = true;
+                                    tabControl1State = false;
+                                }
                             
                                 // After a successful redemption the type choice is locked, so it
                                 // cannot be changed for the coupons already added.
