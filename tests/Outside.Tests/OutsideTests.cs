@@ -165,6 +165,22 @@ namespace TALSAVEL.Tests
         }
 
         [Fact]
+        public void MeituanCouponOfAShopNamedWithAnAmpersandIsTaken()
+        {
+            GroupBuy.Service gb = Coupons("SECRET", "Li & Wang 总店");
+            Dialogs(f =>
+            {
+                F<RadioButton>(f, "rdo_MT").Checked = true;
+                F<Control>(f, "txt_MTBatchSerial5").Text = "123456789012";
+                Call(f, "IBtn_MTBatchVerify_Click");
+                Call(f, "IBtn_VerifyOK_Click");
+            });
+            Call(Checkout(), "Btn_GroupBuy_Click");
+            Assert.True(gb.Coupons[1].Used);
+            Assert.Equal(1L, TestDb.Value("select count(*) from OrderFood where KindNo='MT'"));
+        }
+
+        [Fact]
         public void MemberCardPaysFromItsBalanceOnlyAfterTheRightSmsCode()
         {
             CardService.Service cards = new CardService.Service();
@@ -273,7 +289,7 @@ namespace TALSAVEL.Tests
             XmlHelper.SetXmlValue("ConnectionOverTime", "30000");
         }
 
-        GroupBuy.Service Coupons(string meituanSecret)
+        GroupBuy.Service Coupons(string meituanSecret, string shopName = "总店")
         {
             GroupBuy.Service gb = new GroupBuy.Service();
             gb.Shops["DZ"] = new[] { "APP1", "KEY1", "SHOP1" };
@@ -286,7 +302,7 @@ namespace TALSAVEL.Tests
             string url = "http://127.0.0.1:" + port;
             TestDb.Table("insert into GroupBuy(GroupBuy_id,GBName,shopId,shopName,appId,appKey,VerifyUrl,SpeedQueryUrl,SpeedVerifyUrl,GroupBuyStr1,GroupBuyStr3,GroupBuyStr4) values"
                 + "('DZ','大众点评','SHOP1','总店','APP1','KEY1','" + url + "/dz/verify','" + url + "/dz/speedquery','" + url + "/dz/speedverify','','" + url + "/dz/query',''),"
-                + "('MT','美团','','总店','" + meituanSecret + "','MTKEY','" + url + "/mt/verify','" + url + "/mt/query','','POI1','','');");
+                + "('MT','美团','','" + shopName + "','" + meituanSecret + "','MTKEY','" + url + "/mt/verify','" + url + "/mt/query','','POI1','','');");
             return gb;
         }
 

@@ -83,13 +83,13 @@ namespace TALSAVEL.Cater.UI
                     // here; the signature is sent as 40 lowercase hex characters.
                     gbSign = FormsAuthentication.HashPasswordForStoringInConfigFile(gbpostData, "sha1").ToLower();
                     // The query string reuses gbpostData, so the concatenated signature source is
-                    // gone after this line. The values are appended without URL encoding, so a
-                    // shop name with spaces, '&' or non-ASCII text is sent as it is.
+                    // gone after this line. The shop values are URL-encoded, so a shop name with
+                    // spaces, '&' or non-ASCII text reaches the server as signed.
                     gbpostData = "?sign=" + gbSign
                          + "&verifycode=" + txt_MTBatchSerial1.Text.Trim()
-                         + "&app_key=" + gbDR[0]["appKey"].ToString()
-                         + "&poiid=" + gbDR[0]["GroupBuyStr1"].ToString()
-                         + "&poiname=" + gbDR[0]["shopName"].ToString()
+                         + "&app_key=" + Uri.EscapeDataString(gbDR[0]["appKey"].ToString())
+                         + "&poiid=" + Uri.EscapeDataString(gbDR[0]["GroupBuyStr1"].ToString())
+                         + "&poiname=" + Uri.EscapeDataString(gbDR[0]["shopName"].ToString())
                          + "&timestamp=" + gbtimestamp
                          + "&v=1";
                     // This blocks the UI thread for up to 30000 ms. The buttons and the waiting
@@ -276,9 +276,9 @@ namespace TALSAVEL.Cater.UI
                     gbSign = FormsAuthentication.HashPasswordForStoringInConfigFile(gbpostData, "sha1").ToLower();
                     gbpostData = "?sign=" + gbSign
                          + "&verifycode=" + txt_MTBatchSerial2.Text.Trim()
-                         + "&app_key=" + gbDR[0]["appKey"].ToString()
-                         + "&poiid=" + gbDR[0]["GroupBuyStr1"].ToString()
-                         + "&poiname=" + gbDR[0]["shopName"].ToString()
+                         + "&app_key=" + Uri.EscapeDataString(gbDR[0]["appKey"].ToString())
+                         + "&poiid=" + Uri.EscapeDataString(gbDR[0]["GroupBuyStr1"].ToString())
+                         + "&poiname=" + Uri.EscapeDataString(gbDR[0]["shopName"].ToString())
                          + "&timestamp=" + gbtimestamp
                          + "&v=1";
                     gbreturnJson = GetRequest(gbDR[0]["SpeedQueryUrl"].ToString() + gbpostData, 30000, Encoding.UTF8);

@@ -95,11 +95,11 @@ namespace TALSAVEL.Cater.UI
                     // sent in lowercase.
                     gbSign = FormsAuthentication.HashPasswordForStoringInConfigFile(gbpostData, "sha1").ToLower();
 
-                    // The query carries the same raw values that were signed, without URL
-                    // encoding. A shop name with characters like & or spaces is sent as it stands.
+                    // The query carries the same values that were signed, with the shop values
+                    // URL-encoded, so a shop name with characters like & or spaces arrives intact.
                     gbpostData = "?sign=" + gbSign + "&verifycode=" + txt_MTBatchSerial3.Text.Trim()
-                                + "&app_key=" + gbDR[0]["appKey"].ToString() + "&poiid=" + gbDR[0]["GroupBuyStr1"].ToString()
-                                + "&poiname=" + gbDR[0]["shopName"].ToString() + "&timestamp=" + strTimeStamp + "&v=1";
+                                + "&app_key=" + Uri.EscapeDataString(gbDR[0]["appKey"].ToString()) + "&poiid=" + Uri.EscapeDataString(gbDR[0]["GroupBuyStr1"].ToString())
+                                + "&poiname=" + Uri.EscapeDataString(gbDR[0]["shopName"].ToString()) + "&timestamp=" + strTimeStamp + "&v=1";
 
                     // An empty reply is treated as the server being unreachable (see the else
                     // branch). Other failures reach the catch block.
@@ -304,8 +304,8 @@ namespace TALSAVEL.Cater.UI
                     gbSign = FormsAuthentication.HashPasswordForStoringInConfigFile(gbpostData, "sha1").ToLower();
 
                     gbpostData = "?sign=" + gbSign + "&verifycode=" + txt_MTBatchSerial4.Text.Trim()
-                                + "&app_key=" + gbDR[0]["appKey"].ToString() + "&poiid=" + gbDR[0]["GroupBuyStr1"].ToString()
-                                + "&poiname=" + gbDR[0]["shopName"].ToString() + "&timestamp=" + strTimeStamp + "&v=1";
+                                + "&app_key=" + Uri.EscapeDataString(gbDR[0]["appKey"].ToString()) + "&poiid=" + Uri.EscapeDataString(gbDR[0]["GroupBuyStr1"].ToString())
+                                + "&poiname=" + Uri.EscapeDataString(gbDR[0]["shopName"].ToString()) + "&timestamp=" + strTimeStamp + "&v=1";
 
                     gbreturnJson = GetRequest(gbDR[0]["SpeedQueryUrl"].ToString() + gbpostData, 30000, System.Text.Encoding.UTF8);
                     pbWaiting.Visible = false; pbWaiting.Parent.Enabled = true; //使父窗体能响应时间

@@ -75,7 +75,7 @@ namespace TALSAVEL.Cater.UI
 					// SHA-1 returns uppercase hex, and it is lowercased here before it goes into
 					// the query string.
 					gbSign = FormsAuthentication.HashPasswordForStoringInConfigFile(gbpostData, "sha1").ToLower();
-					gbpostData = "?sign=" + gbSign + "&verifycode=" + txt_MTBatchSerial5.Text.Trim() + "&app_key=" + gbDR[0]["appKey"].ToString() + "&poiid=" + gbDR[0]["GroupBuyStr1"].ToString() + "&poiname=" + gbDR[0]["shopName"].ToString() + "&timestamp=" + timestamp+"&v=1";
+					gbpostData = "?sign=" + gbSign + "&verifycode=" + txt_MTBatchSerial5.Text.Trim() + "&app_key=" + Uri.EscapeDataString(gbDR[0]["appKey"].ToString()) + "&poiid=" + Uri.EscapeDataString(gbDR[0]["GroupBuyStr1"].ToString()) + "&poiname=" + Uri.EscapeDataString(gbDR[0]["shopName"].ToString()) + "&timestamp=" + timestamp+"&v=1";
 					gbreturnJson=GetRequest(gbDR[0]["SpeedQueryUrl"].ToString()+gbpostData,30000,Encoding.UTF8);
 					pbWaiting.Visible=false;
 					pbWaiting.Parent.Enabled=true;

@@ -63,7 +63,7 @@ namespace TALSAVEL.Cater.UI
                     TimeStamp = GetTimeStamp();
                     gbpostData = gbDR[0]["appId"].ToString() + "app_key" + gbDR[0]["appKey"].ToString() + "poiid" + gbDR[0]["GroupBuyStr1"].ToString() + "poiname" + gbDR[0]["shopName"].ToString() + "sqnum" + System.DateTime.Now.ToString("yyMMddHHmm") + "timestamp" + TimeStamp + "v1verifycode" + gbserials;
                     gbSign = FormsAuthentication.HashPasswordForStoringInConfigFile(gbpostData, "sha1").ToLower();
-                    gbpostData = "?sign=" + gbSign + "&verifycode=" + gbserials + "&app_key=" + gbDR[0]["appKey"].ToString() + "&poiid=" + gbDR[0]["GroupBuyStr1"].ToString() + "&poiname=" + gbDR[0]["shopName"].ToString() + "&timestamp=" + TimeStamp + "&v=1&sqnum=" + System.DateTime.Now.ToString("yyMMddHHmm");
+                    gbpostData = "?sign=" + gbSign + "&verifycode=" + gbserials + "&app_key=" + Uri.EscapeDataString(gbDR[0]["appKey"].ToString()) + "&poiid=" + Uri.EscapeDataString(gbDR[0]["GroupBuyStr1"].ToString()) + "&poiname=" + Uri.EscapeDataString(gbDR[0]["shopName"].ToString()) + "&timestamp=" + TimeStamp + "&v=1&sqnum=" + System.DateTime.Now.ToString("yyMMddHHmm");
                     gbreturnJson = GetRequest(gbDR[0]["VerifyUrl"].ToString() + gbpostData, 30000, Encoding.UTF8);
                     if (gbreturnJson != "")
                     {
@@ -137,7 +137,7 @@ namespace TALSAVEL.Cater.UI
                     TimeStamp = GetTimeStamp();
                     gbpostData = gbDR[0]["appId"].ToString() + "app_key" + gbDR[0]["appKey"].ToString() + "poiid" + gbDR[0]["GroupBuyStr1"].ToString() + "poiname" + gbDR[0]["shopName"].ToString() + "sqnum" + System.DateTime.Now.ToString("yyMMddHHmm") + "timestamp" + TimeStamp + "v1verifycode" + gbserials;
                     gbSign = FormsAuthentication.HashPasswordForStoringInConfigFile(gbpostData, "sha1").ToLower();
-                    gbpostData = "?sign=" + gbSign + "&verifycode=" + gbserials + "&app_key=" + gbDR[0]["appKey"].ToString() + "&poiid=" + gbDR[0]["GroupBuyStr1"].ToString() + "&poiname=" + gbDR[0]["shopName"].ToString() + "&timestamp=" + TimeStamp + "&v=1&sqnum=" + System.DateTime.Now.ToString("yyMMddHHmm");
+                    gbpostData = "?sign=" + gbSign + "&verifycode=" + gbserials + "&app_key=" + Uri.EscapeDataString(gbDR[0]["appKey"].ToString()) + "&poiid=" + Uri.EscapeDataString(gbDR[0]["GroupBuyStr1"].ToString()) + "&poiname=" + Uri.EscapeDataString(gbDR[0]["shopName"].ToString()) + "&timestamp=" + TimeStamp + "&v=1&sqnum=" + System.DateTime.Now.ToString("yyMMddHHmm");
                     gbreturnJson = GetRequest(gbDR[0]["VerifyUrl"].ToString() + gbpostData, 30000, Encoding.UTF8);
                     if (gbreturnJson != "")
                     {
@@ -211,7 +211,7 @@ namespace TALSAVEL.Cater.UI
                     TimeStamp = GetTimeStamp();
                     gbpostData = gbDR[0]["appId"].ToString() + "app_key" + gbDR[0]["appKey"].ToString() + "poiid" + gbDR[0]["GroupBuyStr1"].ToString() + "poiname" + gbDR[0]["shopName"].ToString() + "sqnum" + System.DateTime.Now.ToString("yyMMddHHmm") + "timestamp" + TimeStamp + "v1verifycode" + gbserials;
                     gbSign = FormsAuthentication.HashPasswordForStoringInConfigFile(gbpostData, "sha1").ToLower();
-                    gbpostData = "?sign=" + gbSign + "&verifycode=" + gbserials + "&app_key=" + gbDR[0]["appKey"].ToString() + "&poiid=" + gbDR[0]["GroupBuyStr1"].ToString() + "&poiname=" + gbDR[0]["shopName"].ToString() + "&timestamp=" + TimeStamp + "&v=1&sqnum=" + System.DateTime.Now.ToString("yyMMddHHmm");
+                    gbpostData = "?sign=" + gbSign + "&verifycode=" + gbserials + "&app_key=" + Uri.EscapeDataString(gbDR[0]["appKey"].ToString()) + "&poiid=" + Uri.EscapeDataString(gbDR[0]["GroupBuyStr1"].ToString()) + "&poiname=" + Uri.EscapeDataString(gbDR[0]["shopName"].ToString()) + "&timestamp=" + TimeStamp + "&v=1&sqnum=" + System.DateTime.Now.ToString("yyMMddHHmm");
                     gbreturnJson = GetRequest(gbDR[0]["VerifyUrl"].ToString() + gbpostData, 30000, Encoding.UTF8);
                     if (gbreturnJson != "")
                     {
@@ -284,7 +284,7 @@ namespace TALSAVEL.Cater.UI
                     TimeStamp = GetTimeStamp();
                     gbpostData = gbDR[0]["appId"].ToString() + "app_key" + gbDR[0]["appKey"].ToString() + "poiid" + gbDR[0]["GroupBuyStr1"].ToString() + "poiname" + gbDR[0]["shopName"].ToString() + "sqnum" + System.DateTime.Now.ToString("yyMMddHHmm") + "timestamp" + TimeStamp + "v1verifycode" + gbserials;
                     gbSign = FormsAuthentication.HashPasswordForStoringInConfigFile(gbpostData, "sha1").ToLower();
-                    gbpostData = "?sign=" + gbSign + "&verifycode=" + gbserials + "&app_key=" + gbDR[0]["appKey"].ToString() + "&poiid=" + gbDR[0]["GroupBuyStr1"].ToString() + "&poiname=" + gbDR[0]["shopName"].ToString() + "&timestamp=" + TimeStamp + "&v=1&sqnum=" + System.DateTime.Now.ToString("yyMMddHHmm");
+                    gbpostData = "?sign=" + gbSign + "&verifycode=" + gbserials + "&app_key=" + Uri.EscapeDataString(gbDR[0]["appKey"].ToString()) + "&poiid=" + Uri.EscapeDataString(gbDR[0]["GroupBuyStr1"].ToString()) + "&poiname=" + Uri.EscapeDataString(gbDR[0]["shopName"].ToString()) + "&timestamp=" + TimeStamp + "&v=1&sqnum=" + System.DateTime.Now.ToString("yyMMddHHmm");
                     gbreturnJson = GetRequest(gbDR[0]["VerifyUrl"].ToString() + gbpostData, 30000, Encoding.UTF8);
                     if (gbreturnJson != "")
                     {
@@ -358,7 +358,7 @@ namespace TALSAVEL.Cater.UI
                     TimeStamp = GetTimeStamp();
                     gbpostData = gbDR[0]["appId"].ToString() + "app_key" + gbDR[0]["appKey"].ToString() + "poiid" + gbDR[0]["GroupBuyStr1"].ToString() + "poiname" + gbDR[0]["shopName"].ToString() + "sqnum" + System.DateTime.Now.ToString("yyMMddHHmm") + "timestamp" + TimeStamp + "v1verifycode" + gbserials;
                     gbSign = FormsAuthentication.HashPasswordForStoringInConfigFile(gbpostData, "sha1").ToLower();
-                    gbpostData = "?sign=" + gbSign + "&verifycode=" + gbserials + "&app_key=" + gbDR[0]["appKey"].ToString() + "&poiid=" + gbDR[0]["GroupBuyStr1"].ToString() + "&poiname=" + gbDR[0]["shopName"].ToString() + "&timestamp=" + TimeStamp + "&v=1&sqnum=" + System.DateTime.Now.ToString("yyMMddHHmm");
+                    gbpostData = "?sign=" + gbSign + "&verifycode=" + gbserials + "&app_key=" + Uri.EscapeDataString(gbDR[0]["appKey"].ToString()) + "&poiid=" + Uri.EscapeDataString(gbDR[0]["GroupBuyStr1"].ToString()) + "&poiname=" + Uri.EscapeDataString(gbDR[0]["shopName"].ToString()) + "&timestamp=" + TimeStamp + "&v=1&sqnum=" + System.DateTime.Now.ToString("yyMMddHHmm");
                     gbreturnJson = GetRequest(gbDR[0]["VerifyUrl"].ToString() + gbpostData, 30000, Encoding.UTF8);
                     if (gbreturnJson != "")
                     {
