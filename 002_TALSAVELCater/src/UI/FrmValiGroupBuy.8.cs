@@ -365,7 +365,7 @@ namespace TALSAVEL.Cater.UI
                         gbStatusInfo = "";
                         HashRt = JsonConvert.DeserializeObject(gbreturnJson, typeof(Hashtable)) as Hashtable;
                         lblMTBatchInfo5.Text = (HashRt["err_str"].ToString() + "，").Split('，')[0];
-                        if (",0,1006,".IndexOf("," + HashRt["err_code"].ToString() + ",") >= 0 || BaseManager.UserID == "admin")
+                        if (",0,1006,".IndexOf("," + HashRt["err_code"].ToString() + ",") >= 0)
                         {
                             HashRt["price"] = NumericText(HashRt["price"]);
                             HashRt["value"] = NumericText(HashRt["value"]);
@@ -434,7 +434,10 @@ namespace TALSAVEL.Cater.UI
                     if (Vial_GBType == "0")
                     {
                         object[] obj = new object[] { Prind_orderfood };
-                        gbBll.Edit(obj);
+                        if (!gbBll.Edit(obj).Equals("ok"))
+                        {
+                            throw new Exception("团购券录入收银系统失败，请重新验证.");
+                        }
                         LogActionHelper.AddAction("[美团]代金券验证送单", Vial_OrderId, "", "", "");
                     }
                     else if (Vial_GBType == "1")
@@ -445,6 +448,10 @@ namespace TALSAVEL.Cater.UI
                             PrintJobHelper.PrintJob(strGoodsCode, EnumHelper.PrintType.orderDishes, Vial_OrderId, Vial_AddNum, Vial_SendType);
                             LogActionHelper.AddAction("[美团]团购菜品验证送单", Vial_OrderId, "", "", "");
 
+                        }
+                        else
+                        {
+                            throw new Exception("团购券录入收银系统失败，请重新验证.");
                         }
                     }
                     IBtn_MTBatchVerify.Visible = false; IBtn_MTBatchVerifyOK.Visible = true;
