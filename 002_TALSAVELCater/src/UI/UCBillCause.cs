@@ -773,10 +773,11 @@ namespace TALSAVEL.Cater.UI
                             }
 
 
-                            // This tests the code typed in the box, because CauseNo was copied
-                            // from TxtBillCauseNo above. Entering "50" as the new code for any row
-                            // is refused.
-                            if (currentBillCause.CauseNo.Equals("50"))
+                            // This tests the selected row's stored code as well as the code typed
+                            // in the box. Editing the reserved row, or entering "50" as the new
+                            // code for any row, is refused.
+                            if (DgvBillCauseList.Rows[curIndex].Cells["CauseNo"].Value.ToString().Equals("50")
+                                || currentBillCause.CauseNo.Equals("50"))
                             {
                                 BaseManager.ControlInfo(this.BtnListBillCause.btn_Edit, "系统保留信息不可被修改！");
                                 return;
