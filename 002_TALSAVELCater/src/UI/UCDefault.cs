@@ -397,8 +397,8 @@ namespace TALSAVEL.Cater.UI
                     // The table id is escaped because DataTable.Select also uses single-quoted
                     // string literals.
                     DataRow[] drs = dtOrder.Select("TableID='" + SqlText(currentTableId) + "'");
-                    // With no matching order, orderID, orderFoodList and the labels keep the
-                    // values from the previous table.
+                    // With no matching order, orderID and the bill-number label are cleared;
+                    // orderFoodList and the total label keep the values from the previous table.
                     if (drs.Length > 0)
                     {
                         orderID = drs[0]["Orders_id"].ToString();
@@ -427,6 +427,12 @@ namespace TALSAVEL.Cater.UI
                         // group-buy 30.00 = customer pays 90.00. With no group-buy, only the total
                         // is shown.
                         lbl_ListTotalPrice.Text = dGroupPrice > 0 ? "总价" + dTotalPrice.ToString("0.00") + " - 团购" + dGroupPrice.ToString("0.00") + " = 客付" + (dTotalPrice - dGroupPrice).ToString("0.00") : "总价:" + dTotalPrice.ToString("0.00");
+                    }
+                    else
+                    {
+                        orderID = string.Empty;
+                        lbl_OdrNo.Text = "账单号:";
+                        Lbl_TabNo.Text = "房台:" + currentTableNo;
                     }
                     // The empty-table branch returns before any button state is changed, so the
                     // buttons keep whatever state they had before.
