@@ -66,6 +66,17 @@ namespace TALSAVEL.Tests
         }
 
         [Fact]
+        public void DeptAndTablesOpenedWithRowsShowTheirTypes()
+        {
+            Ui.Login("1", "insert into Sys_DeptType(DeptTypeName) values('厨房');insert into Sys_Dept(DeptNo,DeptName,Sys_DeptType_id) values('01','热菜部',1)");
+            var d = Ui.Open("UCDept");
+            Assert.Equal("厨房", Ui.F<ComboBox>(d, "cboDeptType").Text);
+            Ui.Save(d, "BtnDeptTypeList", "Edit", "txtDeptName", "凉菜部");
+            Assert.Equal("凉菜部", TestDb.Value("select DeptName from Sys_Dept"));
+            Assert.Equal("大厅", Ui.F<ComboBox>(Ui.Open("UCTables"), "cboTableKind").Text);
+        }
+
+        [Fact]
         public void EmployeeAddWithRoleAndPasswordReset()
         {
             Ui.Login("1", "insert into Sys_Dept(DeptNo,DeptName,Sys_DeptType_id) values('01','前厅',0)");

@@ -86,8 +86,8 @@ namespace TALSAVEL.Cater.UI
             // page loads.
             PgrDeptType.PageSize = Convert.ToInt32(XmlHelper.GetXmlValue("PageSize"));
             this.gBoxLeft.Text = EnumHelper.GetEnumDesc(EnumHelper.EnumInfo.GBDefaultInfo);
-            PageDataLoad();
             BindCbo();
+            PageDataLoad();
         }
         private void talsavelBtnList1_Add_Click(object sender, EventArgs e)
         {
@@ -434,7 +434,7 @@ namespace TALSAVEL.Cater.UI
             DataGridViewRow dr = this.dgv_DeptTypeList.Rows[count];
             this.txtDeptNo.Text = dr.Cells["DeptNo"].Value.ToString();
             this.txtDeptName.Text = dr.Cells["DeptName"].Value.ToString();
-            this.cboDeptType.SelectedValue = dr.Cells["Sys_DeptType_id"].Value;
+            this.cboDeptType.SelectedValue = Convert.ToInt64(dr.Cells["Sys_DeptType_id"].Value);
             // The radio state is read from the display text written by PageDataLoad, so both must
             // use the same "未启用" string.
             this.rdoNo.Checked = dr.Cells["IsRevokedTxt"].Value.ToString().Equals("未启用") ? true : false;

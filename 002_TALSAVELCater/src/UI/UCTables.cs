@@ -98,8 +98,8 @@ namespace TALSAVEL.Cater.UI
             // The config value overrides the designer's PageSize of 100. Convert.ToInt32 throws if
             // the value is not a number.
             PgrTables.PageSize = Convert.ToInt32(XmlHelper.GetXmlValue("PageSize"));
-            PageDataLoad();
             BindCbo();
+            PageDataLoad();
             GboxLeft.Text = EnumHelper.GetEnumDesc(EnumHelper.EnumInfo.GBDefaultInfo);
             //读取第一行
             if (DgvTablesList.Rows.Count > 0)
