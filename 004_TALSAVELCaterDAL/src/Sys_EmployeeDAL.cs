@@ -220,7 +220,7 @@ namespace TALSAVEL.Cater.DAL
                     // whose name already appears in WifiPerson are left out so a person is listed
                     // once.
                     sql = @"select personno as EmpNO,personname as EmpName from WifiPerson where isrevoked=1 union all 
-select EmpNO,EmpName from Sys_Employee where EmpNo not in ('admin','qxt01') and RoleIds not like '%6%' and isrevoked = 1 and EmpName not in 
+select EmpNO,EmpName from Sys_Employee where EmpNo not in ('admin','qxt01') and RoleIds <> '6' and RoleIds not like '6,%' and RoleIds not like '%,6' and RoleIds not like '%,6,%' and isrevoked = 1 and EmpName not in 
 (select personname from WifiPerson where isrevoked=1)";
                     break;
                 case "1"://收银员并isrevoked=1
@@ -235,9 +235,9 @@ select EmpNO,EmpName from Sys_Employee where EmpNo not in ('admin','qxt01') and 
                     
                     
                 default://不包括收银员并isrevoked=1
-                    // The substring test excludes any RoleIds containing the digit 6, which also
-                    // drops role ids such as 16 or 60.
-                    sql = "select * from Sys_Employee where  EmpNo!= 'admin' and RoleIds not like '%6%' and isrevoked = 1 order by sort asc ";
+                    // Excludes any RoleIds holding role 6 in its comma list; role ids such as 16 or
+                    // 60 are kept.
+                    sql = "select * from Sys_Employee where  EmpNo!= 'admin' and RoleIds <> '6' and RoleIds not like '6,%' and RoleIds not like '%,6' and RoleIds not like '%,6,%' and isrevoked = 1 order by sort asc ";
                     break;
             }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using TALSAVEL.Cater.BaseClass;
 using Xunit;
@@ -94,6 +95,16 @@ namespace TALSAVEL.Tests
             Ui.Answer(Ui.Ok);
             Ui.Click(s, "btn_ResetPwd");
             Assert.Equal(BaseManager.Encrypt("123456"), TestDb.Value("select EmpPwd from Sys_Employee where EmpNo='1001'"));
+        }
+
+        [Fact]
+        public void EmployeeListLeavesOutOnlyHoldersOfRoleSix()
+        {
+            Ui.Login("1", "insert into Sys_Employee(Sys_Employee_id,EmpNo,EmpName,RoleIds,StationID) values('S100009','1016','李四','16','S1'),('S100010','1006','王五','1,6','S1')");
+            DataGridView g = Ui.F<DataGridView>(Ui.Open("UCEmployee"), "dgv_Employee");
+            var nos = g.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["EmpNo"].Value)).ToList();
+            Assert.Contains("1016", nos);
+            Assert.DoesNotContain("1006", nos);
         }
 
         [Fact]

@@ -1449,7 +1449,7 @@ namespace TALSAVEL.Cater.UI
             int allCount;
             // The filter string goes to GetPageList unchanged. allCount receives the total
             // matching rows across all pages and feeds the pager at the end.
-            this.sys_EmployeeTable = this.sys_EmployeeBLL.GetPageList(this.talsavelPager1.PageSize, this.talsavelPager1.PageIndex, "RoleIds not like '%6%'", out allCount).Tables[0];
+            this.sys_EmployeeTable = this.sys_EmployeeBLL.GetPageList(this.talsavelPager1.PageSize, this.talsavelPager1.PageIndex, "RoleIds <> '6' and RoleIds not like '6,%' and RoleIds not like '%,6' and RoleIds not like '%,6,%'", out allCount).Tables[0];
             // These two display columns are filled per row below. The DeptName grid column binds
             // to DeptNameTxt, not to a field of the table.
             this.sys_EmployeeTable.Columns.Add("DeptNameTxt");
