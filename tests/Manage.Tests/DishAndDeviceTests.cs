@@ -31,6 +31,20 @@ namespace TALSAVEL.Tests
         }
 
         [Fact]
+        public void DishEditedFromTheWholeListMovesItsPrinterRouting()
+        {
+            Ui.Login("1", Dish + "insert into FoodKind(FoodKind_id,KindNo,KindName,StationID,IsRevoked) values('S100002','02','凉菜','S1',1);"
+                + "insert into Food(Food_id,FoodNO,FoodName,FoodKind_id,FoodUnit_id,Price,IsRevoked) values('S100002','102','拍黄瓜','S100002','S100001',8,0);"
+                + "update Food set FeelGroup='0';insert into PrinterFood values(1,'101'),(1,'102')");
+            var s = Ui.Open("UCFood");
+            string id = Ui.F<DataGridView>(s, "dgv_Food").Rows[1].Cells["Food_id"].Value.ToString();   // the list shows both kinds
+            Ui.Row(s, "dgv_Food", "Food_id", id);
+            Ui.Save(s, "talsavelBtnList1", "Edit", "txt_FoodNO", "109");   // reloads with only this dish's kind
+            Assert.Equal("109", TestDb.Value("select FoodNO from Food where Food_id='" + id + "'"));
+            Assert.Equal(1, Ui.N("select count(*) from PrinterFood where FoodID='109'"));
+        }
+
+        [Fact]
         public void SoldOutMovesADishBothWays()
         {
             Ui.Login("1", Dish);

@@ -1828,7 +1828,14 @@ namespace TALSAVEL.Cater.UI
                                 if (this.dgv_Food.SelectedRows.Count > 0)
                                 {
                                     this.dgv_Food.ClearSelection();
-                                    dgv_Food.Rows[i].Selected = true;
+                                    foreach (DataGridViewRow editedRow in this.dgv_Food.Rows)
+                                    {
+                                        if (editedRow.Cells["Food_id"].Value.ToString() == tModel.Food_id)
+                                        {
+                                            editedRow.Selected = true;
+                                            break;
+                                        }
+                                    }
                                 }
                                 talsavelBtnList1.EditEnabled = true;
                                 if (!BaseManager.UserID.Equals("admin"))
