@@ -192,6 +192,17 @@ namespace TALSAVEL.Tests
         }
 
         [Fact]
+        public void FoodFeelSavedWithABlankSortGetsZero()
+        {
+            Ui.Login("1", "insert into FoodFeelGroup(FoodFeelGroup_id,FeelGroupNO,FeelGroupName,StationID,IsRevoked) values('S100001','01','辣度','S1',1)");
+            var s = Ui.Open("UCFoodFeel");
+            TreeView tv = Ui.F<TreeView>(s, "tv_FoodFeelGroup");
+            tv.SelectedNode = tv.Nodes[0];
+            Ui.Save(s, "talsavelBtnList1", "Add", "txt_FeelNO", "001", "txt_FeelName", "微辣", "txt_FFSort", " ");
+            Assert.Equal(0, Ui.N("select Sort from FoodFeel where FeelName='微辣'"));
+        }
+
+        [Fact]
         public void WifiPalmAddAndPagerReachesPageTwo()
         {
             Ui.Login("1", "insert into WifiHost(HostName,StationID) values('基站','S1')");

@@ -478,7 +478,7 @@ namespace TALSAVEL.Cater.UI
                 model.CalcType = cbo_CalcType.Text.Trim();
                 model.CalcAmt = txt_CalcAmt.Text.Trim();
                 model.IsRevoked = rdo_FoodFeelYes.Checked ? 1 : 0;
-                model.Sort = txt_FFSort.Text.Equals("") ? 0 : Convert.ToInt32(txt_FFSort.Text.Trim());
+                model.Sort = txt_FFSort.Text.Trim().Equals("") ? 0 : Convert.ToInt32(txt_FFSort.Text.Trim());
                 model.Brief = txt_FFBrief.Text.Trim();
                 model.StationID = BaseManager.StationID;
                 //添加
