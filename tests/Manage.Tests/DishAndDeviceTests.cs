@@ -76,6 +76,27 @@ namespace TALSAVEL.Tests
         }
 
         [Fact]
+        public void DishPictureEditedInPlaceStaysTheFirstShown()
+        {
+            Ui.Login();
+            Assert.Empty(Ui.F<ListBox>(Ui.Open("UCFoodPictrue"), "lbo_Food").Items);   // opens with no category
+
+            Ui.Login("1", Dish + "insert into Rescource(ResName,TypeID,ResUrl,ResFirstShow,Id,StationID) values('宫保鸡丁',1,'a.png',1,'101','S1'),('宫保鸡丁',1,'b.png',0,'101','S1')");
+            Directory.CreateDirectory(Ui.Dir + "Rescource");
+            using (var b = new System.Drawing.Bitmap(20, 10)) b.Save(Ui.Dir + "Rescource/a.png", System.Drawing.Imaging.ImageFormat.Png);
+            var s = Ui.Open("UCFoodPictrue");
+            Ui.F<ListBox>(s, "lbo_Food").SelectedIndex = 0;
+            Ui.Click(s, "lbo_Food");
+            Ui.Row(s, "dgv_FoodPic", "ResUrl", "a.png");
+            s.GetType().GetMethod("dgv_FoodPic_CellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(s, new object[] { Ui.F<DataGridView>(s, "dgv_FoodPic"), new DataGridViewCellEventArgs(3, 0) });
+            Ui.Type(s, "Txt_Sort", "5");
+            Ui.Click(s, "Btn_OK");
+            Assert.Equal(5, Ui.N("select Sort from Rescource where ResUrl='a.png'"));
+            Assert.Equal(1, Ui.N("select ResFirstShow from Rescource where ResUrl='a.png'"));
+        }
+
+        [Fact]
         public void PrinterRoutesACategoryAndATable()
         {
             Ui.Login("1", Dish + "update PrinterStyle set PartPrn=1");   // the counter printer also prints kitchen parts

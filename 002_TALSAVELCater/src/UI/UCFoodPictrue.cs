@@ -125,6 +125,11 @@ namespace TALSAVEL.Cater.UI
         {
             Food foodSel = new Food();
             // This needs a selected category. With an empty combo box, SelectedValue is null.
+            if (this.cbo_FoodKind.SelectedValue == null)
+            {
+                this.lbo_Food.Items.Clear();
+                return;
+            }
             foodSel.FoodKind_id = this.cbo_FoodKind.SelectedValue.ToString();
             foodSel.IsRevoked = 0;
             IList<Food> foodIList = foodBLL.GetAllItems(2, foodSel);  
@@ -379,9 +384,9 @@ namespace TALSAVEL.Cater.UI
             if (OFD_Pic.ShowDialog() == DialogResult.OK)
             {
                 picPath = OFD_Pic.FileName;//文件路径
-                picSuffix = Path.GetExtension(picPath);//扩展名
-                // Only these four extensions are accepted. The comparison is case-sensitive, so
-                // ".JPG" does not match.
+                picSuffix = Path.GetExtension(picPath).ToLowerInvariant();//扩展名
+                // Only these four extensions are accepted. The extension is lower-cased first, so
+                // ".JPG" also matches.
                 if (picSuffix == ".jpg" || picSuffix == ".jpeg" || picSuffix == ".png" || picSuffix == ".bmp")
                 {
                     FileInfo newFile = new FileInfo(picPath);
@@ -435,7 +440,7 @@ namespace TALSAVEL.Cater.UI
             {              
                 // A new file name is the current time plus the chosen file's extension. It is used
                 // only when a new file was picked.
-                string fileName = System.DateTime.Now.ToString("yyyyMMddhhmmss") + picSuffix;
+                string fileName = System.DateTime.Now.ToString("yyyyMMddHHmmss") + picSuffix;
                 // picSize is a long, so the division drops the fraction before the value becomes
                 // decimal. For example, 1536 bytes gives 1.
                 decimal size = (picSize / 1024); 
@@ -467,6 +472,10 @@ namespace TALSAVEL.Cater.UI
                 {
                     body.ResFirstShow = 1;
                 }
+                else if (foodPicId > 0)
+                {
+                    body.ResFirstShow = GetFirstShow(foodPicId);
+                }
                 else
                 {
                     body.ResFirstShow = 0;
@@ -489,14 +498,6 @@ namespace TALSAVEL.Cater.UI
                 {
                     body.Rescource_id = foodPicId;
 
-                    // When editing with a new file, the old large file and thumbnail are deleted
-                    // before the row is updated.
-                    if (picPath != imgSelPath)//两个路径不一致则保存的是大图 小图  则先删文件
-                    {
-                        DelImgFile(imgSelPath);
-                        DelImgFile(imgSelPaths);
-                    }
-
                     //执行修改操作                   
                     rst = this.rescourceBLL.EditObj(body);
                 }
@@ -516,6 +517,14 @@ namespace TALSAVEL.Cater.UI
                         if (!Directory.Exists(path))
                         {
                             Directory.CreateDirectory(path);
+                        }
+
+                        // When editing with a new file, the old large file and thumbnail are
+                        // deleted after the row is updated.
+                        if (foodPicId > 0)
+                        {
+                            DelImgFile(imgSelPath);
+                            DelImgFile(imgSelPaths);
                         }
 
                         DelImgFile(path + fileName);
@@ -644,6 +653,16 @@ namespace TALSAVEL.Cater.UI
             this.Btn_OK.NormalImage = TALSAVEL.Cater.Properties.Resources.btn_add50;              
         }
         #endregion
+
+        private int GetFirstShow(int rescourceId)
+        {
+            foreach (DataGridViewRow row in dgv_FoodPic.Rows)
+            {
+                if (Convert.ToInt32(row.Cells["Rescource_id"].Value) == rescourceId)
+                    return Convert.ToInt32(row.Cells["ResFirstShow"].Value);
+            }
+            return 0;
+        }
 
         #region 删除文件
         /// <summary>
