@@ -270,8 +270,9 @@ namespace TALSAVEL.Cater.UI
                                 BaseManager.ControlWarning(this.txt_AreaName, "根节点无法被修改!");
                                 return;
                             }
-                            // This rejects choosing the area itself as its parent.
-                            if (sys_Area.Sys_Area_id == sys_Area.AreaParent)
+                            // This rejects choosing the area itself, or one of its sub-areas, as its
+                            // parent.
+                            if (sys_Area.Sys_Area_id == sys_Area.AreaParent || IsInSubtree(TvArea.Nodes, sys_Area.Sys_Area_id, sys_Area.AreaParent, false))
                             {
                                 BaseManager.ControlWarning(this.txt_AreaParent, "区域不能为当前区域子区域!");
                                 return;
@@ -464,6 +465,17 @@ namespace TALSAVEL.Cater.UI
             }
         }
         #endregion
+
+        private bool IsInSubtree(TreeNodeCollection nodes, string areaId, string parentId, bool inside)
+        {
+            foreach (TreeNode n in nodes)
+            {
+                bool nowInside = inside || Convert.ToString(n.Tag) == areaId;
+                if (nowInside && Convert.ToString(n.Tag) == parentId) return true;
+                if (IsInSubtree(n.Nodes, areaId, parentId, nowInside)) return true;
+            }
+            return false;
+        }
 
         #region 选择TV，上级区域赋值
         private void treeView1_AfterSelect(object sender, TreeViewEventArgs e)
