@@ -430,8 +430,8 @@ namespace TALSAVEL.Cater.UI
         {
             //初始化消费方式   
             pnlPayModeList.Clear();
-            // There are twelve fixed panels. Handlers are attached on every call, so each extra
-            // rebind adds another copy of the Click, MouseDown and keypad handlers.
+            // There are twelve fixed panels. Handlers are detached before being attached, so a
+            // rebind keeps a single copy of the Click, MouseDown and keypad handlers.
             pnlPayModeList.Add(PayModePnl_1);
             pnlPayModeList.Add(PayModePnl_2);
             pnlPayModeList.Add(PayModePnl_3);
@@ -447,10 +447,13 @@ namespace TALSAVEL.Cater.UI
 
             for (int i = 0; i < pnlPayModeList.Count; i++)
             {
+                pnlPayModeList[i].Click -= PNL_Click;
                 pnlPayModeList[i].Click += PNL_Click;
+                pnlPayModeList[i].MouseDown -= PNL_MouseDown;
                 pnlPayModeList[i].MouseDown += PNL_MouseDown;
                 if (BaseManager.KeyPadShow == "1")
                 {
+                    pnlPayModeList[i].Txt_PayMode.Click -= BaseManager.TalsavelTxt_KeyPadDownLeft;
                     pnlPayModeList[i].Txt_PayMode.Click += BaseManager.TalsavelTxt_KeyPadDownLeft;
                 }
             }
@@ -484,9 +487,11 @@ namespace TALSAVEL.Cater.UI
                 tempPayModePnl.Lbl_PayMode.Text = i == 0 ? "F1" + billPayKindRowList[i]["PayKindName"].ToString() + ":" : billPayKindRowList[i]["PayKindName"].ToString() + ":";
                 tempPayModePnl.Txt_PayMode.Tag = billPayKindRowList[i]["PayKindNo"].ToString();
                 tempPayModePnl.Txt_PayMode.Name = "Txt_PayMode_" + (i + 1);
-                // These handlers are also added again on each bind, so they can end up firing
-                // several times per keystroke.
+                // These handlers are also detached before being attached, so they fire once per
+                // keystroke.
+                tempPayModePnl.Txt_PayMode.TextChanged -= Txt_PayMode_TextChanged;
                 tempPayModePnl.Txt_PayMode.TextChanged += Txt_PayMode_TextChanged;
+                tempPayModePnl.Txt_PayMode.KeyPress -= Txt_PayMode_KeyPress;
                 tempPayModePnl.Txt_PayMode.KeyPress += Txt_PayMode_KeyPress;
                 tempPayModePnl.Txt_PayMode.EmptyTextTip = billPayKindRowList[i]["PayKindName"].ToString();
 
