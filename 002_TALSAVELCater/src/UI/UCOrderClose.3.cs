@@ -374,7 +374,7 @@ namespace TALSAVEL.Cater.UI
                     }
                     if (ZFBTotalAmount - ZFBReceiptAmount > 0)
                     {
-                        otherPay -= ZFBTotalAmount;//如果是支付宝结账 那么刨去支付宝结账金额
+                        otherPay -= ZFBTotalAmount - ZFBReceiptAmount;//如果是支付宝结账 那么刨去支付宝结账金额
                     }
                 }
                 // When discountable methods alone cover the total, change is worked out from the
