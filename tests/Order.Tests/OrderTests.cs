@@ -191,6 +191,18 @@ namespace TALSAVEL.Tests
         }
 
         [Fact]
+        public void RevokingDianpingWithNoSetupLeavesTheCheckoutUsable()
+        {
+            TestDb.Table(Open);
+            UCOrderClose uoc = Checkout("S10001", "UCDefault");
+            BaseManager.DZHUIToken = "";
+            OnDialog(f => OnDialog(null));   // 您确定撤销, then the setup error
+            Call(uoc, "Btn_DZHUICancel_Click");
+            Assert.True(uoc.Enabled);
+            Assert.False(F<Control>(uoc, "pbWaiting").Visible);
+        }
+
+        [Fact]
         public void CancellingABillKeepsItsCauseAndFreesTheTable()
         {
             TestDb.Table(Open);

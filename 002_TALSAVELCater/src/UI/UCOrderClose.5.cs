@@ -183,6 +183,8 @@ namespace TALSAVEL.Cater.UI
                 {
                     LogErrorHelper.Add(ex);
                 }
+                pbWaiting.Visible = false;
+                pbWaiting.Parent.Enabled = true;
                 Btn_Statement.Enabled = true;
                 Btn_Statement.NormalImage = TALSAVEL.Cater.Properties.Resources.btn0_orderclose3;
             }
@@ -680,9 +682,9 @@ namespace TALSAVEL.Cater.UI
             }
             #endregion
             double iSum = 0;
-            // This accepts exactly 17 digits plus a digit or a lowercase 'x'. The match runs
-            // before ToLower, so an uppercase 'X' is rejected here.
-            System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex(@"^\d{17}(\d|x)$");
+            // This accepts exactly 17 digits plus a digit or an 'x' of either case. The match
+            // runs before ToLower, which then turns an uppercase 'X' into 'x'.
+            System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex(@"^\d{17}(\d|x|X)$");
             System.Text.RegularExpressions.Match mc = regex.Match(cid);
             if (!mc.Success)
             {
