@@ -655,6 +655,7 @@ namespace TALSAVEL.Cater.UI
                 }
                 oldFood = 0;
                 foodIndex = 0;
+                foodPage = 0;
                 btnFoodList[oldFood].BackgroundImage = Properties.Resources.btn_salechoose;
                 AddFoodBtns(txt_FoodNo.Text.ToString(), true);
                 if (foodRowList.Length > 0)
