@@ -472,6 +472,7 @@ namespace TALSAVEL.Cater.UI
         /// </summary>
         private void AddFoodKindBtns()
         {
+            btnFoodKindList.Clear();
             btnFoodKindList.Add(IBtn_FoodKind_1);
             btnFoodKindList.Add(IBtn_FoodKind_2);
             btnFoodKindList.Add(IBtn_FoodKind_3);
@@ -494,10 +495,11 @@ namespace TALSAVEL.Cater.UI
             foodKindListCount = foodKindList.Rows.Count;
             btnFoodKindListCount = btnFoodKindList.Count;
 
-            // Click handlers are attached on every call. A second Load on the same control would
-            // fire each click twice.
+            // Click handlers are detached before being attached, so a second Load on the same
+            // control keeps a single handler per button.
             for (int i = 0; i < btnFoodKindListCount; i++)
             {
+                this.btnFoodKindList[i].Click -= new EventHandler(Btn_FoodKind_Click);
                 this.btnFoodKindList[i].Click +=new EventHandler(Btn_FoodKind_Click);
             }
             ModiFoodKindBtns();
