@@ -234,6 +234,14 @@ namespace TALSAVEL.Tests
         }
 
         [Fact]
+        public void StationWhoseAreaIsNotListedStillLoads()
+        {
+            Ui.Login("1", "update Sys_Station set Sys_Area_id='99',Telephone='0571'");
+            var s = Ui.Open("UCStation");
+            Assert.Equal("0571", Ui.F<Control>(s, "txtTelephone").Text);
+        }
+
+        [Fact]
         public void NewBranchFromFrmAddStationThenStationSaved()
         {
             Ui.Login("1", "insert into Sys_Area values('01','浙江',1,0,1,'00'),('0101','杭州',1,1,1,'01')");

@@ -569,8 +569,8 @@ namespace TALSAVEL.Cater.UI
                 // matching area is selected.
                 for (int j = 0; j < cboStation.Items.Count; j++)
                 {
-                    Sys_StationAll sys_StationAll = (Sys_StationAll)cboStation.Items[j];
-                    if (sys_StationAll.Sys_Station_id == sys_Station.Sys_Station_id)
+                    Sys_StationAll sys_StationAll = cboStation.Items[j] as Sys_StationAll;
+                    if (sys_StationAll != null && sys_StationAll.Sys_Station_id == sys_Station.Sys_Station_id)
                     {
                         this.cboStation.SelectedItem = cboStation.Items[j];
                     }
@@ -669,6 +669,7 @@ namespace TALSAVEL.Cater.UI
                     // The record is deleted by its original id, wrapped in single quotes, before
                     // the edited one is added. So the table keeps a single row, which PageDataLoad
                     // reads as list[0]. Nothing is added unless the delete returns "ok".
+                    IList<Sys_Station> oldStationList = sys_StationBLL.GetAllItems();
                     if (sys_StationBLL.DelObjs("'" + originalStationID + "'").Equals("ok"))
                     {
                         string code = sys_StationBLL.AddObj(info);
@@ -693,6 +694,14 @@ namespace TALSAVEL.Cater.UI
                             BaseManager.UpLoadTables("sys_station", 1);
                             BaseManager.ControlInfo(BtnListRole.btn_OK, "修改成功！");
                             LogActionHelper.AddAction("站点设置", "", "修改", "", "");
+                        }
+                        else
+                        {
+                            if (oldStationList.Count > 0)
+                            {
+                                sys_StationBLL.AddObj(oldStationList[0]);
+                            }
+                            BaseManager.ControlWarning(BtnListRole.btn_OK, "修改失败！");
                         }
                     }
                 }
