@@ -767,7 +767,7 @@ namespace TALSAVEL.Cater.UI
                         {
                             int curIndex = DgvBillCauseList.CurrentRow.Index;
 
-                            if (curIndex > 0)
+                            if (curIndex >= 0)
                             {
                                 currentBillCause.BillCause_id = DgvBillCauseList.Rows[curIndex].Cells["BillCause_id"].Value.ToString();
                             }

@@ -318,7 +318,7 @@ namespace TALSAVEL.Cater.UI
                         if (DgvTableKindList.SelectedRows.Count > 0)
                         {
                             int currentIndex = DgvTableKindList.CurrentRow.Index;
-                            if (currentIndex > 0)
+                            if (currentIndex >= 0)
                             {
                                 currentTableKind.TableKind_id = DgvTableKindList.Rows[currentIndex].Cells["TableKind_id"].Value.ToString();
                             }

@@ -232,7 +232,7 @@ namespace TALSAVEL.Cater.UI
                         if (DgvSys_WorkTimeList.SelectedRows.Count > 0)
                         {
                             int count = DgvSys_WorkTimeList.CurrentRow.Index;
-                            if (count > 0)
+                            if (count >= 0)
                             {
                                 currentSys_WorkTime.Sys_WorkTime_id = DgvSys_WorkTimeList.Rows[count].Cells["Sys_WorkTime_id"].Value.ToString();
                             }
