@@ -152,6 +152,23 @@ namespace TALSAVEL.Tests
         }
 
         [Fact]
+        public void RangeAddSkipsTableNumbersThatExist()
+        {
+            Ui.Login();
+            var s = Ui.Open("UCTables");
+            foreach (string max in new[] { "2", "3" })
+            {
+                Ui.Btn(s, "BtnListTables", "Add");
+                Ui.Pick(s, "cboTableKind", 1);
+                Ui.Pick(s, "cboTableFloor", 1);
+                Ui.Pick(s, "cboTableState", 1);
+                Ui.Type(s, "TxtTablesNo", "300", "TxtTablesName", "300", "TxtPersonNum", "4", "txtMin", "1", "txtMax", max);
+                Ui.Btn(s, "BtnListTables", "OK");
+            }
+            Assert.Equal(new[] { "001|1", "002|1", "003|1" }, TestDb.Rows("select TableNO,count(*) from Tables where TableNO like '00%' group by TableNO"));
+        }
+
+        [Fact]
         public void FoodKindAddEditDeleteThenOfferedForANewDish()
         {
             Ui.Login("1", "insert into Sys_Dept(DeptNo,DeptName,Sys_DeptType_id) values('01','热菜部',0)");

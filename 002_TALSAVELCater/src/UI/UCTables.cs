@@ -275,10 +275,12 @@ namespace TALSAVEL.Cater.UI
                                     currentTables.TableNO = minTableNo.ToString().PadLeft(tablesNoLength, '0');
                                     currentTables.TableName = minTableNo.ToString().PadLeft(tablesNoLength, '0');
                                     currentTables.Sort = minTableNo;
-                                    // msg keeps only the result of the last AddObj. It stays empty
-                                    // if every number in the range contains 4, and that leads to
+                                    // msg keeps only the result of the last AddObj. A number or
+                                    // name that already exists is skipped. msg stays empty if every
+                                    // number in the range contains 4 or exists, and that leads to
                                     // the failure message below.
-                                    msg = sys_TablesBLL.AddObj(currentTables);
+                                    if (sys_TablesBLL.GetSingleItem(1, currentTables).Tables_id == null && sys_TablesBLL.GetSingleItem(3, currentTables).Tables_id == null)
+                                        msg = sys_TablesBLL.AddObj(currentTables);
                                 }
                                 minTableNo++;
 
@@ -324,7 +326,7 @@ namespace TALSAVEL.Cater.UI
                             // page reloads. If the reload returns fewer rows, Rows[rowIndex]
                             // throws and the catch below handles it.
                             int rowIndex = DgvTablesList.CurrentRow.Index;
-                            if (rowIndex > 0)
+                            if (rowIndex >= 0)
                                 currentTables.Tables_id = DgvTablesList.Rows[rowIndex].Cells["Tables_id"].Value.ToString();
 
                             // Same clash test as on add, using the edit selectors 2 and 4.
