@@ -15,6 +15,21 @@ namespace TALSAVEL.Cater.DAL
 			return value == null ? null : value.Replace("'", "''");
 		}
 
+		private static string InList(Microsoft.Practices.EnterpriseLibrary.Data.Database db, DbCommand dc, string list)
+		{
+			if (list == null) return string.Empty;
+			List<string> names = new List<string>();
+			foreach (string part in list.Split(','))
+			{
+				string p = part.Trim();
+				if (p.Length >= 2 && p.StartsWith("'") && p.EndsWith("'")) p = p.Substring(1, p.Length - 2).Replace("''", "'");
+				string name = "p" + names.Count;
+				db.AddInParameter(dc, name, DbType.String, p);
+				names.Add(db.BuildParameterName(name));
+			}
+			return string.Join(",", names.ToArray());
+		}
+
 		protected override IMaker SetBase(IMaker maker, TALSAVEL.Cater.Model.Food obj)
 		{
 
@@ -111,6 +126,8 @@ namespace TALSAVEL.Cater.DAL
 		public override IList<Model.Food> GetAllItems(int n,Model.Food obj)
 		{
 			string where=string.Empty;
+			Microsoft.Practices.EnterpriseLibrary.Data.Database db = NopDataHelper.CreateConnection();
+			System.Data.Common.DbCommand dbCommand=db.GetSqlStringCommand("select a.* from Food a");
 			if(n==0)
 			{
                 where = " where a.Food_id='" + Esc(obj.Food_id) + "' order by a.Sort,a.Food_id asc";
@@ -153,14 +170,12 @@ namespace TALSAVEL.Cater.DAL
             }
             if (n == 10)
             {
-                where = " where a.FoodNO in (" + obj.FoodNO + ") and a.IsRevoked=" + obj.IsRevoked + "";
+                where = " where a.FoodNO in (" + InList(db, dbCommand, obj.FoodNO) + ") and a.IsRevoked=" + obj.IsRevoked + "";
             }
 
 			IList<Model.Food> list=new List<Model.Food>();
 			
-			Microsoft.Practices.EnterpriseLibrary.Data.Database db = NopDataHelper.CreateConnection();
-			
-			System.Data.Common.DbCommand dbCommand=db.GetSqlStringCommand("select a.* from Food a"+where);
+			dbCommand.CommandText="select a.* from Food a"+where;
 			
 			using(IDataReader dr=db.ExecuteReader(dbCommand))
 			{
@@ -191,6 +206,8 @@ namespace TALSAVEL.Cater.DAL
 		public override Model.Food GetSingleItem(int n,Model.Food obj)
 		{
 			string where=string.Empty;
+			Microsoft.Practices.EnterpriseLibrary.Data.Database db = NopDataHelper.CreateConnection();
+			System.Data.Common.DbCommand dbCommand=db.GetSqlStringCommand("select * from Food");
 			if(n==0)
 			{
 				where = " where Food_id='" + Esc(obj.Food_id) + "'";
@@ -201,15 +218,15 @@ namespace TALSAVEL.Cater.DAL
 			}
 			if(n==2)
 			{
-				where = " where FoodUnit_id in (" + obj.FoodUnit_id + ")";
+				where = " where FoodUnit_id in (" + InList(db, dbCommand, obj.FoodUnit_id) + ")";
 			}
 			if(n==3)
 			{
-				where = " where FoodKind_id in (" + obj.FoodKind_id + ")";
+				where = " where FoodKind_id in (" + InList(db, dbCommand, obj.FoodKind_id) + ")";
 			}
 			if(n==4)
 			{
-				where = " where FeelGroup in (" + obj.FeelGroup + ")";
+				where = " where FeelGroup in (" + InList(db, dbCommand, obj.FeelGroup) + ")";
 			}
 			if(n==5)
 			{
@@ -226,9 +243,7 @@ namespace TALSAVEL.Cater.DAL
 			
 			Model.Food a=null;
 			
-			Microsoft.Practices.EnterpriseLibrary.Data.Database db = NopDataHelper.CreateConnection();
-			
-			System.Data.Common.DbCommand dbCommand=db.GetSqlStringCommand("select * from Food"+where);
+			dbCommand.CommandText="select * from Food"+where;
 			
 			using(IDataReader dr=db.ExecuteReader(dbCommand))
 			{
@@ -275,7 +290,8 @@ namespace TALSAVEL.Cater.DAL
 		{
 			Microsoft.Practices.EnterpriseLibrary.Data.Database db = NopDataHelper.CreateConnection();
 			
-			System.Data.Common.DbCommand dbCommand=db.GetSqlStringCommand("delete from Food where Food_id in ("+ids+")");
+			System.Data.Common.DbCommand dbCommand=db.GetSqlStringCommand("delete from Food");
+			dbCommand.CommandText="delete from Food where Food_id in ("+InList(db, dbCommand, ids)+")";
 			
 			int n=db.ExecuteNonQuery(dbCommand);
 			if(n>0)return "ok";else return "error";
