@@ -63,14 +63,23 @@ namespace TALSAVEL.Cater.DAL
         {
             Database database = NopDataHelper.CreateConnection();
 
-            DbCommand dbCommand = database.GetSqlStringCommand("update LineTable set SerialID=SerialID+1 where LineTable_id=@LineTable_id");
-            database.AddInParameter(dbCommand, "@LineTable_id", DbType.String, lineTable_id ?? string.Empty);
-            database.ExecuteNonQuery(dbCommand);
+            using (DbConnection connection = database.CreateConnection())
+            {
+                connection.Open();
+                using (DbTransaction transaction = connection.BeginTransaction())
+                {
+                    DbCommand dbCommand = database.GetSqlStringCommand("update LineTable set SerialID=SerialID+1 where LineTable_id=@LineTable_id");
+                    database.AddInParameter(dbCommand, "@LineTable_id", DbType.String, lineTable_id ?? string.Empty);
+                    database.ExecuteNonQuery(dbCommand, transaction);
 
-            dbCommand = database.GetSqlStringCommand("select SerialID from LineTable where LineTable_id=@LineTable_id");
-            database.AddInParameter(dbCommand, "@LineTable_id", DbType.String, lineTable_id ?? string.Empty);
+                    dbCommand = database.GetSqlStringCommand("select SerialID from LineTable where LineTable_id=@LineTable_id");
+                    database.AddInParameter(dbCommand, "@LineTable_id", DbType.String, lineTable_id ?? string.Empty);
 
-            return Convert.ToInt32(database.ExecuteScalar(dbCommand));
+                    int serialId = Convert.ToInt32(database.ExecuteScalar(dbCommand, transaction));
+                    transaction.Commit();
+                    return serialId;
+                }
+            }
         }
 
 

@@ -90,12 +90,21 @@ namespace TALSAVEL.Cater.DAL
 
         public override int GetTableMaxOrder(string SerialID){
             Database db = NopDataHelper.CreateConnection();
-            DbCommand dc = db.GetSqlStringCommand("update SerialList set SQ=SQ+1 where SerialList_id=@SerialID");
-            db.AddInParameter(dc, "@SerialID", DbType.String, SerialID ?? "");
-            db.ExecuteNonQuery(dc);
-            dc = db.GetSqlStringCommand("select SQ from SerialList where SerialList_id=@SerialID");
-            db.AddInParameter(dc, "@SerialID", DbType.String, SerialID ?? "");
-            return Convert.ToInt32(db.ExecuteScalar(dc));
+            using (DbConnection conn = db.CreateConnection())
+            {
+                conn.Open();
+                using (DbTransaction tran = conn.BeginTransaction())
+                {
+                    DbCommand dc = db.GetSqlStringCommand("update SerialList set SQ=SQ+1 where SerialList_id=@SerialID");
+                    db.AddInParameter(dc, "@SerialID", DbType.String, SerialID ?? "");
+                    db.ExecuteNonQuery(dc, tran);
+                    dc = db.GetSqlStringCommand("select SQ from SerialList where SerialList_id=@SerialID");
+                    db.AddInParameter(dc, "@SerialID", DbType.String, SerialID ?? "");
+                    int sq = Convert.ToInt32(db.ExecuteScalar(dc, tran));
+                    tran.Commit();
+                    return sq;
+                }
+            }
         }
 
 

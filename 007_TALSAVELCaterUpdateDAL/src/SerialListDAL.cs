@@ -62,20 +62,28 @@ namespace TALSAVEL.Cater.Update.DAL
 
         /// <summary>
         /// Increments SQ and then reads it back, so the first call on a row at 0 returns 1. The two
-        /// statements are separate commands, so concurrent callers may read the same value. An
+        /// statements run in one transaction, so concurrent callers each get their own value. An
         /// unknown id updates nothing and the scalar is null, which converts to 0.
         /// </summary>
         public override int GetTableMaxOrder(string SerialID)
         {
             Database db = NopDataHelper.CreateConnection();
-
-            DbCommand mycmd = db.GetSqlStringCommand
-                ("update SerialList set SQ=SQ+1 where SerialList_id=@SerialID");
-            db.AddInParameter(mycmd, "@SerialID", DbType.String, SerialID ?? "");
-            db.ExecuteNonQuery(mycmd);
-            mycmd = db.GetSqlStringCommand("select SQ from SerialList where SerialList_id=@SerialID");
-            db.AddInParameter(mycmd, "@SerialID", DbType.String, SerialID ?? "");
-            return Convert.ToInt32(db.ExecuteScalar(mycmd));
+            using (DbConnection conn = db.CreateConnection())
+            {
+                conn.Open();
+                using (DbTransaction tran = conn.BeginTransaction())
+                {
+                    DbCommand mycmd = db.GetSqlStringCommand
+                        ("update SerialList set SQ=SQ+1 where SerialList_id=@SerialID");
+                    db.AddInParameter(mycmd, "@SerialID", DbType.String, SerialID ?? "");
+                    db.ExecuteNonQuery(mycmd, tran);
+                    mycmd = db.GetSqlStringCommand("select SQ from SerialList where SerialList_id=@SerialID");
+                    db.AddInParameter(mycmd, "@SerialID", DbType.String, SerialID ?? "");
+                    int sq = Convert.ToInt32(db.ExecuteScalar(mycmd, tran));
+                    tran.Commit();
+                    return sq;
+                }
+            }
         }
 
 

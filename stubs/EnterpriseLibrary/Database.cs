@@ -90,6 +90,13 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data
             }
         }
 
+        public object ExecuteScalar(DbCommand command, DbTransaction transaction)
+        {
+            command.Connection = transaction.Connection;
+            command.Transaction = transaction;
+            return command.ExecuteScalar();
+        }
+
         /// <summary>One DataTable per statement of the command.</summary>
         public DataSet ExecuteDataSet(DbCommand command)
         {

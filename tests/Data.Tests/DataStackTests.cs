@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Concurrent;
 using System.Data;
+using System.Linq;
+using System.Threading.Tasks;
 using System.Data.SQLite;
 using TALSAVEL.Cater.BLL;
 using TALSAVEL.Cater.Model;
@@ -71,6 +74,19 @@ namespace TALSAVEL.Tests
             var bll = new SerialListBLL();
             Assert.Equal(1, bll.GetTableMaxOrder("orders"));
             Assert.Equal(2, bll.GetTableMaxOrder("Orders"));
+        }
+
+        [Fact]
+        public void CountersHandOutEachNumberOnceUnderConcurrentCalls()
+        {
+            // The till and the tablet service take queue and order numbers at the same time.
+            var got = new ConcurrentBag<string>();
+            Parallel.For(0, 80, new ParallelOptions { MaxDegreeOfParallelism = 4 }, i =>
+            {
+                got.Add("L" + new LineTableBLL().GetTableMaxOrder("1"));
+                got.Add("S" + new SerialListBLL().GetTableMaxOrder("orders"));
+            });
+            Assert.Equal(160, got.Distinct().Count());
         }
 
         [Fact]
