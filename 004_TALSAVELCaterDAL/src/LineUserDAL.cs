@@ -179,7 +179,13 @@ namespace TALSAVEL.Cater.DAL
         public override string Del(string ids)
         {
             Database db = NopDataHelper.CreateConnection();
-            DbCommand dc = db.GetSqlStringCommand("delete from LineUser where LineUser_id in (" + ids + ")");
+            string[] parts = ids.Split(',');
+            List<string> names = new List<string>();
+            for (int k = 0; k < parts.Length; k++)
+                names.Add(db.BuildParameterName("id" + k));
+            DbCommand dc = db.GetSqlStringCommand("delete from LineUser where LineUser_id in (" + String.Join(",", names.ToArray()) + ")");
+            for (int k = 0; k < parts.Length; k++)
+                AddText(db, dc, "id" + k, parts[k].Trim().Trim('\''));
 
             int i = db.ExecuteNonQuery(dc);
             if (i > 0)
