@@ -51,17 +51,26 @@ namespace TALSAVEL.Cater.DAL
         {
             Database db = NopDataHelper.CreateConnection();
             string condition = String.Empty;
+            List<string> ids = new List<string>();
             if (n == 0)
             {
                 condition = " where FoodID=" + db.BuildParameterName("FoodID");
             }
             if (n == 1)
             {
-                condition = " where foodid in (" + obj.FoodID + ") and printerid = " + obj.PrinterID + "";
+                string[] parts = (obj.FoodID ?? String.Empty).Split(',');
+                string names = String.Empty;
+                for (int i = 0; i < parts.Length; i++)
+                {
+                    ids.Add(parts[i].Trim().Trim('\''));
+                    names += (i > 0 ? "," : "") + db.BuildParameterName("FoodID" + i);
+                }
+                condition = " where foodid in (" + names + ") and printerid = " + obj.PrinterID + "";
             }
             IList<PrinterFood> lists = new List<PrinterFood>();
             DbCommand dc = db.GetSqlStringCommand("select * from PrinterFood " + condition + "");
             if (n == 0) AddText(db, dc, "FoodID", obj.FoodID);
+            if (n == 1) for (int i = 0; i < ids.Count; i++) AddText(db, dc, "FoodID" + i, ids[i]);
             using (IDataReader dr = db.ExecuteReader(dc))
             {
                 while (dr.Read())
