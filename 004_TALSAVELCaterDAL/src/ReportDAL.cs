@@ -160,7 +160,10 @@ and  OrderInt1 in ({0}) ) and OrderType=1";
                     #endregion
                     #region "销售总价报表"
                     case "3":
-                        sqlStr = string.Format(MONTHREPORT,list[1].ToString(),list[2].ToString(),list[3].ToString(),list[4].ToString());
+                        string[] foodNoNames = SplitFoodNos(list[3]);
+                        for (int i = 0; i < foodNoNames.Length; i++)
+                            foodNoNames[i] = "@FoodNo" + i;
+                        sqlStr = string.Format(MONTHREPORT,list[1].ToString(),list[2].ToString(),string.Join(",", foodNoNames),list[4].ToString());
                         break;
                     #endregion
                     #region "提成报表"
@@ -211,6 +214,14 @@ and  OrderInt1 in ({0}) ) and OrderType=1";
                 return null;
         }
 
+        private static string[] SplitFoodNos(object value)
+        {
+            string[] items = value.ToString().Split(',');
+            for (int i = 0; i < items.Length; i++)
+                items[i] = items[i].Trim().Trim('\'', '"');
+            return items;
+        }
+
         private static void AddReportParameters(Database database, DbCommand dbCommand, object[] list)
         {
             if (list[0].ToString() == "3")
@@ -218,6 +229,9 @@ and  OrderInt1 in ({0}) ) and OrderType=1";
                 database.AddInParameter(dbCommand, "@BeginTime", DbType.String, list[1].ToString());
                 database.AddInParameter(dbCommand, "@EndTime", DbType.String, list[2].ToString());
                 database.AddInParameter(dbCommand, "@KindName", DbType.String, list[4].ToString());
+                string[] foodNos = SplitFoodNos(list[3]);
+                for (int i = 0; i < foodNos.Length; i++)
+                    database.AddInParameter(dbCommand, "@FoodNo" + i, DbType.String, foodNos[i]);
             }
             else
             {
