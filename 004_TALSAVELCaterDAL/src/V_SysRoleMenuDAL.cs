@@ -89,10 +89,12 @@ namespace TALSAVEL.Cater.DAL
         /// </summary>
         public override V_SysRoleMenu GetSingleItem(int n, V_SysRoleMenu obj)
         {
-            string where = string.Empty;
+            string where = " where Sys_Role_id = @Sys_Role_id and Sys_Menu_id = @Sys_Menu_id";
             V_SysRoleMenu model = null;
             Database db = NopDataHelper.CreateConnection();
             DbCommand dbCommand = db.GetSqlStringCommand("select * from V_SysRoleMenu" + where);
+            db.AddInParameter(dbCommand, "@Sys_Role_id", DbType.Int64, obj.Sys_Role_id);
+            db.AddInParameter(dbCommand, "@Sys_Menu_id", DbType.Int64, obj.Sys_Menu_id);
             using (IDataReader dr = db.ExecuteReader(dbCommand))
             {
                 if (dr.Read()) model = ReadBase(dr);
