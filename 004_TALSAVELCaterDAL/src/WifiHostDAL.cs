@@ -189,7 +189,8 @@ namespace TALSAVEL.Cater.DAL
 		public override string Del(string ids)
 		{
 			Microsoft.Practices.EnterpriseLibrary.Data.Database db = NopDataHelper.CreateConnection();
-			System.Data.Common.DbCommand dbCommand=db.GetSqlStringCommand("delete from WifiHost where WifiHost_id in ("+ids+")");
+			string safeIds = string.Join(",", ids.Split(',').Select(s => Convert.ToInt64(s.Trim().Trim('\'')).ToString()).ToArray());
+			System.Data.Common.DbCommand dbCommand=db.GetSqlStringCommand("delete from WifiHost where WifiHost_id in ("+safeIds+")");
 			int n=db.ExecuteNonQuery(dbCommand);
 			if(n>0)return "ok";else return "error";
 		}
