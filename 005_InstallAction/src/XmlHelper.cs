@@ -250,10 +250,15 @@ namespace InstallAction
                 xmlDoc.XmlResolver = null;
                 xmlDoc.Load(path);
                 XmlNode xn = xmlDoc.SelectSingleNode(node);
-                XmlElement xe = (XmlElement)xn;
+                XmlElement xe = xn as XmlElement;
                 // An empty attribute name removes the whole node. Otherwise only that attribute is
                 // removed and the node stays.
-                if (attribute.Equals("")) xn.ParentNode.RemoveChild(xn);
+                if (attribute.Equals(""))
+                {
+                    XmlAttribute xa = xn as XmlAttribute;
+                    if (xa != null) xa.OwnerElement.RemoveAttributeNode(xa);
+                    else xn.ParentNode.RemoveChild(xn);
+                }
                 else xe.RemoveAttribute(attribute);
                 xmlDoc.Save(path);
             }

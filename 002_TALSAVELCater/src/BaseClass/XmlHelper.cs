@@ -292,10 +292,13 @@ namespace TALSAVEL.Cater.BaseClass
                 doc.XmlResolver = null;
                 doc.Load(path);
                 XmlNode xn = doc.SelectSingleNode(node);
-                XmlElement xe = (XmlElement)xn;
+                XmlElement xe = xn as XmlElement;
+                XmlAttribute xa = xn as XmlAttribute;
                 // An empty attribute name removes the whole node from its parent rather than a
-                // single attribute.
-                if (attribute == "")
+                // single attribute; a node path that selects an attribute removes that attribute.
+                if (attribute == "" && xa != null)
+                    xa.OwnerElement.RemoveAttributeNode(xa);
+                else if (attribute == "")
                     xn.ParentNode.RemoveChild(xn);
                 else
                     xe.RemoveAttribute(attribute);

@@ -222,8 +222,11 @@ namespace TALSAVEL.Service.BaseClass
                 doc.XmlResolver = null;
                 doc.Load(path);
                 XmlNode xn = doc.SelectSingleNode(node);
-                XmlElement xe = (XmlElement)xn;
-                if (attribute.Equals(""))
+                XmlElement xe = xn as XmlElement;
+                XmlAttribute xa = xn as XmlAttribute;
+                if (attribute.Equals("") && xa != null)
+                    xa.OwnerElement.RemoveAttributeNode(xa);
+                else if (attribute.Equals(""))
                     xn.ParentNode.RemoveChild(xn);
                 else
                     xe.RemoveAttribute(attribute);

@@ -256,10 +256,13 @@ namespace TALSAVEL.Update.BaseClass
                 XmlDocument doc = new XmlDocument();
                 doc.Load(path);
                 XmlNode xn = doc.SelectSingleNode(node);
-                XmlElement xe = (XmlElement)xn;
-                // An empty attribute name removes the whole node. Otherwise only that attribute is
-                // removed.
-                if (attribute.Equals(""))
+                XmlElement xe = xn as XmlElement;
+                XmlAttribute xa = xn as XmlAttribute;
+                // An empty attribute name removes the whole node, or the attribute that the node
+                // path selects. Otherwise only that attribute is removed.
+                if (attribute.Equals("") && xa != null)
+                    xa.OwnerElement.RemoveAttributeNode(xa);
+                else if (attribute.Equals(""))
                     xn.ParentNode.RemoveChild(xn);
                 else
                     xe.RemoveAttribute(attribute);
