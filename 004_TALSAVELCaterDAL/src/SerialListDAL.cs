@@ -182,7 +182,7 @@ namespace TALSAVEL.Cater.DAL
                     for (int i = 0; i < dt.Rows.Count; i++)
                     {
                         DataRow dr = dt.Rows[i];
-                        if (dr["IsUploadData"].ToString().Trim() == "1" && dr["SerialList_id"].ToString().Trim().IndexOf("order") < 0 && dr["SerialList_id"].ToString().Trim().IndexOf("orderpeople") < 0 && dr["SerialList_id"].ToString().Trim().IndexOf("drinkpurchases") < 0 && dr["SerialList_id"].ToString().Trim().IndexOf("lineuser") < 0)
+                        if (dr["IsUploadData"].ToString().Trim() == "1" && dr["SerialList_id"].ToString().Trim().IndexOf("order", StringComparison.OrdinalIgnoreCase) < 0 && dr["SerialList_id"].ToString().Trim().IndexOf("orderpeople", StringComparison.OrdinalIgnoreCase) < 0 && dr["SerialList_id"].ToString().Trim().IndexOf("drinkpurchases", StringComparison.OrdinalIgnoreCase) < 0 && dr["SerialList_id"].ToString().Trim().IndexOf("lineuser", StringComparison.OrdinalIgnoreCase) < 0)
                         {
                             sql = "select * from " + dr["SerialList_id"].ToString().Trim();
                             DbCommand dc = db.GetSqlStringCommand(sql);

@@ -177,7 +177,7 @@ namespace TALSAVEL.Cater.Update.DAL
                         // containing "order" is skipped because order tables are gathered below
                         // with their own upload filters.
                         if (dr["IsUploadData"].ToString().Trim() == "1"
-                            &&dr["SerialList_id"].ToString().Trim().IndexOf("order")<0)
+                            &&dr["SerialList_id"].ToString().Trim().IndexOf("order", StringComparison.OrdinalIgnoreCase)<0)
                         {
                             sql = "select * from " + dr["SerialList_id"].ToString().Trim();
                             mycmd = db.GetSqlStringCommand(sql);
