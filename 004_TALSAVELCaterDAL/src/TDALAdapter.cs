@@ -103,7 +103,7 @@ namespace TALSAVEL.Cater.DAL
                 //在SQL语句中添加参数
                 list.ForEach(item =>
                 {
-                    strSQL.Append(PARAM_SQL).Append("@TableId").Append(id);
+                    strSQL.Append(PARAM_SQL).Append("@TableId").Append(id).Append(";");
                     db.AddInParameter(cmd, "TableId" + id, DbType.Int32, GetProperties(item, Name));
                     id++;
                 });
@@ -115,8 +115,7 @@ namespace TALSAVEL.Cater.DAL
 
                 using (IDataReader reader = cmd.ExecuteReader())
                 {
-                    reader.Read();
-                    int result = reader.GetInt32(0);
+                    int result = reader.Read() ? reader.GetInt32(0) : 0;
                     if (result != 0)
                     {
                          return "error";

@@ -146,7 +146,7 @@ namespace TALSAVEL.Cater.Update.DAL
                 int i = 0;
                 list.ForEach(delegate(T item)
                 {
-                    strSQL.Append(PARAM_SQL).Append("@TableId" + i);
+                    strSQL.Append(PARAM_SQL).Append("@TableId" + i).Append(";");
                     db.AddInParameter(cmd, "TableId" + i++, DbType.Int32, GetProperties<T>(item, Name));
                 });
                 conn.Open();
@@ -155,8 +155,7 @@ namespace TALSAVEL.Cater.Update.DAL
                 cmd.CommandText = strSQL.ToString();
                 using (IDataReader rdr = cmd.ExecuteReader())
                 {
-                    rdr.Read();
-                    if (rdr.GetInt32(0) != 0)
+                    if (rdr.Read() && rdr.GetInt32(0) != 0)
                         return "error";
                 }
                 cmd.Parameters.Clear();
