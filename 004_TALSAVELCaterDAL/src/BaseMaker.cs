@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace TALSAVEL.Cater.DAL
 {
@@ -63,16 +64,16 @@ namespace TALSAVEL.Cater.DAL
         }
 
         /// <summary>
-        /// Uses the current culture, so the decimal separator follows the thread's settings.
+        /// Uses the invariant culture, so the decimal separator is always a point.
         /// </summary>
         protected string Str(float f)
         {
-            return f.ToString();
+            return f.ToString(CultureInfo.InvariantCulture);
         }
 
         protected string Str(double d)
         {
-            return d.ToString();
+            return d.ToString(CultureInfo.InvariantCulture);
         }
 
         protected string Str(DateTime d)

@@ -2,6 +2,7 @@ using System;
 using System.Text;
 using System.Data;
 using System.Data.Common;
+using System.Globalization;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 
 namespace TALSAVEL.Cater.Update.DAL
@@ -78,7 +79,7 @@ namespace TALSAVEL.Cater.Update.DAL
         /// <returns></returns>
         protected string Str(float f)
         {
-            return f + "";
+            return f.ToString(CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -88,7 +89,7 @@ namespace TALSAVEL.Cater.Update.DAL
         /// <returns></returns>
         protected string Str(double d)
         {
-            return d + "";
+            return d.ToString(CultureInfo.InvariantCulture);
         }
 
         /// <summary>
