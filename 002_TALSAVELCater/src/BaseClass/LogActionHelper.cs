@@ -12,8 +12,8 @@ namespace TALSAVEL.Cater.BaseClass
     public static class LogActionHelper
     {
         /// <summary>
-        /// Set once when the type loads, so a client left running past midnight keeps writing to
-        /// the first day's file.
+        /// Set by InitLogAction; the first entry of a new day starts that day's file, so a client
+        /// left running past midnight writes to the right file.
         /// </summary>
         private static DateTime time = DateTime.Now;//获取现在的时间
 
@@ -35,6 +35,7 @@ namespace TALSAVEL.Cater.BaseClass
             {
                 return;
             }
+            time = DateTime.Now;
             string tempDataPath = System.IO.Path.Combine(BaseManager.rootPath, @"LogAction\");//获取目录
             if (!System.IO.Directory.Exists(tempDataPath))
             {
@@ -102,6 +103,8 @@ namespace TALSAVEL.Cater.BaseClass
             tempSb.Append(",");
             tempSb.Append(remark);
             tempSb.Append(Environment.NewLine);
+            if (time.Date != DateTime.Now.Date)
+                InitLogAction();
             System.IO.File.AppendAllText(LogFilePath, tempSb.ToString(), Encoding.UTF8);//向文件中添加新的字符串
         }
     }

@@ -4,9 +4,9 @@ using System.IO;
 namespace TALSAVEL.Cater.BaseClass
 {
     /// <summary>
-    /// The log file's date comes from the static "time" field, which is captured once when the
-    /// class is first touched, so a process that stays open past midnight keeps writing to the
-    /// first day's file. IsLog is parsed once from the "IsLogError" key.
+    /// The log file's date comes from the static "time" field, which InitLogError sets; the first
+    /// entry of a new day reopens the log, so a process that stays open past midnight writes to
+    /// that day's file. IsLog is parsed once from the "IsLogError" key.
     /// </summary>
     public static class LogErrorHelper
     {
@@ -25,6 +25,7 @@ namespace TALSAVEL.Cater.BaseClass
         public static void InitLogError()
         {
             if (!IsLog) return;
+            time = DateTime.Now;
             // Errors go under LogError beneath the application base directory, one file per day,
             // for example 20240105.log for 5 January.
             string LogPath = Path.Combine(BaseManager.rootPath, "LogError\\");//记录错误日志
@@ -49,6 +50,11 @@ namespace TALSAVEL.Cater.BaseClass
             // When logging is off, the writer was never created, so this early return is what
             // keeps Add from touching a null writer.
             if (!IsLog) return;
+            if (time.Date != DateTime.Now.Date)
+            {
+                writer.Close();
+                InitLogError();
+            }
             //忽略线程中止异常
             if (e.Message.IndexOf("正在中止线程") < 0)
             {

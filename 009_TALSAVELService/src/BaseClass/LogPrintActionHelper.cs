@@ -26,6 +26,7 @@ namespace TALSAVEL.Service.BaseClass
         public static void InitLogAction()
         {
             if (!IsLog) return;
+            time = DateTime.Now;
             //查寻文件夹是否存在
             string path = Path.Combine(BaseManager.rootPath, @"LogPrintAction\");
             if (!Directory.Exists(path))
@@ -93,6 +94,8 @@ namespace TALSAVEL.Service.BaseClass
             sbFileContent.Append(",");
             sbFileContent.Append(remark);
             sbFileContent.Append(Environment.NewLine);
+            if (time.Date != DateTime.Now.Date)
+                InitLogAction();
             System.IO.File.AppendAllText(LogFilePath, sbFileContent.ToString(), Encoding.UTF8);
         }
     }

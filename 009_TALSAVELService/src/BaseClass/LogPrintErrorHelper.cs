@@ -23,6 +23,7 @@ namespace TALSAVEL.Service.BaseClass
         public static void InitLogError()
         {
             if (!IsLog) return;
+            time = DateTime.Now;
             string LogPath = Path.Combine(BaseManager.rootPath, "LogPrintError\\");//记录错误日志
             if (!Directory.Exists(LogPath))
             {
@@ -40,6 +41,11 @@ namespace TALSAVEL.Service.BaseClass
         public static void Add(Exception e)
         {
             if (!IsLog || writer == null) return;
+            if (time.Date != DateTime.Now.Date)
+            {
+                writer.Close();
+                InitLogError();
+            }
             //忽略线程中止异常
             if (e.Message.IndexOf("正在中止线程") < 0)
             {
