@@ -67,29 +67,35 @@ namespace TALSAVEL.Service.BaseClass
         /// <param name="strValue">节点的值</param>
         public static void SetXmlValue(string strKey, string strValue)
         {
-            XmlDocument doc = new XmlDocument();
-            doc.XmlResolver = null;
-            doc.Load(xmlPath);
-            XmlNode xn = doc.SelectSingleNode("//appSettings");
-            XmlElement xe = (XmlElement)xn.SelectSingleNode("//add[@key='" + strKey + "']");
-            // The writer lock covers only the change and the save, not the load. If the lock is
+            // The writer lock covers the load, the change and the save. If the lock is
             // not granted within 1000 ms, ReaderWriterLock throws ApplicationException and nothing
             // is saved.
             ioLock.AcquireWriterLock(1000);
-            if (xe != null)
+            try
             {
-                xe.SetAttribute("value", strValue);
+                XmlDocument doc = new XmlDocument();
+                doc.XmlResolver = null;
+                doc.Load(xmlPath);
+                XmlNode xn = doc.SelectSingleNode("//appSettings");
+                XmlElement xe = (XmlElement)xn.SelectSingleNode("//add[@key='" + strKey + "']");
+                if (xe != null)
+                {
+                    xe.SetAttribute("value", strValue);
+                }
+                else
+                {
+                    // An unknown key is added as a new <add> at the end of appSettings.
+                    XmlElement add = doc.CreateElement("add");
+                    add.SetAttribute("key", strKey);
+                    add.SetAttribute("value", strValue);
+                    xn.AppendChild(add);
+                }
+                doc.Save(xmlPath);
             }
-            else
+            finally
             {
-                // An unknown key is added as a new <add> at the end of appSettings.
-                XmlElement add = doc.CreateElement("add");
-                add.SetAttribute("key", strKey);
-                add.SetAttribute("value", strValue);
-                xn.AppendChild(add);
+                ioLock.ReleaseWriterLock();
             }
-            doc.Save(xmlPath);
-            ioLock.ReleaseWriterLock();
         }
 
         /// <summary>
