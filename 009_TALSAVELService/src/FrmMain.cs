@@ -135,7 +135,7 @@ namespace TALSAVEL.Service
                         // Buttons after the third go to the second row at y 90 (68 + 22).
                         if (i>2)
                         {
-                            xLocation = 6;
+                            if (i == 3) xLocation = 6;
                             hostBtn.Location = new Point(xLocation, hostBtn.Height + 22);
                         }
                         else
