@@ -101,6 +101,17 @@ INSERT INTO PrinterFood VALUES(1,'101'),(1,'102');");
             Assert.Equal(0, Count("PrinterJob"));
         }
 
+        [Fact]
+        public void ParallelPrinterThatTakesNoDataIsReportedOff()
+        {
+            // /dev/full refuses every write, as a parallel printer out of paper does
+            var ph = new LPTHelper { PrintID = 1, PrinterModel = 1, PrinterLink = "/dev/full", PrinterType = "LPT" };
+            try { ph.OpenLink(ph.PrinterLink, ph.baud); } catch (Exception) { } // FrmMain shows and logs this
+            Queue(10, "", "");
+            PrintJobHelper.PrintJob(new List<PrintHelper> { ph }, "1,");
+            Assert.NotEqual("", ph.POS_QueryStatus(ph));
+        }
+
         /// <summary>Message 2001 (printer states), as the client's FrmSale receives it.</summary>
         class SaleWindow : Form
         {

@@ -220,7 +220,10 @@ namespace TALSAVEL.Service.PrintClass
                     //将字符串转换成字节 
                     byte[] mybyte = System.Text.Encoding.GetEncoding("gb18030").GetBytes(Mystring);
                     //将字节写入打印机
-                    WriteFile(iHandle, mybyte, mybyte.Length, ref iBytesWritten, ref Soverlapped);
+                    if (!WriteFile(iHandle, mybyte, mybyte.Length, ref iBytesWritten, ref Soverlapped))
+                    {
+                        throw new Exception("写入超时，请查看打印机是否缺纸或上盖打开!");
+                    }
                     status = string.Empty;
                 }
                 else
@@ -250,8 +253,11 @@ namespace TALSAVEL.Service.PrintClass
                     OVERLAPPED Soverlapped = new OVERLAPPED();
                     Int32 iBytesWritten = 0;
                     //将字节写入打印机
-                    WriteFile(iHandle, mybyte, count,
-                                  ref iBytesWritten, ref Soverlapped);
+                    if (!WriteFile(iHandle, mybyte, count,
+                                  ref iBytesWritten, ref Soverlapped))
+                    {
+                        throw new Exception("写入超时，请查看打印机是否缺纸或上盖打开!");
+                    }
                     status = string.Empty;
                 }
                 else
@@ -348,12 +354,23 @@ namespace TALSAVEL.Service.PrintClass
 
 
         /// <summary>
-        /// 获取最近一次写入的状态
+        /// 获取最近一次写入的状态. After a failed write the speed command is sent again, so a
+        /// printer that is back (paper loaded, cover shut) reads as ready and gets its jobs again.
         /// </summary>
         /// <param name="ph"></param>
         /// <returns>"" 正常 !="" 异常</returns>
         public override string POS_QueryStatus(PrintHelper ph)
         {
+            if (!string.IsNullOrEmpty(status))
+            {
+                try
+                {
+                    SetSpeed();
+                }
+                catch (Exception)
+                {
+                }
+            }
             return status;
         }
 
