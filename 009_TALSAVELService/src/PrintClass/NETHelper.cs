@@ -197,11 +197,12 @@ namespace TALSAVEL.Service.PrintClass
             try
             {
                 // The start argument is ignored and every caller passes 0. Send failures are
-                // swallowed, so a dropped connection loses output without any error.
+                // passed on to the caller.
                 socket.Send(byte_send, length, SocketFlags.None);
             }
             catch
             {
+                throw;
             }
         }
 
