@@ -86,6 +86,7 @@ INSERT INTO PrinterFood VALUES(1,'101'),(1,'102');");
         [InlineData(0, "'101','102'", "", new[] { "(点菜单)", "A1桌", "宫保鸡丁", "米饭" })]
         [InlineData(2, "'101','102'", "", new[] { "(结账单)", "宫保鸡丁", "38.00" })]
         [InlineData(4, "'OF1'", "", new[] { "(取消菜单)", "宫保鸡丁" })]
+        [InlineData(4, "'OF2'", "", new[] { "(取消菜单)", "米饭", "\x1dVB\0" })] // no cancel reason: the slip is still finished and cut
         [InlineData(6, "", "A1,B2", new[] { "由A1台转到B2台" })]
         [InlineData(10, "", "", new[] { "(测试单)" })]
         [InlineData(14, "", "13800000000,4,A012,3,小桌", new[] { "A012" })]

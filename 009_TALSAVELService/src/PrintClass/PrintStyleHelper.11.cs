@@ -91,9 +91,9 @@ namespace TALSAVEL.Service.PrintClass
                     printWrite(8, "-" + orderFoodList[i].CancelCurrentNum + orderFoodList[i].FoodUnitName, true);
                 }
 
-                // CauseName is read from the first dish only; a null CauseName throws here, before
-                // IsNullOrEmpty is checked.
-                if (!String.IsNullOrEmpty(orderFoodList[0].CauseName.ToString()))
+                // CauseName is read from the first dish only; a null CauseName is treated as empty
+                // and no reason line is printed.
+                if (!String.IsNullOrEmpty(Convert.ToString(orderFoodList[0].CauseName)))
                 {
                     printWrite(7, "(原因)-" + orderFoodList[0].CauseName.ToString(), true);
                 }
