@@ -121,6 +121,23 @@ namespace TALSAVEL.Tests
         }
 
         [Fact]
+        public void StationWithoutAddressTelephoneOrBriefIsStillReported()
+        {
+            using (var c = new SQLiteConnection("Data Source=" + Path.Combine(dir, "SqliteData", "Cater.db3")))
+            {
+                c.Open();
+                var cmd = c.CreateCommand();
+                cmd.CommandText = "update Sys_Station set Address=null, Telephone=null, Brief=null";
+                cmd.ExecuteNonQuery();
+            }
+            File.WriteAllText(Path.Combine(dir, "CaterWebFiles", "readme.txt"), "2.0");
+            StartServer("2.0");
+
+            Assert.True(RunUpdater());
+            Assert.Equal("1", Config("IsUploadData"));
+        }
+
+        [Fact]
         public void NoNewerVersionStartsTheClientWithoutDownloading()
         {
             File.WriteAllText(Path.Combine(dir, "CaterWebFiles", "readme.txt"), "2.0");

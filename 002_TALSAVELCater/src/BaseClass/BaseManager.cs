@@ -568,9 +568,9 @@ namespace TALSAVEL.Cater.BaseClass
                     stationInfo.StationName = sta.StationName;
                     stationInfo.AreaID = sta.Sys_Area_id;
                     stationInfo.InstallTime = sta.InstallTime;
-                    stationInfo.Address = sta.Address.Trim();
-                    stationInfo.Telephone = sta.Telephone.Trim();
-                    stationInfo.Brief = sta.Brief.Trim();
+                    stationInfo.Address = sta.Address == null ? null : sta.Address.Trim();
+                    stationInfo.Telephone = sta.Telephone == null ? null : sta.Telephone.Trim();
+                    stationInfo.Brief = sta.Brief == null ? null : sta.Brief.Trim();
                     stationInfo.Password = sta.Password;
                     stationInfo.IP = XmlHelper.GetXmlValue("ClientIp");
                     stationInfo.VersionNum = sta.VersionNum;

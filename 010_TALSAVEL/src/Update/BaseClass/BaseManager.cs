@@ -42,11 +42,11 @@ namespace TALSAVEL.Update.BaseClass
                     SC.StationName = UploadModel.StationName;
                     SC.AreaID = UploadModel.Sys_Area_id;
                     SC.InstallTime = UploadModel.InstallTime;
-                    // Trim is called on Address, Telephone and Brief, so a null value in any of
-                    // them throws here, and that exception is not one of the kinds caught below.
-                    SC.Address = UploadModel.Address.Trim();
-                    SC.Telephone = UploadModel.Telephone.Trim();
-                    SC.Brief = UploadModel.Brief.Trim();
+                    // Trim is called on Address, Telephone and Brief only when they are not null;
+                    // a null value is passed on as null.
+                    SC.Address = UploadModel.Address == null ? null : UploadModel.Address.Trim();
+                    SC.Telephone = UploadModel.Telephone == null ? null : UploadModel.Telephone.Trim();
+                    SC.Brief = UploadModel.Brief == null ? null : UploadModel.Brief.Trim();
                     SC.Password = UploadModel.Password;
                     SC.IP = XmlHelper.GetXmlValue("ClientIp");
                     SC.VersionNum = UploadModel.VersionNum;
