@@ -120,6 +120,22 @@ namespace TALSAVEL.Tests
             }
         }
 
+        [Theory]
+        [InlineData("readme.txt", "Update")] // a file where the download folder goes: the download fails
+        [InlineData("Food0.csv", null)]      // a template, with no Template folder to copy it to: the setup fails
+        public void FailedUpdateStartsTheClientWithoutRecordingTheNewVersion(string served, string blocker)
+        {
+            string files = Path.Combine(dir, "CaterWebFiles");
+            File.WriteAllText(Path.Combine(files, "catersqlupdate.sql"), "insert into Sys_Area(Sys_Area_id, AreaName) values('99', '新区');\n");
+            File.WriteAllText(Path.Combine(files, served), "2.0");
+            if (blocker != null) File.WriteAllText(Path.Combine(dir, blocker), "");
+            StartServer("2.0");
+
+            Assert.True(RunUpdater());
+            Assert.Equal("1.0", Config("ClientVersionNum"));
+            Assert.Null(Config("CaterSqlUpdate"));
+        }
+
         [Fact]
         public void StationWithoutAddressTelephoneOrBriefIsStillReported()
         {

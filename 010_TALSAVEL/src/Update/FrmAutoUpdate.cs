@@ -77,11 +77,14 @@ namespace TALSAVEL.Update
                     else 
                     {
                         TalsavelMainStartDirect();
+                        return;
                     }
                 }
                 catch (Exception ex)
                 {
                     LogErrorHelper.Add(ex);
+                    TalsavelMainStartDirect();
+                    return;
                 }
                 this.BeginInvoke(new EventHandler(UpdateUI), (lblStartExe as object), EventArgs.Empty);
 
@@ -216,6 +219,18 @@ namespace TALSAVEL.Update
             {
                 try
                 {
+                    try
+                    {
+                        ((SoftWareSetup)ar.AsyncState).EndInvoke(ar);
+                    }
+                    catch (Exception ex)
+                    {
+                        // The setup failed (a file could not be copied): nothing more is run or
+                        // recorded, and the client is started as it is.
+                        LogErrorHelper.Add(ex);
+                        TalsavelMainStartDirect();
+                        return;
+                    }
                     string catersqlupdatepath = BaseManager.rootPath + "catersqlupdate.sql";
                     //数据库更新语句
                     if (File.Exists(catersqlupdatepath))
