@@ -90,12 +90,21 @@ namespace TALSAVEL.Cater.DAL
 
         public override int GetTableMaxOrder(string SerialID){
             Database db = NopDataHelper.CreateConnection();
-            DbCommand dc = db.GetSqlStringCommand("update SerialList set SQ=SQ+1 where SerialList_id=@SerialID");
-            db.AddInParameter(dc, "@SerialID", DbType.String, SerialID ?? "");
-            db.ExecuteNonQuery(dc);
-            dc = db.GetSqlStringCommand("select SQ from SerialList where SerialList_id=@SerialID");
-            db.AddInParameter(dc, "@SerialID", DbType.String, SerialID ?? "");
-            return Convert.ToInt32(db.ExecuteScalar(dc));
+            using (DbConnection conn = db.CreateConnection())
+            {
+                conn.Open();
+                using (DbTransaction tran = conn.BeginTransaction())
+                {
+                    DbCommand dc = db.GetSqlStringCommand("update SerialList set SQ=SQ+1 where SerialList_id=@SerialID");
+                    db.AddInParameter(dc, "@SerialID", DbType.String, SerialID ?? "");
+                    db.ExecuteNonQuery(dc, tran);
+                    dc = db.GetSqlStringCommand("select SQ from SerialList where SerialList_id=@SerialID");
+                    db.AddInParameter(dc, "@SerialID", DbType.String, SerialID ?? "");
+                    int sq = Convert.ToInt32(db.ExecuteScalar(dc, tran));
+                    tran.Commit();
+                    return sq;
+                }
+            }
         }
 
 
@@ -173,7 +182,7 @@ namespace TALSAVEL.Cater.DAL
                     for (int i = 0; i < dt.Rows.Count; i++)
                     {
                         DataRow dr = dt.Rows[i];
-                        if (dr["IsUploadData"].ToString().Trim() == "1" && dr["SerialList_id"].ToString().Trim().IndexOf("order") < 0 && dr["SerialList_id"].ToString().Trim().IndexOf("orderpeople") < 0 && dr["SerialList_id"].ToString().Trim().IndexOf("drinkpurchases") < 0 && dr["SerialList_id"].ToString().Trim().IndexOf("lineuser") < 0)
+                        if (dr["IsUploadData"].ToString().Trim() == "1" && dr["SerialList_id"].ToString().Trim().IndexOf("order", StringComparison.OrdinalIgnoreCase) < 0 && dr["SerialList_id"].ToString().Trim().IndexOf("orderpeople", StringComparison.OrdinalIgnoreCase) < 0 && dr["SerialList_id"].ToString().Trim().IndexOf("drinkpurchases", StringComparison.OrdinalIgnoreCase) < 0 && dr["SerialList_id"].ToString().Trim().IndexOf("lineuser", StringComparison.OrdinalIgnoreCase) < 0)
                         {
                             sql = "select * from " + dr["SerialList_id"].ToString().Trim();
                             DbCommand dc = db.GetSqlStringCommand(sql);

@@ -31,6 +31,20 @@ namespace TALSAVEL.Tests
         }
 
         [Fact]
+        public void DishEditedFromTheWholeListMovesItsPrinterRouting()
+        {
+            Ui.Login("1", Dish + "insert into FoodKind(FoodKind_id,KindNo,KindName,StationID,IsRevoked) values('S100002','02','凉菜','S1',1);"
+                + "insert into Food(Food_id,FoodNO,FoodName,FoodKind_id,FoodUnit_id,Price,IsRevoked) values('S100002','102','拍黄瓜','S100002','S100001',8,0);"
+                + "update Food set FeelGroup='0';insert into PrinterFood values(1,'101'),(1,'102')");
+            var s = Ui.Open("UCFood");
+            string id = Ui.F<DataGridView>(s, "dgv_Food").Rows[1].Cells["Food_id"].Value.ToString();   // the list shows both kinds
+            Ui.Row(s, "dgv_Food", "Food_id", id);
+            Ui.Save(s, "talsavelBtnList1", "Edit", "txt_FoodNO", "109");   // reloads with only this dish's kind
+            Assert.Equal("109", TestDb.Value("select FoodNO from Food where Food_id='" + id + "'"));
+            Assert.Equal(1, Ui.N("select count(*) from PrinterFood where FoodID='109'"));
+        }
+
+        [Fact]
         public void SoldOutMovesADishBothWays()
         {
             Ui.Login("1", Dish);
@@ -59,6 +73,27 @@ namespace TALSAVEL.Tests
             string url = (string)TestDb.Value("select ResUrl from Rescource where Id='S100001'");
             Assert.True(File.Exists(Ui.Dir + "Rescource/" + url));
             Assert.True(File.Exists(Ui.Dir + "Rescource/s_" + url));
+        }
+
+        [Fact]
+        public void DishPictureEditedInPlaceStaysTheFirstShown()
+        {
+            Ui.Login();
+            Assert.Empty(Ui.F<ListBox>(Ui.Open("UCFoodPictrue"), "lbo_Food").Items);   // opens with no category
+
+            Ui.Login("1", Dish + "insert into Rescource(ResName,TypeID,ResUrl,ResFirstShow,Id,StationID) values('宫保鸡丁',1,'a.png',1,'101','S1'),('宫保鸡丁',1,'b.png',0,'101','S1')");
+            Directory.CreateDirectory(Ui.Dir + "Rescource");
+            using (var b = new System.Drawing.Bitmap(20, 10)) b.Save(Ui.Dir + "Rescource/a.png", System.Drawing.Imaging.ImageFormat.Png);
+            var s = Ui.Open("UCFoodPictrue");
+            Ui.F<ListBox>(s, "lbo_Food").SelectedIndex = 0;
+            Ui.Click(s, "lbo_Food");
+            Ui.Row(s, "dgv_FoodPic", "ResUrl", "a.png");
+            s.GetType().GetMethod("dgv_FoodPic_CellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(s, new object[] { Ui.F<DataGridView>(s, "dgv_FoodPic"), new DataGridViewCellEventArgs(3, 0) });
+            Ui.Type(s, "Txt_Sort", "5");
+            Ui.Click(s, "Btn_OK");
+            Assert.Equal(5, Ui.N("select Sort from Rescource where ResUrl='a.png'"));
+            Assert.Equal(1, Ui.N("select ResFirstShow from Rescource where ResUrl='a.png'"));
         }
 
         [Fact]

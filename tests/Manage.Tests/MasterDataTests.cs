@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using TALSAVEL.Cater.BaseClass;
 using Xunit;
@@ -66,6 +67,17 @@ namespace TALSAVEL.Tests
         }
 
         [Fact]
+        public void DeptAndTablesOpenedWithRowsShowTheirTypes()
+        {
+            Ui.Login("1", "insert into Sys_DeptType(DeptTypeName) values('厨房');insert into Sys_Dept(DeptNo,DeptName,Sys_DeptType_id) values('01','热菜部',1)");
+            var d = Ui.Open("UCDept");
+            Assert.Equal("厨房", Ui.F<ComboBox>(d, "cboDeptType").Text);
+            Ui.Save(d, "BtnDeptTypeList", "Edit", "txtDeptName", "凉菜部");
+            Assert.Equal("凉菜部", TestDb.Value("select DeptName from Sys_Dept"));
+            Assert.Equal("大厅", Ui.F<ComboBox>(Ui.Open("UCTables"), "cboTableKind").Text);
+        }
+
+        [Fact]
         public void EmployeeAddWithRoleAndPasswordReset()
         {
             Ui.Login("1", "insert into Sys_Dept(DeptNo,DeptName,Sys_DeptType_id) values('01','前厅',0)");
@@ -83,6 +95,16 @@ namespace TALSAVEL.Tests
             Ui.Answer(Ui.Ok);
             Ui.Click(s, "btn_ResetPwd");
             Assert.Equal(BaseManager.Encrypt("123456"), TestDb.Value("select EmpPwd from Sys_Employee where EmpNo='1001'"));
+        }
+
+        [Fact]
+        public void EmployeeListLeavesOutOnlyHoldersOfRoleSix()
+        {
+            Ui.Login("1", "insert into Sys_Employee(Sys_Employee_id,EmpNo,EmpName,RoleIds,StationID) values('S100009','1016','李四','16','S1'),('S100010','1006','王五','1,6','S1')");
+            DataGridView g = Ui.F<DataGridView>(Ui.Open("UCEmployee"), "dgv_Employee");
+            var nos = g.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["EmpNo"].Value)).ToList();
+            Assert.Contains("1016", nos);
+            Assert.DoesNotContain("1006", nos);
         }
 
         [Fact]
@@ -130,6 +152,23 @@ namespace TALSAVEL.Tests
         }
 
         [Fact]
+        public void RangeAddSkipsTableNumbersThatExist()
+        {
+            Ui.Login();
+            var s = Ui.Open("UCTables");
+            foreach (string max in new[] { "2", "3" })
+            {
+                Ui.Btn(s, "BtnListTables", "Add");
+                Ui.Pick(s, "cboTableKind", 1);
+                Ui.Pick(s, "cboTableFloor", 1);
+                Ui.Pick(s, "cboTableState", 1);
+                Ui.Type(s, "TxtTablesNo", "300", "TxtTablesName", "300", "TxtPersonNum", "4", "txtMin", "1", "txtMax", max);
+                Ui.Btn(s, "BtnListTables", "OK");
+            }
+            Assert.Equal(new[] { "001|1", "002|1", "003|1" }, TestDb.Rows("select TableNO,count(*) from Tables where TableNO like '00%' group by TableNO"));
+        }
+
+        [Fact]
         public void FoodKindAddEditDeleteThenOfferedForANewDish()
         {
             Ui.Login("1", "insert into Sys_Dept(DeptNo,DeptName,Sys_DeptType_id) values('01','热菜部',0)");
@@ -170,6 +209,17 @@ namespace TALSAVEL.Tests
         }
 
         [Fact]
+        public void FoodFeelSavedWithABlankSortGetsZero()
+        {
+            Ui.Login("1", "insert into FoodFeelGroup(FoodFeelGroup_id,FeelGroupNO,FeelGroupName,StationID,IsRevoked) values('S100001','01','辣度','S1',1)");
+            var s = Ui.Open("UCFoodFeel");
+            TreeView tv = Ui.F<TreeView>(s, "tv_FoodFeelGroup");
+            tv.SelectedNode = tv.Nodes[0];
+            Ui.Save(s, "talsavelBtnList1", "Add", "txt_FeelNO", "001", "txt_FeelName", "微辣", "txt_FFSort", " ");
+            Assert.Equal(0, Ui.N("select Sort from FoodFeel where FeelName='微辣'"));
+        }
+
+        [Fact]
         public void WifiPalmAddAndPagerReachesPageTwo()
         {
             Ui.Login("1", "insert into WifiHost(HostName,StationID) values('基站','S1')");
@@ -198,6 +248,14 @@ namespace TALSAVEL.Tests
             Ui.F<Control>(s, "txt_Mparent").Tag = 3L;
             Ui.Save(s, "talsavelBtnList1", "Add", "txt_Mname", "菜品套餐", "txt_Murl", "UCFoodCombo", "txt_Mparent", "房台菜品");
             Assert.Equal(3, Ui.N("select Mparent from Sys_Menu where Murl='UCFoodCombo'"));
+        }
+
+        [Fact]
+        public void StationWhoseAreaIsNotListedStillLoads()
+        {
+            Ui.Login("1", "update Sys_Station set Sys_Area_id='99',Telephone='0571'");
+            var s = Ui.Open("UCStation");
+            Assert.Equal("0571", Ui.F<Control>(s, "txtTelephone").Text);
         }
 
         [Fact]

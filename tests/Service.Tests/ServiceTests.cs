@@ -86,6 +86,7 @@ INSERT INTO PrinterFood VALUES(1,'101'),(1,'102');");
         [InlineData(0, "'101','102'", "", new[] { "(点菜单)", "A1桌", "宫保鸡丁", "米饭" })]
         [InlineData(2, "'101','102'", "", new[] { "(结账单)", "宫保鸡丁", "38.00" })]
         [InlineData(4, "'OF1'", "", new[] { "(取消菜单)", "宫保鸡丁" })]
+        [InlineData(4, "'OF2'", "", new[] { "(取消菜单)", "米饭", "\x1dVB\0" })] // no cancel reason: the slip is still finished and cut
         [InlineData(6, "", "A1,B2", new[] { "由A1台转到B2台" })]
         [InlineData(10, "", "", new[] { "(测试单)" })]
         [InlineData(14, "", "13800000000,4,A012,3,小桌", new[] { "A012" })]
@@ -99,6 +100,17 @@ INSERT INTO PrinterFood VALUES(1,'101'),(1,'102');");
             string text = Printed(1);
             foreach (string s in expected) Assert.Contains(s, text);
             Assert.Equal(0, Count("PrinterJob"));
+        }
+
+        [Fact]
+        public void ParallelPrinterThatTakesNoDataIsReportedOff()
+        {
+            // /dev/full refuses every write, as a parallel printer out of paper does
+            var ph = new LPTHelper { PrintID = 1, PrinterModel = 1, PrinterLink = "/dev/full", PrinterType = "LPT" };
+            try { ph.OpenLink(ph.PrinterLink, ph.baud); } catch (Exception) { } // FrmMain shows and logs this
+            Queue(10, "", "");
+            PrintJobHelper.PrintJob(new List<PrintHelper> { ph }, "1,");
+            Assert.NotEqual("", ph.POS_QueryStatus(ph));
         }
 
         /// <summary>Message 2001 (printer states), as the client's FrmSale receives it.</summary>

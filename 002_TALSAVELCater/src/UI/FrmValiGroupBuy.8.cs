@@ -63,7 +63,7 @@ namespace TALSAVEL.Cater.UI
                     TimeStamp = GetTimeStamp();
                     gbpostData = gbDR[0]["appId"].ToString() + "app_key" + gbDR[0]["appKey"].ToString() + "poiid" + gbDR[0]["GroupBuyStr1"].ToString() + "poiname" + gbDR[0]["shopName"].ToString() + "sqnum" + System.DateTime.Now.ToString("yyMMddHHmm") + "timestamp" + TimeStamp + "v1verifycode" + gbserials;
                     gbSign = FormsAuthentication.HashPasswordForStoringInConfigFile(gbpostData, "sha1").ToLower();
-                    gbpostData = "?sign=" + gbSign + "&verifycode=" + gbserials + "&app_key=" + gbDR[0]["appKey"].ToString() + "&poiid=" + gbDR[0]["GroupBuyStr1"].ToString() + "&poiname=" + gbDR[0]["shopName"].ToString() + "&timestamp=" + TimeStamp + "&v=1&sqnum=" + System.DateTime.Now.ToString("yyMMddHHmm");
+                    gbpostData = "?sign=" + gbSign + "&verifycode=" + gbserials + "&app_key=" + Uri.EscapeDataString(gbDR[0]["appKey"].ToString()) + "&poiid=" + Uri.EscapeDataString(gbDR[0]["GroupBuyStr1"].ToString()) + "&poiname=" + Uri.EscapeDataString(gbDR[0]["shopName"].ToString()) + "&timestamp=" + TimeStamp + "&v=1&sqnum=" + System.DateTime.Now.ToString("yyMMddHHmm");
                     gbreturnJson = GetRequest(gbDR[0]["VerifyUrl"].ToString() + gbpostData, 30000, Encoding.UTF8);
                     if (gbreturnJson != "")
                     {
@@ -137,7 +137,7 @@ namespace TALSAVEL.Cater.UI
                     TimeStamp = GetTimeStamp();
                     gbpostData = gbDR[0]["appId"].ToString() + "app_key" + gbDR[0]["appKey"].ToString() + "poiid" + gbDR[0]["GroupBuyStr1"].ToString() + "poiname" + gbDR[0]["shopName"].ToString() + "sqnum" + System.DateTime.Now.ToString("yyMMddHHmm") + "timestamp" + TimeStamp + "v1verifycode" + gbserials;
                     gbSign = FormsAuthentication.HashPasswordForStoringInConfigFile(gbpostData, "sha1").ToLower();
-                    gbpostData = "?sign=" + gbSign + "&verifycode=" + gbserials + "&app_key=" + gbDR[0]["appKey"].ToString() + "&poiid=" + gbDR[0]["GroupBuyStr1"].ToString() + "&poiname=" + gbDR[0]["shopName"].ToString() + "&timestamp=" + TimeStamp + "&v=1&sqnum=" + System.DateTime.Now.ToString("yyMMddHHmm");
+                    gbpostData = "?sign=" + gbSign + "&verifycode=" + gbserials + "&app_key=" + Uri.EscapeDataString(gbDR[0]["appKey"].ToString()) + "&poiid=" + Uri.EscapeDataString(gbDR[0]["GroupBuyStr1"].ToString()) + "&poiname=" + Uri.EscapeDataString(gbDR[0]["shopName"].ToString()) + "&timestamp=" + TimeStamp + "&v=1&sqnum=" + System.DateTime.Now.ToString("yyMMddHHmm");
                     gbreturnJson = GetRequest(gbDR[0]["VerifyUrl"].ToString() + gbpostData, 30000, Encoding.UTF8);
                     if (gbreturnJson != "")
                     {
@@ -211,7 +211,7 @@ namespace TALSAVEL.Cater.UI
                     TimeStamp = GetTimeStamp();
                     gbpostData = gbDR[0]["appId"].ToString() + "app_key" + gbDR[0]["appKey"].ToString() + "poiid" + gbDR[0]["GroupBuyStr1"].ToString() + "poiname" + gbDR[0]["shopName"].ToString() + "sqnum" + System.DateTime.Now.ToString("yyMMddHHmm") + "timestamp" + TimeStamp + "v1verifycode" + gbserials;
                     gbSign = FormsAuthentication.HashPasswordForStoringInConfigFile(gbpostData, "sha1").ToLower();
-                    gbpostData = "?sign=" + gbSign + "&verifycode=" + gbserials + "&app_key=" + gbDR[0]["appKey"].ToString() + "&poiid=" + gbDR[0]["GroupBuyStr1"].ToString() + "&poiname=" + gbDR[0]["shopName"].ToString() + "&timestamp=" + TimeStamp + "&v=1&sqnum=" + System.DateTime.Now.ToString("yyMMddHHmm");
+                    gbpostData = "?sign=" + gbSign + "&verifycode=" + gbserials + "&app_key=" + Uri.EscapeDataString(gbDR[0]["appKey"].ToString()) + "&poiid=" + Uri.EscapeDataString(gbDR[0]["GroupBuyStr1"].ToString()) + "&poiname=" + Uri.EscapeDataString(gbDR[0]["shopName"].ToString()) + "&timestamp=" + TimeStamp + "&v=1&sqnum=" + System.DateTime.Now.ToString("yyMMddHHmm");
                     gbreturnJson = GetRequest(gbDR[0]["VerifyUrl"].ToString() + gbpostData, 30000, Encoding.UTF8);
                     if (gbreturnJson != "")
                     {
@@ -284,7 +284,7 @@ namespace TALSAVEL.Cater.UI
                     TimeStamp = GetTimeStamp();
                     gbpostData = gbDR[0]["appId"].ToString() + "app_key" + gbDR[0]["appKey"].ToString() + "poiid" + gbDR[0]["GroupBuyStr1"].ToString() + "poiname" + gbDR[0]["shopName"].ToString() + "sqnum" + System.DateTime.Now.ToString("yyMMddHHmm") + "timestamp" + TimeStamp + "v1verifycode" + gbserials;
                     gbSign = FormsAuthentication.HashPasswordForStoringInConfigFile(gbpostData, "sha1").ToLower();
-                    gbpostData = "?sign=" + gbSign + "&verifycode=" + gbserials + "&app_key=" + gbDR[0]["appKey"].ToString() + "&poiid=" + gbDR[0]["GroupBuyStr1"].ToString() + "&poiname=" + gbDR[0]["shopName"].ToString() + "&timestamp=" + TimeStamp + "&v=1&sqnum=" + System.DateTime.Now.ToString("yyMMddHHmm");
+                    gbpostData = "?sign=" + gbSign + "&verifycode=" + gbserials + "&app_key=" + Uri.EscapeDataString(gbDR[0]["appKey"].ToString()) + "&poiid=" + Uri.EscapeDataString(gbDR[0]["GroupBuyStr1"].ToString()) + "&poiname=" + Uri.EscapeDataString(gbDR[0]["shopName"].ToString()) + "&timestamp=" + TimeStamp + "&v=1&sqnum=" + System.DateTime.Now.ToString("yyMMddHHmm");
                     gbreturnJson = GetRequest(gbDR[0]["VerifyUrl"].ToString() + gbpostData, 30000, Encoding.UTF8);
                     if (gbreturnJson != "")
                     {
@@ -358,14 +358,14 @@ namespace TALSAVEL.Cater.UI
                     TimeStamp = GetTimeStamp();
                     gbpostData = gbDR[0]["appId"].ToString() + "app_key" + gbDR[0]["appKey"].ToString() + "poiid" + gbDR[0]["GroupBuyStr1"].ToString() + "poiname" + gbDR[0]["shopName"].ToString() + "sqnum" + System.DateTime.Now.ToString("yyMMddHHmm") + "timestamp" + TimeStamp + "v1verifycode" + gbserials;
                     gbSign = FormsAuthentication.HashPasswordForStoringInConfigFile(gbpostData, "sha1").ToLower();
-                    gbpostData = "?sign=" + gbSign + "&verifycode=" + gbserials + "&app_key=" + gbDR[0]["appKey"].ToString() + "&poiid=" + gbDR[0]["GroupBuyStr1"].ToString() + "&poiname=" + gbDR[0]["shopName"].ToString() + "&timestamp=" + TimeStamp + "&v=1&sqnum=" + System.DateTime.Now.ToString("yyMMddHHmm");
+                    gbpostData = "?sign=" + gbSign + "&verifycode=" + gbserials + "&app_key=" + Uri.EscapeDataString(gbDR[0]["appKey"].ToString()) + "&poiid=" + Uri.EscapeDataString(gbDR[0]["GroupBuyStr1"].ToString()) + "&poiname=" + Uri.EscapeDataString(gbDR[0]["shopName"].ToString()) + "&timestamp=" + TimeStamp + "&v=1&sqnum=" + System.DateTime.Now.ToString("yyMMddHHmm");
                     gbreturnJson = GetRequest(gbDR[0]["VerifyUrl"].ToString() + gbpostData, 30000, Encoding.UTF8);
                     if (gbreturnJson != "")
                     {
                         gbStatusInfo = "";
                         HashRt = JsonConvert.DeserializeObject(gbreturnJson, typeof(Hashtable)) as Hashtable;
                         lblMTBatchInfo5.Text = (HashRt["err_str"].ToString() + "，").Split('，')[0];
-                        if (",0,1006,".IndexOf("," + HashRt["err_code"].ToString() + ",") >= 0 || BaseManager.UserID == "admin")
+                        if (",0,1006,".IndexOf("," + HashRt["err_code"].ToString() + ",") >= 0)
                         {
                             HashRt["price"] = NumericText(HashRt["price"]);
                             HashRt["value"] = NumericText(HashRt["value"]);
@@ -434,7 +434,10 @@ namespace TALSAVEL.Cater.UI
                     if (Vial_GBType == "0")
                     {
                         object[] obj = new object[] { Prind_orderfood };
-                        gbBll.Edit(obj);
+                        if (!gbBll.Edit(obj).Equals("ok"))
+                        {
+                            throw new Exception("团购券录入收银系统失败，请重新验证.");
+                        }
                         LogActionHelper.AddAction("[美团]代金券验证送单", Vial_OrderId, "", "", "");
                     }
                     else if (Vial_GBType == "1")
@@ -445,6 +448,10 @@ namespace TALSAVEL.Cater.UI
                             PrintJobHelper.PrintJob(strGoodsCode, EnumHelper.PrintType.orderDishes, Vial_OrderId, Vial_AddNum, Vial_SendType);
                             LogActionHelper.AddAction("[美团]团购菜品验证送单", Vial_OrderId, "", "", "");
 
+                        }
+                        else
+                        {
+                            throw new Exception("团购券录入收银系统失败，请重新验证.");
                         }
                     }
                     IBtn_MTBatchVerify.Visible = false; IBtn_MTBatchVerifyOK.Visible = true;
