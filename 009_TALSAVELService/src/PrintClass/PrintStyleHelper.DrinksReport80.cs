@@ -306,10 +306,10 @@ namespace TALSAVEL.Service.PrintClass
                 kind.KindName = "酒水";
                 // The drinks category is looked up by the kind name 酒水. Every Normal food of that
                 // kind is listed, regardless of what was sold in the session.
-                kind = new FoodKindBLL().GetSingleItem(Status.Used, kind);
+                kind = new FoodKindBLL().GetSingleItem(FoodKindFilter.KindName, kind);
                 Food food = new Food();
                 food.FoodKind_id = kind.FoodKind_id;
-                IList<Food> drinks = new FoodBLL().GetAllItems(Status.Normal, food);
+                IList<Food> drinks = new FoodBLL().GetAllItems(FoodFilter.FoodKind_id, food);
                 for (int i = 0; i < drinks.Count; i++)
                 {
                     Food drink = drinks[i];

@@ -120,12 +120,6 @@ namespace TALSAVEL.Service.PrintClass
     }
 
     //报表查询方式（对应 DAL 的 n 值）
-    public static class Status
-    {
-        public const int Used = 3;//FoodKind 按 KindName
-        public const int Normal = 3;//Food 按 FoodKind_id
-    }
-
     public static class FoodKindFilter
     {
         public const int KindName = 3;
