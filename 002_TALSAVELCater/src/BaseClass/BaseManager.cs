@@ -879,9 +879,9 @@ namespace TALSAVEL.Cater.BaseClass
                             List<string> strtemplist = new List<string>();
                             foreach (var p in chc.Pinyins)
                             {
-                                if (p != null && !strtemplist.Exists(s => s == p.TranLength().ToLower()))
+                                if (p != null && !strtemplist.Exists(s => s == p.WithoutTone().ToLower()))
                                 {
-                                    strtemplist.Add(p.TranLength().ToLower());
+                                    strtemplist.Add(p.WithoutTone().ToLower());
                                 }
                                 if (p == null)
                                 {
@@ -892,7 +892,7 @@ namespace TALSAVEL.Cater.BaseClass
                         }
                         else if (chc.PinyinCount > 0)
                         {
-                            strlist.Add(new string[] { chc.Pinyins[0].TranLength().ToLower() });
+                            strlist.Add(new string[] { chc.Pinyins[0].WithoutTone().ToLower() });
                         }
 
 
@@ -927,9 +927,9 @@ namespace TALSAVEL.Cater.BaseClass
                             List<string> strtemplist = new List<string>();
                             foreach (var p in chc.Pinyins)
                             {
-                                if (p != null && !strtemplist.Exists(s => s == p.TranLength2()))
+                                if (p != null && !strtemplist.Exists(s => s == p.FirstLetter()))
                                 {
-                                    strtemplist.Add(p.TranLength2());
+                                    strtemplist.Add(p.FirstLetter());
                                 }
                                 if (p == null)
                                 {
@@ -940,7 +940,7 @@ namespace TALSAVEL.Cater.BaseClass
                         }
                         else if (chc.PinyinCount > 0)
                         {
-                            strlist.Add(new string[] { chc.Pinyins[0].TranLength2() });
+                            strlist.Add(new string[] { chc.Pinyins[0].FirstLetter() });
                         }
 
 
@@ -969,7 +969,7 @@ namespace TALSAVEL.Cater.BaseClass
                     {
                         Microsoft.International.Converters.PinYinConverter.ChineseChar chc = new Microsoft.International.Converters.PinYinConverter.ChineseChar(ch);
 
-                        strlist.Add(new string[] { chc.Pinyins[0].TranLength2() });
+                        strlist.Add(new string[] { chc.Pinyins[0].FirstLetter() });
 
                     }
                     else
@@ -983,12 +983,12 @@ namespace TALSAVEL.Cater.BaseClass
             return pinyins.ToArray();
         }
 
-        private static string TranLength(this string source)
+        private static string WithoutTone(this string source)
         {
             return source.Remove(source.Length - 1, 1);
         }
 
-        private static string TranLength2(this string source)
+        private static string FirstLetter(this string source)
         {
             return source.Remove(1, source.Length - 1);
         }

@@ -268,9 +268,8 @@ namespace TALSAVEL.Service.BaseClass
         /// <returns></returns>
         public static string TalsavelWeek()
         {
-            string[] zzWeekAry ={"星期日","星期一","星期二","星期三","星期四","星期五","星期六"};
-             string  zzwhichWeek = zzWeekAry[Convert.ToInt32(System.DateTime.Now.DayOfWeek)];
-             return zzwhichWeek;
+            string[] weekNames ={"星期日","星期一","星期二","星期三","星期四","星期五","星期六"};
+             return weekNames[Convert.ToInt32(System.DateTime.Now.DayOfWeek)];
         }
         #endregion
     }
