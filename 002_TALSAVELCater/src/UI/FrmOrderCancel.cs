@@ -123,7 +123,7 @@ namespace TALSAVEL.Cater.UI
                         //更新订单菜品状态
                         OrderFood orderFood1 = new OrderFood();
                         orderFood1.OrderID = BaseManager.StationID + currentorderID;
-                        orderFood1.OrderType = 1;
+                        orderFood1.OrderType = (int)EnumHelper.OrderFoodType.normal;
                         IList<OrderFood> orderFood = orderFoodBLL.GetAllItems(1, orderFood1);
                         for (int i = 0; i < orderFood.Count; i++)
                         {

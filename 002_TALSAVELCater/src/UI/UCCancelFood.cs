@@ -59,7 +59,7 @@ namespace TALSAVEL.Cater.UI
         {
             OrderFood model = new OrderFood();
             model.OrderID = OrderId;
-            model.OrderType = 1;
+            model.OrderType = (int)EnumHelper.OrderFoodType.normal;
             model.OrderFoodStr1 = BaseManager.IsCaterFast;
             Dgv_OrderFoodList.DataSource = orderFoodBLL.GetAllItems(1, model);
         }

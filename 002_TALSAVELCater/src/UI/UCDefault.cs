@@ -529,11 +529,11 @@ namespace TALSAVEL.Cater.UI
                 // magnitude only.
                 row.Cells["CancelAllNum"].Value = Math.Abs(Convert.ToSingle(row.Cells["CancelAllNum"].Value)).ToString();
                 int OrderFoodTypeValue = int.Parse(row.Cells["OrderType"].Value.ToString());
-                if (OrderFoodTypeValue == 1)
+                if (OrderFoodTypeValue == (int)EnumHelper.OrderFoodType.normal)
                 {
                     row.Cells["OrderTypeTxt"].Value = EnumHelper.GetEnumDesc(EnumHelper.OrderFoodType.normal);
                 }
-                else if (OrderFoodTypeValue == 0)
+                else if (OrderFoodTypeValue == (int)EnumHelper.OrderFoodType.cancel)
                 {                    
                     row.DefaultCellStyle.ForeColor = ColorTranslator.FromHtml(XmlHelper.GetXmlValue("FoodColorCancel"));
                     row.DefaultCellStyle.SelectionForeColor = ColorTranslator.FromHtml(XmlHelper.GetXmlValue("FoodColorCancel"));

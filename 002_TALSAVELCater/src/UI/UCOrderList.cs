@@ -519,7 +519,7 @@ namespace TALSAVEL.Cater.UI
             for (int i = 0; i < dgv_OrderList.Rows.Count; i++)
             {
                 //取消账单颜色变为红色
-                if (int.Parse(dgv_OrderList.Rows[i].Cells["OrderType"].Value.ToString()) == 2)
+                if (int.Parse(dgv_OrderList.Rows[i].Cells["OrderType"].Value.ToString()) == (int)EnumHelper.OrderType.cancel)
                 {
                     dgv_OrderList.Rows[i].DefaultCellStyle.ForeColor = ColorTranslator.FromHtml(XmlHelper.GetXmlValue("FoodColorCancel"));
                     dgv_OrderList.Rows[i].DefaultCellStyle.SelectionForeColor = ColorTranslator.FromHtml(XmlHelper.GetXmlValue("FoodColorCancel"));
@@ -540,7 +540,7 @@ namespace TALSAVEL.Cater.UI
                 // Actions are offered only for normal bills (type 1) whose OrderTime is strictly
                 // between OrderSTime and OrderETime. Any other row disables every action button
                 // below.
-                if (int.Parse(dgv_OrderList.SelectedRows[0].Cells["OrderType"].Value.ToString()) == 1 && Convert.ToDateTime(dgv_OrderList.SelectedRows[0].Cells["OrderTime"].Value.ToString()) > OrderSTime && Convert.ToDateTime(dgv_OrderList.SelectedRows[0].Cells["OrderTime"].Value.ToString()) < OrderETime)
+                if (int.Parse(dgv_OrderList.SelectedRows[0].Cells["OrderType"].Value.ToString()) == (int)EnumHelper.OrderType.normal && Convert.ToDateTime(dgv_OrderList.SelectedRows[0].Cells["OrderTime"].Value.ToString()) > OrderSTime && Convert.ToDateTime(dgv_OrderList.SelectedRows[0].Cells["OrderTime"].Value.ToString()) < OrderETime)
                 {
                     int isPayOff = int.Parse(dgv_OrderList.SelectedRows[0].Cells["IsPayOff"].Value.ToString());
                     // Unpaid bills allow settle, cancel, dish cancel and dish move; re-settle and
@@ -765,7 +765,7 @@ namespace TALSAVEL.Cater.UI
                     dr["RePayOrderID"] = dr["RePayOrderID"].ToString().Replace(BaseManager.StationID, string.Empty);
                 }
                 dr["OrderDate"] = Convert.ToDateTime(dr["OrderTime"]).ToString("yyyy-MM-dd");
-                if (int.Parse(dr["OrderType"].ToString()) == 1)
+                if (int.Parse(dr["OrderType"].ToString()) == (int)EnumHelper.OrderType.normal)
                 {
                     dr["OrderTypeTxt"] = EnumHelper.GetEnumDesc(EnumHelper.OrderType.normal);
                     // Only normal bills ordered inside the configured day range count toward the
@@ -780,11 +780,11 @@ namespace TALSAVEL.Cater.UI
                         myTotalPeopleNum += Convert.ToInt32(dr["PeopleNum"]);
                     }
                 }
-                else if (int.Parse(dr["OrderType"].ToString()) == 2)
+                else if (int.Parse(dr["OrderType"].ToString()) == (int)EnumHelper.OrderType.cancel)
                 {
                     dr["OrderTypeTxt"] = EnumHelper.GetEnumDesc(EnumHelper.OrderType.cancel);
                 }
-                else if (int.Parse(dr["OrderType"].ToString()) == 3)
+                else if (int.Parse(dr["OrderType"].ToString()) == (int)EnumHelper.OrderType.tableJoin)
                 {
                     dr["OrderTypeTxt"] = EnumHelper.GetEnumDesc(EnumHelper.OrderType.tableJoin);
                 }

@@ -46,7 +46,7 @@ namespace TALSAVEL.Cater.UI
         {
             OrderFood model = new OrderFood();
             model.OrderID = oldOrderID;
-            model.OrderType = 1;
+            model.OrderType = (int)EnumHelper.OrderFoodType.normal;
             model.OrderFoodStr1 = BaseManager.IsCaterFast;
             Dgv_OrderFoodList.DataSource = orderFoodBLL.GetAllItems(1, model);
         }
