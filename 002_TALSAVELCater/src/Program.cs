@@ -30,7 +30,7 @@ namespace TALSAVEL.Cater
                 // because no window exists yet.
                 if (xmlState == 2)
                 {
-                    TalsavelMsgBox.Show((Form)null, "配置文件异常,请联系软件提供商处理！", "提示", TalsavelMsgBoxIcon.Error, TalsavelMsgBoxButtons.OK);
+                    TalsavelMsgBox.Show(null, "配置文件异常,请联系软件提供商处理！", "提示", TalsavelMsgBoxIcon.Error, TalsavelMsgBoxButtons.OK);
                 }
                 else
                 {

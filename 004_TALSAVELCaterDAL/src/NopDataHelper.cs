@@ -12,14 +12,12 @@ namespace TALSAVEL.Cater.DAL
     {
         public static Database CreateConnection()
         {
-            Database database = DatabaseFactory.CreateDatabase();
-            return database;
+            return DatabaseFactory.CreateDatabase();
         }
 
         public static Database CreateConnection(string ConnectionStringName)
         {
-            Database database = DatabaseFactory.CreateDatabase(ConnectionStringName);
-            return database;
+            return DatabaseFactory.CreateDatabase(ConnectionStringName);
         }
 
         /// <summary>

@@ -249,14 +249,12 @@ namespace TALSAVEL.Cater.Update.DAL
         /// <returns></returns>
         public static Database CreateConnection()
         {
-            Database db = DatabaseFactory.CreateDatabase();
-            return db;
+            return DatabaseFactory.CreateDatabase();
         }
 
         public static Database CreateConnection(string ConnectionStringName)
         {
-            Database db = DatabaseFactory.CreateDatabase(ConnectionStringName);
-            return db;
+            return DatabaseFactory.CreateDatabase(ConnectionStringName);
         }
 
         #region 获取bool数值

@@ -117,8 +117,7 @@ namespace TALSAVEL.Cater.UI
                         double amountNoDis = 0;
                         double amountDis = 0;
 
-                        string causeInfo = string.Empty;
-                        causeInfo = txt_Cause.Text.Trim() == string.Empty ? cbo_Cause.Text.ToString() : txt_Cause.Text.Trim();
+                        string causeInfo = txt_Cause.Text.Trim() == string.Empty ? cbo_Cause.Text : txt_Cause.Text.Trim();
 
                         //更新订单菜品状态
                         OrderFood orderFood1 = new OrderFood();

@@ -113,8 +113,7 @@ namespace TALSAVEL.Cater.UI
                     // enables the buttons again.
                     if (strService != "")
                     {
-                        Hashtable ht = new Hashtable();
-                        ht = JsonConvert.DeserializeObject(strService, typeof(Hashtable)) as Hashtable;
+                        Hashtable ht = JsonConvert.DeserializeObject(strService, typeof(Hashtable)) as Hashtable;
 
                         // Only the code string "10000" counts as success; any other code shows the
                         // server's message next to the OK button and re-enables editing.

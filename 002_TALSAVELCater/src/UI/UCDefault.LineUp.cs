@@ -100,7 +100,7 @@ namespace TALSAVEL.Cater.UI
                 int ret = Jtts.jTTS_Play(ConvertStr, 0);
                 if (ret != 0)
                 {
-                    TalsavelMsgBox.Show((Form)null, "请重新叫号！", "提示信息", TalsavelMsgBoxIcon.Information, TalsavelMsgBoxButtons.OK);
+                    TalsavelMsgBox.Show(null, "请重新叫号！", "提示信息", TalsavelMsgBoxIcon.Information, TalsavelMsgBoxButtons.OK);
                 }
             }
             TabPageMain.SelectTab("tabPageTemp_" + callNo.Substring(0, 1));

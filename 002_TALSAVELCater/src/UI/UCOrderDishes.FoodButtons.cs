@@ -657,7 +657,7 @@ namespace TALSAVEL.Cater.UI
                 foodIndex = 0;
                 foodPage = 0;
                 btnFoodList[oldFood].BackgroundImage = Properties.Resources.btn_salechoose;
-                AddFoodBtns(txt_FoodNo.Text.ToString(), true);
+                AddFoodBtns(txt_FoodNo.Text, true);
                 if (foodRowList.Length > 0)
                 {
                     BindFoodDetail(0);

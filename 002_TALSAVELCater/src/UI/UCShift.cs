@@ -592,8 +592,7 @@ namespace TALSAVEL.Cater.UI
                 while (isRec)
                 {
                     byte[] Buffer = new byte[1024 * 1024];
-                    int n = 0;
-                    n = sokClient.Receive(Buffer);
+                    int n = sokClient.Receive(Buffer);
 
                     string MsgInfo = Encoding.UTF8.GetString(Buffer, 0, n);
 
@@ -1905,8 +1904,7 @@ namespace TALSAVEL.Cater.UI
                                 //调接班接口
                                 param = "storeId=" + shopId + "&posId=" + posId + "&businessShortName=" + BaseManager.htCardBaseData["businessShortName"].ToString().Trim() + "&userName=cateradmin";
                                 resultStr = BaseManager.PostRequest(Url + "shift", param, 30000, Encoding.UTF8, Encoding.UTF8);
-                                Hashtable shiftStr = new Hashtable();
-                                shiftStr = JsonConvert.DeserializeObject(resultStr, typeof(Hashtable)) as Hashtable;
+                                Hashtable shiftStr = JsonConvert.DeserializeObject(resultStr, typeof(Hashtable)) as Hashtable;
                                 //判断接班成功
                                 if (shiftStr["otransSerial"] != null)
                                 {
@@ -1936,8 +1934,7 @@ namespace TALSAVEL.Cater.UI
                             {
                                 param = "storeId=" + shopId + "&posId=" + posId + "&businessShortName=" + BaseManager.htCardBaseData["businessShortName"].ToString().Trim() + "&userName=cateradmin";
                                 resultStr = BaseManager.PostRequest(Url + "shift", param, 30000, Encoding.UTF8, Encoding.UTF8);
-                                Hashtable shiftStr = new Hashtable();
-                                shiftStr = JsonConvert.DeserializeObject(resultStr, typeof(Hashtable)) as Hashtable;
+                                Hashtable shiftStr = JsonConvert.DeserializeObject(resultStr, typeof(Hashtable)) as Hashtable;
 
                                 //判断接班成功
                                 if (shiftStr["otransSerial"] != null)

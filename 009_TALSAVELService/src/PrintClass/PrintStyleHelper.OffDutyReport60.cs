@@ -282,8 +282,7 @@ namespace TALSAVEL.Service.PrintClass
                     // sales.
                     if (file_list[1].Length > 2)
                     {
-                        Hashtable ht = new Hashtable();
-                        ht = Newtonsoft.Json.JsonConvert.DeserializeObject(file_list[1].Substring(2), typeof(Hashtable)) as Hashtable;
+                        Hashtable ht = Newtonsoft.Json.JsonConvert.DeserializeObject(file_list[1].Substring(2), typeof(Hashtable)) as Hashtable;
                         // Only the presence of transNum decides whether the member figures are
                         // printed. Once it is present, integralPayMoney, storagePayMoney and
                         // couponNum are read without checks.

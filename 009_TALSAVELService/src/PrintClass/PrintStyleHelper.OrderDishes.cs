@@ -296,8 +296,7 @@ namespace TALSAVEL.Service.PrintClass
                                                 //获取打印配置
                                                 printStyleInfo = getPrintStyle(listStyle);
 
-                                                string foodNames = string.Empty;
-                                                foodNames = dr["FoodName"].ToString();
+                                                string foodNames = dr["FoodName"].ToString();
                                                 if (foodNames.Length > 20)
                                                 {
                                                     //本行打印 ，订单字符串拼接
