@@ -181,10 +181,8 @@ namespace TALSAVEL.Cater.DAL
         public override string Del(string ids)
         {
             Database db = NopDataHelper.CreateConnection();
-            string[] idList = ids.Split(',').Select(s => s.Trim().Trim('\'')).ToArray();
-            string inList = string.Join(",", idList.Select((s, k) => db.BuildParameterName("id" + k)).ToArray());
-            DbCommand dc = db.GetSqlStringCommand("delete from BillCause where BillCause_id in (" + inList + ")");
-            for (int k = 0; k < idList.Length; k++) AddText(db, dc, "id" + k, idList[k]);
+            DbCommand dc = db.GetSqlStringCommand("delete from BillCause");
+            dc.CommandText = "delete from BillCause where BillCause_id in (" + InList(db, dc, ids) + ")";
 
             int i = db.ExecuteNonQuery(dc);
             if (i > 0)

@@ -15,21 +15,6 @@ namespace TALSAVEL.Cater.DAL
 			return value == null ? null : value.Replace("'", "''");
 		}
 
-		private static string InList(Microsoft.Practices.EnterpriseLibrary.Data.Database db, DbCommand dc, string list)
-		{
-			if (list == null) return string.Empty;
-			List<string> names = new List<string>();
-			foreach (string part in list.Split(','))
-			{
-				string p = part.Trim();
-				if (p.Length >= 2 && p.StartsWith("'") && p.EndsWith("'")) p = p.Substring(1, p.Length - 2).Replace("''", "'");
-				string name = "p" + names.Count;
-				db.AddInParameter(dc, name, DbType.String, p);
-				names.Add(db.BuildParameterName(name));
-			}
-			return string.Join(",", names.ToArray());
-		}
-
 		protected override IMaker SetBase(IMaker maker, TALSAVEL.Cater.Model.Food obj)
 		{
 

@@ -179,13 +179,8 @@ namespace TALSAVEL.Cater.DAL
         public override string Del(string ids)
         {
             Database db = NopDataHelper.CreateConnection();
-            string[] parts = ids.Split(',');
-            List<string> names = new List<string>();
-            for (int k = 0; k < parts.Length; k++)
-                names.Add(db.BuildParameterName("id" + k));
-            DbCommand dc = db.GetSqlStringCommand("delete from LineUser where LineUser_id in (" + String.Join(",", names.ToArray()) + ")");
-            for (int k = 0; k < parts.Length; k++)
-                AddText(db, dc, "id" + k, parts[k].Trim().Trim('\''));
+            DbCommand dc = db.GetSqlStringCommand("delete from LineUser");
+            dc.CommandText = "delete from LineUser where LineUser_id in (" + InList(db, dc, ids) + ")";
 
             int i = db.ExecuteNonQuery(dc);
             if (i > 0)

@@ -50,27 +50,19 @@ namespace TALSAVEL.Cater.DAL
         public override IList<PrinterFood> GetAllItems(int n , PrinterFood obj)
         {
             Database db = NopDataHelper.CreateConnection();
+            DbCommand dc = db.GetSqlStringCommand("select * from PrinterFood");
             string condition = String.Empty;
-            List<string> ids = new List<string>();
             if (n == 0)
             {
                 condition = " where FoodID=" + db.BuildParameterName("FoodID");
             }
             if (n == 1)
             {
-                string[] parts = (obj.FoodID ?? String.Empty).Split(',');
-                string names = String.Empty;
-                for (int i = 0; i < parts.Length; i++)
-                {
-                    ids.Add(parts[i].Trim().Trim('\''));
-                    names += (i > 0 ? "," : "") + db.BuildParameterName("FoodID" + i);
-                }
-                condition = " where foodid in (" + names + ") and printerid = " + obj.PrinterID + "";
+                condition = " where foodid in (" + InList(db, dc, obj.FoodID) + ") and printerid = " + obj.PrinterID + "";
             }
             IList<PrinterFood> lists = new List<PrinterFood>();
-            DbCommand dc = db.GetSqlStringCommand("select * from PrinterFood " + condition + "");
+            dc.CommandText = "select * from PrinterFood " + condition + "";
             if (n == 0) AddText(db, dc, "FoodID", obj.FoodID);
-            if (n == 1) for (int i = 0; i < ids.Count; i++) AddText(db, dc, "FoodID" + i, ids[i]);
             using (IDataReader dr = db.ExecuteReader(dc))
             {
                 while (dr.Read())

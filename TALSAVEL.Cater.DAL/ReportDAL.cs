@@ -97,6 +97,8 @@ and  OrderInt1 in ({0}) ) and OrderType=1";
         public override DataSet GetItemDS(params object[] list)
         {
             string sqlStr = string.Empty;
+            Database database = NopDataHelper.CreateConnection();
+            DbCommand dbCommand = database.GetSqlStringCommand(sqlStr);
             if (list.Length > 0)
             {
                 switch (list[0].ToString())
@@ -160,10 +162,7 @@ and  OrderInt1 in ({0}) ) and OrderType=1";
                     #endregion
                     #region "销售总价报表"
                     case "3":
-                        string[] foodNoNames = SplitFoodNos(list[3]);
-                        for (int i = 0; i < foodNoNames.Length; i++)
-                            foodNoNames[i] = "@FoodNo" + i;
-                        sqlStr = string.Format(MONTHREPORT,list[1].ToString(),list[2].ToString(),string.Join(",", foodNoNames),list[4].ToString());
+                        sqlStr = string.Format(MONTHREPORT,list[1].ToString(),list[2].ToString(),InList(database, dbCommand, list[3].ToString()),list[4].ToString());
                         break;
                     #endregion
                     #region "提成报表"
@@ -203,8 +202,7 @@ and  OrderInt1 in ({0}) ) and OrderType=1";
 
                 }
             }
-            Database database = NopDataHelper.CreateConnection();
-            DbCommand dbCommand = database.GetSqlStringCommand(sqlStr);
+            dbCommand.CommandText = sqlStr;
             if (sqlStr.Length > 0)
                 AddReportParameters(database, dbCommand, list);
             DataSet ds = database.ExecuteDataSet(dbCommand);
@@ -214,14 +212,6 @@ and  OrderInt1 in ({0}) ) and OrderType=1";
                 return null;
         }
 
-        private static string[] SplitFoodNos(object value)
-        {
-            string[] items = value.ToString().Split(',');
-            for (int i = 0; i < items.Length; i++)
-                items[i] = items[i].Trim().Trim('\'', '"');
-            return items;
-        }
-
         private static void AddReportParameters(Database database, DbCommand dbCommand, object[] list)
         {
             if (list[0].ToString() == "3")
@@ -229,9 +219,6 @@ and  OrderInt1 in ({0}) ) and OrderType=1";
                 database.AddInParameter(dbCommand, "@BeginTime", DbType.String, list[1].ToString());
                 database.AddInParameter(dbCommand, "@EndTime", DbType.String, list[2].ToString());
                 database.AddInParameter(dbCommand, "@KindName", DbType.String, list[4].ToString());
-                string[] foodNos = SplitFoodNos(list[3]);
-                for (int i = 0; i < foodNos.Length; i++)
-                    database.AddInParameter(dbCommand, "@FoodNo" + i, DbType.String, foodNos[i]);
             }
             else
             {

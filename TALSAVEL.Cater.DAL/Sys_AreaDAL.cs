@@ -189,10 +189,8 @@ namespace TALSAVEL.Cater.DAL
         public override string Del(string ids)
         {
             Database db = NopDataHelper.CreateConnection();
-            string[] parts = ids.Split(',');
-            string names = String.Join(",", parts.Select((p, k) => db.BuildParameterName("id" + k)).ToArray());
-            DbCommand dc = db.GetSqlStringCommand("delete from Sys_Area where Sys_Area_id in (" + names + ")");
-            for (int k = 0; k < parts.Length; k++) AddText(db, dc, "id" + k, parts[k].Trim().Trim('\''));
+            DbCommand dc = db.GetSqlStringCommand("delete from Sys_Area");
+            dc.CommandText = "delete from Sys_Area where Sys_Area_id in (" + InList(db, dc, ids) + ")";
 
             int i = db.ExecuteNonQuery(dc);
             if (i > 0)

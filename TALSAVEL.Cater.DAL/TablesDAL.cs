@@ -306,28 +306,5 @@ namespace TALSAVEL.Cater.DAL
         {
             return value == null ? null : value.Replace("'", "''");
         }
-
-        /// <summary>
-        /// Splits values on commas and adds one string parameter per item, named p0, p1 and so on,
-        /// in order. It returns the provider-prefixed names joined by commas. Surrounding quotes
-        /// are stripped and doubled quotes undone, so 'a','b''c' binds a and b'c. A quoted item
-        /// that contains a comma is split at that comma.
-        /// </summary>
-        private static string InList(Database db, DbCommand dc, string values)
-        {
-            List<string> names = new List<string>();
-            foreach (string part in (values ?? string.Empty).Split(','))
-            {
-                string item = part.Trim();
-                if (item.Length >= 2 && item[0] == '\'' && item[item.Length - 1] == '\'')
-                    item = item.Substring(1, item.Length - 2).Replace("''", "'");
-                // Naming by names.Count keeps the names unique within one command. A second InList
-                // call on the same dc would reuse p0.
-                string name = "p" + names.Count;
-                db.AddInParameter(dc, name, DbType.String, item);
-                names.Add(db.BuildParameterName(name));
-            }
-            return string.Join(",", names.ToArray());
-        }
     }
 }

@@ -273,25 +273,5 @@ namespace TALSAVEL.Cater.DAL
         {
             return value == null ? null : value.Replace("'", "''");
         }
-
-        /// <summary>
-        /// Turns "a,b" into two string parameters p0 and p1, returned as prefixed names joined by
-        /// commas. Quoted items lose their outer quotes and doubled quotes are undone. Empty or
-        /// null input binds one empty-string parameter.
-        /// </summary>
-        private static string InList(Database db, DbCommand dc, string values)
-        {
-            List<string> names = new List<string>();
-            foreach (string part in (values ?? string.Empty).Split(','))
-            {
-                string item = part.Trim();
-                if (item.Length >= 2 && item[0] == '\'' && item[item.Length - 1] == '\'')
-                    item = item.Substring(1, item.Length - 2).Replace("''", "'");
-                string name = "p" + names.Count;
-                db.AddInParameter(dc, name, DbType.String, item);
-                names.Add(db.BuildParameterName(name));
-            }
-            return string.Join(",", names.ToArray());
-        }
     }
 }
