@@ -396,6 +396,21 @@ namespace TALSAVEL.Cater.BaseClass
         }
         #endregion
 
+        /// <summary>
+        /// True when the node tagged parentId lies in the subtree of the node tagged id (tags
+        /// compared as text), so making it the parent would cut that subtree off the tree.
+        /// </summary>
+        public static bool IsInSubtree(TreeNodeCollection nodes, string id, string parentId, bool inside)
+        {
+            foreach (TreeNode n in nodes)
+            {
+                bool nowInside = inside || Convert.ToString(n.Tag) == id;
+                if (nowInside && Convert.ToString(n.Tag) == parentId) return true;
+                if (IsInSubtree(n.Nodes, id, parentId, nowInside)) return true;
+            }
+            return false;
+        }
+
         #region 控件提示信息显示
         public static void ControlInfo(Control control, string info)
         {

@@ -272,7 +272,7 @@ namespace TALSAVEL.Cater.UI
                             }
                             // This rejects choosing the area itself, or one of its sub-areas, as its
                             // parent.
-                            if (sys_Area.Sys_Area_id == sys_Area.AreaParent || IsInSubtree(TvArea.Nodes, sys_Area.Sys_Area_id, sys_Area.AreaParent, false))
+                            if (sys_Area.Sys_Area_id == sys_Area.AreaParent || BaseManager.IsInSubtree(TvArea.Nodes, sys_Area.Sys_Area_id, sys_Area.AreaParent, false))
                             {
                                 BaseManager.ControlWarning(this.txt_AreaParent, "区域不能为当前区域子区域!");
                                 return;
@@ -465,17 +465,6 @@ namespace TALSAVEL.Cater.UI
             }
         }
         #endregion
-
-        private bool IsInSubtree(TreeNodeCollection nodes, string areaId, string parentId, bool inside)
-        {
-            foreach (TreeNode n in nodes)
-            {
-                bool nowInside = inside || Convert.ToString(n.Tag) == areaId;
-                if (nowInside && Convert.ToString(n.Tag) == parentId) return true;
-                if (IsInSubtree(n.Nodes, areaId, parentId, nowInside)) return true;
-            }
-            return false;
-        }
 
         #region 选择TV，上级区域赋值
         private void treeView1_AfterSelect(object sender, TreeViewEventArgs e)

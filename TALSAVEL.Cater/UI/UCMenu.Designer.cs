@@ -839,7 +839,7 @@ namespace TALSAVEL.Cater.UI
                                 BaseManager.ControlInfo(talsavelBtnList1.btn_OK, "只读根菜单无法被修改！");
                                 return;
                             } //只读菜单不可被修改
-                            if (m.Sys_Menu_id == m.Mparent || IsInSubtree(treeView1.Nodes, m.Sys_Menu_id, m.Mparent, false))      //菜单不能为父菜单
+                            if (m.Sys_Menu_id == m.Mparent || BaseManager.IsInSubtree(treeView1.Nodes, m.Sys_Menu_id.ToString(), m.Mparent.ToString(), false))      //菜单不能为父菜单
                             {
                                 BaseManager.ControlInfo(talsavelBtnList1.btn_OK, "菜单不能为当前菜单子菜单！");
                                 return;
@@ -886,18 +886,6 @@ namespace TALSAVEL.Cater.UI
                 }
                 #endregion
             }
-        }
-
-        private bool IsInSubtree(TreeNodeCollection nodes, long menuId, long parentId, bool inside)
-        {
-            foreach (TreeNode n in nodes)
-            {
-                long id = Convert.ToInt64(n.Tag);
-                bool nowInside = inside || id == menuId;
-                if (nowInside && id == parentId) return true;
-                if (IsInSubtree(n.Nodes, menuId, parentId, nowInside)) return true;
-            }
-            return false;
         }
 
         private bool ValidateControl()
