@@ -194,16 +194,9 @@ namespace TALSAVEL.Service.PrintClass
 
         private void ipWrite(byte[] byte_send, int start, int length)
         {
-            try
-            {
-                // The start argument is ignored and every caller passes 0. Send failures are
-                // passed on to the caller.
-                socket.Send(byte_send, length, SocketFlags.None);
-            }
-            catch
-            {
-                throw;
-            }
+            // The start argument is ignored and every caller passes 0. Send failures are
+            // passed on to the caller.
+            socket.Send(byte_send, length, SocketFlags.None);
         }
 
 
