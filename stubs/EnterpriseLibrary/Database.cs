@@ -1,6 +1,7 @@
 // Stand-in for Microsoft Enterprise Library's Data block, which no package registry serves.
-// Only the members the DALs (TALSAVEL.Cater.DAL, TALSAVEL.Cater.Update.DAL) call; each hands on to the ADO.NET provider that the
-// connection string names (System.Data.SQLite in the programs' App.config).
+// Only the members the DALs (TALSAVEL.Cater.DAL, TALSAVEL.Cater.Update.DAL) call; each hands on
+// to the ADO.NET provider that the connection string names (System.Data.SQLite in the programs'
+// App.config).
 using System;
 using System.Configuration;
 using System.Data;
