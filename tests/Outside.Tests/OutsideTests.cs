@@ -45,9 +45,9 @@ namespace TALSAVEL.Tests
 
         public OutsideTests()
         {
-            // Mono's web requests may finish through the thread's synchronization context; with the
-            // WinForms one, a SOAP call made in a click then waits on the very thread that would end it
-            // and gives up after its one-minute timeout. The test thread keeps none.
+            // Mono's web requests may finish through the thread's synchronization context; with
+            // the WinForms one, a SOAP call made in a click then waits on the very thread that
+            // would end it and gives up after its one-minute timeout. The test thread keeps none.
             WindowsFormsSynchronizationContext.AutoInstall = false;
             System.Threading.SynchronizationContext.SetSynchronizationContext(null);
             BaseManager.rootPath = Dir;

@@ -139,13 +139,7 @@ namespace TALSAVEL.Tests
         [Fact]
         public void StationWithoutAddressTelephoneOrBriefIsStillReported()
         {
-            using (var c = new SQLiteConnection("Data Source=" + Path.Combine(dir, "SqliteData", "Cater.db3")))
-            {
-                c.Open();
-                var cmd = c.CreateCommand();
-                cmd.CommandText = "update Sys_Station set Address=null, Telephone=null, Brief=null";
-                cmd.ExecuteNonQuery();
-            }
+            TestDb.Value("update Sys_Station set Address=null, Telephone=null, Brief=null", Path.Combine(dir, "SqliteData", "Cater.db3"));
             File.WriteAllText(Path.Combine(dir, "CaterWebFiles", "readme.txt"), "2.0");
             StartServer("2.0");
 
