@@ -286,6 +286,7 @@ namespace TALSAVEL.Cater.UI
                                     TalsavelMsgBox.Show(null, "[网络超时]会员卡消费异常，若已产生消费请到吧台端撤销！", "提示", TalsavelMsgBoxIcon.Warning, TalsavelMsgBoxButtons.OK);
                                     ((Control)Btn_Statement).Enabled = true;
                                     Btn_Statement.NormalImage = Resources.btn0_orderclose3;
+                                    return;
                                 }
                                 else
                                 {

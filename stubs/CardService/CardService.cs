@@ -27,6 +27,8 @@ namespace CardService
         public readonly Dictionary<string, string> Sms = new Dictionary<string, string>();
         public readonly List<Dictionary<string, object>> Trans = new List<Dictionary<string, object>>();
         public readonly List<string> Shifts = new List<string>();
+        /// <summary>Set only by a test: the card system behind the service times out, so a charge answers state -2 and takes nothing.</summary>
+        public bool TimingOut;
         readonly HashSet<string> verified = new HashSet<string>();
         readonly Random random = new Random();
         HttpListener http;
@@ -86,6 +88,7 @@ namespace CardService
                     verified.Add(Get(f, "mobile"));
                     return new { state = "1" };
                 case "exeConsumeTrans":
+                    if (TimingOut) return new { state = "-2" };
                     if (card == null) return new { state = "3" };
                     if (card.NeedPwd && !verified.Remove(card.Mobile)) return new { state = "3", memberCardState = "1" };
                     decimal pay = decimal.Parse(Get(f, "totalPay")) - decimal.Parse(Get(f, "otherPay"));

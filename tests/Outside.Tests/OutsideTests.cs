@@ -221,6 +221,13 @@ namespace TALSAVEL.Tests
             Assert.Equal(100m, cards.Cards[0].Balance);
             Assert.Equal(0, TestDb.Value("select IsPayOff from Orders where Orders_id='S10002'"));
 
+            // the card system timing out (state -2) leaves the bill open
+            cards.TimingOut = true;
+            Dialogs(null, f => { Call(f, "Btn_SendPWD_Click"); Fill(f, cards.Sms["13800000000"]); Call(f, "btn_OK_Click"); }, null);
+            Call(uoc, "Btn_Statement_Click");
+            Assert.Equal(0, TestDb.Value("select IsPayOff from Orders where Orders_id='S10002'"));
+            cards.TimingOut = false;
+
             Dialogs(null, f => { Call(f, "Btn_SendPWD_Click"); Fill(f, cards.Sms["13800000000"]); Call(f, "btn_OK_Click"); });
             Call(uoc, "Btn_Statement_Click");
             Assert.Equal(38m, cards.Cards[0].Balance);
