@@ -186,9 +186,8 @@ namespace TALSAVEL.Cater.DAL
         public override string Edit(OrderPayWay obj)
         {
             Database db = NopDataHelper.CreateConnection();
-            // OrderID is both set and matched, so every payment row of that order is overwritten
-            // with the same values.
-            DbCommand dr = db.GetSqlStringCommand("update OrderPayWay set OrderID=@OrderID,BillPayKind_id=@BillPayKind_id,PayValue=@PayValue,StationID=@StationID where OrderID=@OrderID");
+            // An order keeps one payment row per pay kind, so the row is matched by both.
+            DbCommand dr = db.GetSqlStringCommand("update OrderPayWay set OrderID=@OrderID,BillPayKind_id=@BillPayKind_id,PayValue=@PayValue,StationID=@StationID where OrderID=@OrderID and BillPayKind_id=@BillPayKind_id");
             AddFieldParameters(db, dr, obj);
             int i = db.ExecuteNonQuery(dr);
             if (i > 0)

@@ -69,6 +69,16 @@ namespace TALSAVEL.Tests
         }
 
         [Fact]
+        public void EditingOnePaymentOfASplitBillLeavesTheOther()
+        {
+            var bll = new OrderPayWayBLL();
+            bll.AddObj(new OrderPayWay { OrderID = "T1", BillPayKind_id = "S100001", PayValue = "30", StationID = "S1" });
+            bll.AddObj(new OrderPayWay { OrderID = "T1", BillPayKind_id = "S100002", PayValue = "32", StationID = "S1" });
+            Assert.Equal("ok", bll.EditObj(new OrderPayWay { OrderID = "T1", BillPayKind_id = "S100002", PayValue = "40", StationID = "S1" }));
+            Assert.Equal(new[] { "S100001|30", "S100002|40" }, TestDb.Rows("select BillPayKind_id,PayValue from OrderPayWay where OrderID='T1' order by BillPayKind_id"));
+        }
+
+        [Fact]
         public void SerialCounterCountsUpWhateverTheCase()
         {
             var bll = new SerialListBLL();
