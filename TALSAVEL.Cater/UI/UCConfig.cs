@@ -258,10 +258,10 @@ namespace TALSAVEL.Cater.UI
                 // pick up the new name and settings.
                 UCArea.Instance = null;                
 
-                // SelectedValue is null when a combo box has no selection, and ToString would then
-                // throw, leaving the earlier values saved and the later ones not.
-                XmlHelper.SetXmlValue("FoodStockRoleIDs", cboStockRole.SelectedValue.ToString());
-                XmlHelper.SetXmlValue("FoodSaleAmtRoleIDs", cboSaleAmtRole.SelectedValue.ToString());
+                // SelectedValue is null when the stored role is no longer listed and none was
+                // picked; the stored role ID is then kept.
+                XmlHelper.SetXmlValue("FoodStockRoleIDs", (cboStockRole.SelectedValue ?? XmlHelper.GetXmlValue("FoodStockRoleIDs")).ToString());
+                XmlHelper.SetXmlValue("FoodSaleAmtRoleIDs", (cboSaleAmtRole.SelectedValue ?? XmlHelper.GetXmlValue("FoodSaleAmtRoleIDs")).ToString());
 
                 XmlHelper.SetXmlValue("LineUpTakeNum", txt_LineUpTakeNum.Text.Trim());
                 XmlHelper.SetXmlValue("LineUpCallNum", txt_LineUpCallNum.Text.Trim());

@@ -20,6 +20,14 @@ namespace TALSAVEL.Tests
             Assert.Equal("654321", XmlHelper.GetXmlValue("DefPwd"));
             Assert.Equal("湘味馆", TestDb.Value("select AreaName from Sys_Area where Sys_Area_id='00'"));
 
+            // a stock role that is no longer listed: the whole page is still saved, the role kept
+            XmlHelper.SetXmlValue("FoodStockRoleIDs", "9");
+            s = Ui.Open("UCConfig");
+            Ui.Type(s, "Txt_Tablet", "1");
+            Ui.Click(s, "Btn_Ok");
+            Assert.Equal("1", XmlHelper.GetXmlValue("Tablet"));
+            Assert.Equal("9", XmlHelper.GetXmlValue("FoodStockRoleIDs"));
+
             Ui.Type(s, "txt_sql", "insert into TableFloor(TableFloor_id) values('F9');update TableFloor set FloorName='二楼' where TableFloor_id='F9'");
             Ui.Click(s, "Btn_ExecuteSQL");
             Assert.Equal("二楼", TestDb.Value("select FloorName from TableFloor where TableFloor_id='F9'"));
