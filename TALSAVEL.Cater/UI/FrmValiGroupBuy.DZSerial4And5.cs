@@ -23,10 +23,11 @@ namespace TALSAVEL.Cater.UI
         /// </summary>
         private void txt_DZBatchSerial4_TextChanged(object sender, EventArgs e)
         {
-            // The check only runs once at least 10 characters are present, so every keystroke
-            // before that is ignored and no request is sent for a partial code.
+            // The check only runs once at least 10 characters are present, so no request is sent
+            // for a partial code; a partial code marks the box "false".
             if (txt_DZBatchSerial4.Text.Trim().Length < 10)
             {
+                txt_DZBatchSerial4.Tag = "false";
                 return;
             }
 
@@ -221,6 +222,7 @@ namespace TALSAVEL.Cater.UI
             // the set checked for duplicates.
             if (txt_DZBatchSerial5.Text.Trim().Length < 10)
             {
+                txt_DZBatchSerial5.Tag = "false";
                 return;
             }
 

@@ -215,6 +215,10 @@ namespace TALSAVEL.Cater.UI
                     toolTip1.SetToolTip(lblMTBatchInfo1, "");
                 }
             }
+            else
+            {
+                txt_MTBatchSerial1.Tag = "false";
+            }
         }
 
         private void txt_MTBatchSerial2_TextChanged(object sender, EventArgs e)
@@ -386,6 +390,10 @@ namespace TALSAVEL.Cater.UI
                     txt_MTBatchSerial2.Tag = "false";
                     toolTip1.SetToolTip(lblMTBatchInfo2, "");
                 }
+            }
+            else
+            {
+                txt_MTBatchSerial2.Tag = "false";
             }
         }
     }

@@ -20,7 +20,7 @@ namespace TALSAVEL.Cater.UI
             #region 非法字符赋值
 
             // Checking starts only once the trimmed code reaches 12 characters. Shorter input
-            // leaves the label and Tag from the last check unchanged.
+            // leaves the label unchanged and marks the box "false".
             if (txt_MTBatchSerial3.Text.Trim().Length >= 12)
             {
                 lblMTBatchInfo3.Text = "";
@@ -231,6 +231,10 @@ namespace TALSAVEL.Cater.UI
                     toolTip1.SetToolTip(lblMTBatchInfo3, ""); //美团验证团购券数据
                 }
             }
+            else
+            {
+                txt_MTBatchSerial3.Tag = "false";
+            }
         }
 
         /// <summary>
@@ -241,8 +245,8 @@ namespace TALSAVEL.Cater.UI
         {
             #region 非法字符赋值
 
-            // As with box 3, checking starts at 12 trimmed characters, and shorter input keeps the
-            // previous result.
+            // As with box 3, checking starts at 12 trimmed characters, and shorter input marks the
+            // box "false".
             if (txt_MTBatchSerial4.Text.Trim().Length >= 12)
             {
                 lblMTBatchInfo4.Text = "";
@@ -416,6 +420,10 @@ namespace TALSAVEL.Cater.UI
                     txt_MTBatchSerial4.Tag = "false";
                     toolTip1.SetToolTip(lblMTBatchInfo4, ""); //美团验证团购券数据
                 }
+            }
+            else
+            {
+                txt_MTBatchSerial4.Tag = "false";
             }
         }
     }

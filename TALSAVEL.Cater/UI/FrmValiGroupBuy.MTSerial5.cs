@@ -17,9 +17,9 @@ namespace TALSAVEL.Cater.UI
 	public partial class FrmValiGroupBuy : Form
 	{
 		/// <summary>
-		/// Handles text changes in the fifth voucher box. Nothing runs until the trimmed text is at
-		/// least 12 characters. The Tag is left as "true" only when the service reports the code as
-		/// recordable.
+		/// Handles text changes in the fifth voucher box. Shorter trimmed text than 12 characters
+		/// only marks the box "false". The Tag is left as "true" only when the service reports the
+		/// code as recordable.
 		/// </summary>
 		void txt_MTBatchSerial5_TextChanged(object sender, EventArgs e)
 		{
@@ -162,6 +162,10 @@ namespace TALSAVEL.Cater.UI
 			    	txt_MTBatchSerial5.Tag="false";
 			    	toolTip1.SetToolTip(lblMTBatchInfo5,"");
 				}
+			}
+			else
+			{
+				txt_MTBatchSerial5.Tag="false";
 			}
 		}
 	}

@@ -94,6 +94,7 @@ namespace TALSAVEL.Cater.UI
         {
             if (txt_DZBatchSerial1.Text.Trim().Length < 10)
             {
+                txt_DZBatchSerial1.Tag = "false";
                 return;
             }
             lblDZBatchInfo1.Text = "";

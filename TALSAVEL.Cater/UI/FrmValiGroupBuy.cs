@@ -22,10 +22,11 @@ namespace TALSAVEL.Cater.UI
         /// </summary>
         private void txt_DZBatchSerial2_TextChanged(object sender, EventArgs e)
         {
-            // Nothing happens until at least 10 trimmed characters are typed, so partial input
-            // never triggers a request. Every later keystroke after that point sends a new one.
+            // Partial input (under 10 trimmed characters) only marks the box "false" and never
+            // triggers a request. Every later keystroke after that point sends a new one.
             if (txt_DZBatchSerial2.Text.Trim().Length < 10)
             {
+                txt_DZBatchSerial2.Tag = "false";
                 return;
             }
             lblDZBatchInfo2.Text = "";
@@ -213,6 +214,7 @@ namespace TALSAVEL.Cater.UI
         {
             if (txt_DZBatchSerial3.Text.Trim().Length < 10)
             {
+                txt_DZBatchSerial3.Tag = "false";
                 return;
             }
             lblDZBatchInfo3.Text = "";

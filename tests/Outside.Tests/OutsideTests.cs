@@ -186,6 +186,27 @@ namespace TALSAVEL.Tests
         }
 
         [Fact]
+        public void MeituanCodeShortenedAfterItsCheckIsNotSentAsChecked()
+        {
+            Coupons("SECRET");
+            string checkedInfo = null, info = null;
+            Dialogs(f =>
+            {
+                F<RadioButton>(f, "rdo_MT").Checked = true;
+                Control box = F<Control>(f, "txt_MTBatchSerial3");
+                box.Text = "123456789012";
+                checkedInfo = F<Control>(f, "lblMTBatchInfo3").Text;
+                box.Text = "12345678901";
+                Call(f, "IBtn_MTBatchVerify_Click");
+                info = F<Control>(f, "lblMTBatchInfo3").Text;
+                Call(f, "IBtn_MTBatchVerifyCancel_Click");
+            });
+            Call(Checkout(), "Btn_GroupBuy_Click");
+            Assert.Contains("可以验证消费录入收银系统", checkedInfo);
+            Assert.Equal(checkedInfo, info);
+        }
+
+        [Fact]
         public void MemberCardPaysFromItsBalanceOnlyAfterTheRightSmsCode()
         {
             CardService.Service cards = new CardService.Service();
