@@ -50,10 +50,10 @@ namespace TALSAVEL.Cater.UI
                     // The MD5 hex digest is uppercased before it is sent. The receiving side
                     // compares it against its own hash, so the casing is part of the contract.
                     gbSign = FormsAuthentication.HashPasswordForStoringInConfigFile(gbpostData, "md5").ToUpper();
-                    // The posted body lists the fields alphabetically (appId, key, serials,
-                    // shopId, sign, ts), which is a different order from the signed string above.
+                    // The posted body lists the fields alphabetically (appId, serials, shopId,
+                    // sign, ts), without the secret key, so it is not the signed string above.
                     // Only the values must match; the sign value is the hash of the line above.
-                    gbpostData = "appId=" + gbDR[0]["appId"].ToString() + "&key=" + gbDR[0]["appKey"].ToString() + "&serials=[" + gbserials + "]" + "&shopId=" + gbDR[0]["shopId"].ToString() + "&sign=" + gbSign + "&ts=" + timestamp;
+                    gbpostData = "appId=" + gbDR[0]["appId"].ToString() + "&serials=[" + gbserials + "]" + "&shopId=" + gbDR[0]["shopId"].ToString() + "&sign=" + gbSign + "&ts=" + timestamp;
                     // The post waits up to 30000 ms and is UTF-8 both ways. The calling code
                     // treats an empty return string as failure.
                     gbreturnJson = BaseManager.PostRequest(gbDR[0]["VerifyUrl"].ToString(), gbpostData, 30000, Encoding.UTF8, Encoding.UTF8);

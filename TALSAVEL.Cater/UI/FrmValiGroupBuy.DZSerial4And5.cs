@@ -91,7 +91,7 @@ namespace TALSAVEL.Cater.UI
                 // The body sent is a different string from the one signed: the fields are in
                 // alphabetical order and carry the sign; it is not the signed text, so keep both
                 // built from the same timestamp and serial.
-                gbpostData = "appId=" + gbDR[0]["appId"].ToString() + "&key=" + gbDR[0]["appKey"].ToString() + "&serialNumber=" + txt_DZBatchSerial4.Text.Trim() + "&shopId=" + gbDR[0]["shopId"].ToString() + "&sign=" + gbSign + "&ts=" + strTimeStamp;
+                gbpostData = "appId=" + gbDR[0]["appId"].ToString() + "&serialNumber=" + txt_DZBatchSerial4.Text.Trim() + "&shopId=" + gbDR[0]["shopId"].ToString() + "&sign=" + gbSign + "&ts=" + strTimeStamp;
 
                 // The request times out after 30000 ms (30 seconds), and both request and response
                 // use UTF-8. An empty string is treated as a failure to reach the server.
@@ -275,7 +275,7 @@ namespace TALSAVEL.Cater.UI
                 // The hash input keeps the same field order with the key last as in the fourth
                 // slot; both handlers must change together.
                 gbSign = System.Web.Security.FormsAuthentication.HashPasswordForStoringInConfigFile(gbpostData, "md5").ToUpper();
-                gbpostData = "appId=" + gbDR[0]["appId"].ToString() + "&key=" + gbDR[0]["appKey"].ToString() + "&serialNumber=" + txt_DZBatchSerial5.Text.Trim() + "&shopId=" + gbDR[0]["shopId"].ToString() + "&sign=" + gbSign + "&ts=" + strTimeStamp;
+                gbpostData = "appId=" + gbDR[0]["appId"].ToString() + "&serialNumber=" + txt_DZBatchSerial5.Text.Trim() + "&shopId=" + gbDR[0]["shopId"].ToString() + "&sign=" + gbSign + "&ts=" + strTimeStamp;
 
                 gbreturnJson = BaseManager.PostRequest(gbDR[0]["GroupBuyStr3"].ToString(), gbpostData, 30000,
                     Encoding.UTF8, Encoding.UTF8);

@@ -78,7 +78,6 @@ namespace TALSAVEL.Cater.UI
                 // fields are in alphabetical order and include sign. It reuses the same ts, so the
                 // service can rebuild the signed string.
                 this.gbpostData = "appId=" + gbDR[0]["appId"].ToString()
-                    + "&key=" + gbDR[0]["appKey"].ToString()
                     + "&serialNumber=" + gbserials
                     + "&shopId=" + gbDR[0]["shopId"].ToString()
                     + "&sign=" + gbSign
@@ -216,7 +215,6 @@ namespace TALSAVEL.Cater.UI
                     // The body is again in alphabetical order and reuses ts, so it matches the
                     // signature computed just above.
                     this.gbpostData = "appId=" + gbDR[0]["appId"].ToString()
-                        + "&key=" + gbDR[0]["appKey"].ToString()
                         + "&serialNumber=" + gbserials
                         + "&shopId=" + gbDR[0]["shopId"].ToString()
                         + "&sign=" + gbSign

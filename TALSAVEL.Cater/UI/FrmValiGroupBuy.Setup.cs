@@ -130,7 +130,7 @@ namespace TALSAVEL.Cater.UI
                 string timestamp = GetTimeStamp();
                 gbpostData = "appId=" + gbDR[0]["appId"].ToString() + "&serialNumber=" + txt_DZBatchSerial1.Text.Trim() + "&shopId=" + gbDR[0]["shopId"].ToString() + "&ts=" + timestamp + "&key=" + gbDR[0]["appKey"].ToString();
                 gbSign = System.Web.Security.FormsAuthentication.HashPasswordForStoringInConfigFile(gbpostData, "md5").ToUpper();
-                gbpostData = "appId=" + gbDR[0]["appId"].ToString() + "&key=" + gbDR[0]["appKey"].ToString() + "&serialNumber=" + txt_DZBatchSerial1.Text.Trim() + "&shopId=" + gbDR[0]["shopId"].ToString() + "&sign=" + gbSign + "&ts=" + timestamp;
+                gbpostData = "appId=" + gbDR[0]["appId"].ToString() + "&serialNumber=" + txt_DZBatchSerial1.Text.Trim() + "&shopId=" + gbDR[0]["shopId"].ToString() + "&sign=" + gbSign + "&ts=" + timestamp;
 
                 gbreturnJson = BaseManager.PostRequest(gbDR[0]["GroupBuyStr3"].ToString(), gbpostData, 30000, Encoding.UTF8, Encoding.UTF8);
                 pbWaiting.Visible = false;

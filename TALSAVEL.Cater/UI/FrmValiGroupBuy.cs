@@ -82,8 +82,8 @@ namespace TALSAVEL.Cater.UI
                 gbpostData = "appId=" + gbDR[0]["appId"].ToString() + "&serialNumber=" + txt_DZBatchSerial2.Text.Trim() + "&shopId=" + gbDR[0]["shopId"].ToString() + "&ts=" + timestamp + "&key=" + gbDR[0]["appKey"].ToString();
                 gbSign = System.Web.Security.FormsAuthentication.HashPasswordForStoringInConfigFile(gbpostData.ToString(), "md5").ToUpper();
                 // The body sent is a second string with the fields in alphabetical order,
-                // including key and sign. It is not the string that was hashed.
-                gbpostData = "appId=" + gbDR[0]["appId"].ToString() + "&key=" + gbDR[0]["appKey"].ToString() + "&serialNumber=" + txt_DZBatchSerial2.Text.Trim() + "&shopId=" + gbDR[0]["shopId"].ToString() + "&sign=" + gbSign + "&ts=" + timestamp;
+                // with sign and without the secret key. It is not the string that was hashed.
+                gbpostData = "appId=" + gbDR[0]["appId"].ToString() + "&serialNumber=" + txt_DZBatchSerial2.Text.Trim() + "&shopId=" + gbDR[0]["shopId"].ToString() + "&sign=" + gbSign + "&ts=" + timestamp;
 
                 // The request has a 30000 ms timeout, with UTF-8 for both request and response. An
                 // empty reply is treated as the server being unreachable.
@@ -256,7 +256,7 @@ namespace TALSAVEL.Cater.UI
                 // both must match what the platform expects.
                 gbpostData = "appId=" + gbDR[0]["appId"].ToString() + "&serialNumber=" + txt_DZBatchSerial3.Text.Trim() + "&shopId=" + gbDR[0]["shopId"].ToString() + "&ts=" + timestamp + "&key=" + gbDR[0]["appKey"].ToString();
                 gbSign = System.Web.Security.FormsAuthentication.HashPasswordForStoringInConfigFile(gbpostData.ToString(), "md5").ToUpper();
-                gbpostData = "appId=" + gbDR[0]["appId"].ToString() + "&key=" + gbDR[0]["appKey"].ToString() + "&serialNumber=" + txt_DZBatchSerial3.Text.Trim() + "&shopId=" + gbDR[0]["shopId"].ToString() + "&sign=" + gbSign + "&ts=" + timestamp;
+                gbpostData = "appId=" + gbDR[0]["appId"].ToString() + "&serialNumber=" + txt_DZBatchSerial3.Text.Trim() + "&shopId=" + gbDR[0]["shopId"].ToString() + "&sign=" + gbSign + "&ts=" + timestamp;
 
                 gbreturnJson = BaseManager.PostRequest(gbDR[0]["GroupBuyStr3"].ToString(), gbpostData.ToString(), 30000, System.Text.Encoding.UTF8, System.Text.Encoding.UTF8);
                 pbWaiting.Visible = false;

@@ -28,6 +28,8 @@ namespace GroupBuy
         /// <summary>platform → appId, appKey, shopId (Dianping) or poiid (Meituan)</summary>
         public readonly Dictionary<string, string[]> Shops = new Dictionary<string, string[]>();
         public readonly List<Coupon> Coupons = new List<Coupon>();
+        /// <summary>every request's query or form body, as it came</summary>
+        public readonly List<string> Requests = new List<string>();
         HttpListener http;
 
         public void Start(int port)
@@ -46,7 +48,11 @@ namespace GroupBuy
                     foreach (string kv in raw.Split('&'))
                         if (kv.IndexOf('=') > 0) f[kv.Substring(0, kv.IndexOf('='))] = Uri.UnescapeDataString(kv.Substring(kv.IndexOf('=') + 1));
                     object answer;
-                    lock (Coupons) answer = c.Request.Url.AbsolutePath.StartsWith("/mt/") ? Meituan(c.Request.Url.Segments.Last(), f) : Dianping(c.Request.Url.Segments.Last(), f);
+                    lock (Coupons)
+                    {
+                        Requests.Add(raw);
+                        answer = c.Request.Url.AbsolutePath.StartsWith("/mt/") ? Meituan(c.Request.Url.Segments.Last(), f) : Dianping(c.Request.Url.Segments.Last(), f);
+                    }
                     byte[] r = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(answer));
                     c.Response.OutputStream.Write(r, 0, r.Length);
                     c.Response.Close();

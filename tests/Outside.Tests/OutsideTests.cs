@@ -144,6 +144,7 @@ namespace TALSAVEL.Tests
             Assert.Equal(new[] { "S10002|DZ88100|DZ|0|100|1|88抵100,1234567890" },
                 TestDb.Rows("select OrderID,FoodNO,KindNo,Amount,OrderFoodStr3,OrderFoodInt1,Describe from OrderFood where KindNo='DZ'"));
             Assert.Equal(100d, F<double>(uoc, "DZAmount"));
+            Assert.DoesNotContain(gb.Requests, r => r.Contains("KEY1"));   // the secret only signs
 
             // the same coupon again: the platform says used, the register already has it
             Assert.False(VerifyDianping(uoc));
